@@ -721,6 +721,7 @@ public class CzasController : MonoBehaviour {
 					profilData[MENU.grany_profil-1].Kucyki[0].Higiena=higiena;
 					profilData[MENU.grany_profil-1].Kucyki[0].Szczescie=szczescie;
 					profilData[MENU.grany_profil-1].Kucyki[0].Uroda=uroda;
+					profilData[MENU.grany_profil-1].Kucyki[0].Wiedza=wiedza;
 					profilData[MENU.grany_profil-1].Kucyki[0].Towarzyskosc=towarzyskosc;
 					profilData[MENU.grany_profil-1].Kucyki[0].Kondycja=kondycja;
 					profilData[MENU.grany_profil-1].Kucyki[0].AktywnyKucyk=0;
@@ -753,6 +754,7 @@ public class CzasController : MonoBehaviour {
 					profilData[MENU.grany_profil-1].Kucyki[0].Higiena2=higiena;
 					profilData[MENU.grany_profil-1].Kucyki[0].Szczescie2=szczescie;
 					profilData[MENU.grany_profil-1].Kucyki[0].Uroda2=uroda;
+					profilData[MENU.grany_profil-1].Kucyki[0].Wiedza2=wiedza;
 					profilData[MENU.grany_profil-1].Kucyki[0].Towarzyskosc2=towarzyskosc;
 					profilData[MENU.grany_profil-1].Kucyki[0].Kondycja2=kondycja;
 					profilData[MENU.grany_profil-1].Kucyki[0].AktywnyKucyk=1;
@@ -785,6 +787,7 @@ public class CzasController : MonoBehaviour {
 					profilData[MENU.grany_profil-1].Kucyki[0].Higiena3=higiena;
 					profilData[MENU.grany_profil-1].Kucyki[0].Szczescie3=szczescie;
 					profilData[MENU.grany_profil-1].Kucyki[0].Uroda3=uroda;
+					profilData[MENU.grany_profil-1].Kucyki[0].Wiedza3=wiedza;
 					profilData[MENU.grany_profil-1].Kucyki[0].Towarzyskosc3=towarzyskosc;
 					profilData[MENU.grany_profil-1].Kucyki[0].Kondycja3=kondycja;
 					profilData[MENU.grany_profil-1].Kucyki[0].AktywnyKucyk=2;

@@ -38,28 +38,6 @@ public partial class GUI_farma : MonoBehaviour
 		loading = true;
 	}
 	
-	private IEnumerator IncreaseBar () 
-	{
-		fLerp = 0;
-		
-	    while (fLerp <= 1.0f)
-	    {
-	        // The bar fills over two seconds from timeLerp, which DataSaved sets; fLerp can
-	        // overshoot 1, so progress can briefly reach 14 or more.
-	        fLerp = (Time.time - timeLerp) / 2;
-	        
-	        progress= (int)(Mathf.Lerp(0, 1, fLerp) * 14);            
-	        
-			yield return null;
-	    }
-	    
-	    if(fLerp >= 1.0f)		
-		   	StopCoroutine("IncreaseBar");
-		    
-		if(zwalnianie == false)
-	   		StartCoroutine(ZwalnianiePamieci());
-	}
-	
 	public void ScaleGUI () 
 	{		
 		screenWidth = Screen.width;

@@ -265,11 +265,11 @@ public void OnGUI () {
 		if(spi == 0 && !dymkiRelacje && !listaKucykow && spanie == 0 && !idzDo && !gratulacje && !statystyki && !statystyki2 && !statystyki3 && !spichlerz && !male_menu && !ustawienia && !sklep && !listaPrzyjaciol && !plecak && !puchary && !praca && tutorial == 0 && !Budowanie.glue && !Budowanie.burzenie)
 		{
 			if(GUI.Button(new Rect(statystyki_button_offset.x, statystyki_button_offset.y, statystyki_button_size.x, statystyki_button_size.y), "", "statystykiButton"+wyglad))
-				StartCoroutine(StatystykiTrue());
-			// GetKeyDown is true on every OnGUI event of the same frame, so StatystykiTrue may be
+				StartCoroutine(GetGUIData());
+			// GetKeyDown is true on every OnGUI event of the same frame, so GetGUIData may be
 			// started more than once for a single key press.
 			if(Input.GetKeyDown(KeyCode.S))
-				StartCoroutine(StatystykiTrue());
+				StartCoroutine(GetGUIData());
 		}
 		// The three statistics pages form a ring: forward goes 1 -> 2 -> 3 -> 1, and the back
 		// arrow goes the other way. Closing any page restores lastTimeScale.
@@ -556,7 +556,7 @@ public void OnGUI () {
 							// instead of firing again.
 							if( doubleClickStart > 0 && (Time.time - doubleClickStart) < doubleClickTime ) 
 							{
-							    OnDoubleClickPlecak(k, 0);
+							    OnDoubleClickSpichlerz(k, 0);
 							    doubleClickStart = -1;
 							    StartCoroutine(lockClicks());
 							}
@@ -571,7 +571,7 @@ public void OnGUI () {
 							// right double clicks never mix.
 							if( doubleClickStart2 > 0 && (Time.time - doubleClickStart2) < doubleClickTime2 ) 
 							{
-							    OnDoubleClickPlecak(k, 1);
+							    OnDoubleClickSpichlerz(k, 1);
 							    doubleClickStart2 = -1;
 							    StartCoroutine(lockClicks2());
 							}

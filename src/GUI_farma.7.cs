@@ -29,7 +29,7 @@ public partial class GUI_farma : MonoBehaviour
                 // ponies live in the same Kucyki[0] record and are told apart by a field suffix.
                 // Slot 0 uses no suffix, slot 1 uses "2" and slot 2 uses "3", so Pieniadze,
                 // Pieniadze2 and Pieniadze3 are the money of ponies 0, 1 and 2.
-                this.profilData[MENU.grany_profil - 1].Kucyki[0].Pieniadze = this.kasa_total;
+                this.profilData[MENU.grany_profil - 1].Kucyki[0].Pieniadze = kasa_total;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].Glod = this.statGlod;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].Energia = this.statEnergia;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].Higiena = this.statHigiena;
@@ -59,7 +59,7 @@ public partial class GUI_farma : MonoBehaviour
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].BolZeba = CzasController.bolZeba;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].CzasMalzenstwaStart = this.czasMalzenstwaStart;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].CzasMalzenstwa = this.czasMalzenstwa;
-                this.profilData[MENU.grany_profil - 1].Kucyki[0].Dorosly = this.dorosly;
+                this.profilData[MENU.grany_profil - 1].Kucyki[0].Dorosly = dorosly;
                 // The position is the world-space position of playerLink at the moment of the
                 // switch. It is stored as three separate floats so that the profile holds plain
                 // numbers rather than a Vector3.
@@ -73,14 +73,14 @@ public partial class GUI_farma : MonoBehaviour
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].rotZ = this.playerLink.eulerAngles.z;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].Postep = this.postep;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].GralKonkurs = this.gralKonkurs;
-                this.profilData[MENU.grany_profil - 1].Kucyki[0].Spi = this.spi;
+                this.profilData[MENU.grany_profil - 1].Kucyki[0].Spi = spi;
             }
             else if (poprzedniKucyk == 1)
             {
                 // This is the save for slot 1, using the "2"-suffixed fields of the same Kucyki[0]
                 // record. Its list of fields matches the slot 0 save except that Postep is not
                 // written.
-                this.profilData[MENU.grany_profil - 1].Kucyki[0].Pieniadze2 = this.kasa_total;
+                this.profilData[MENU.grany_profil - 1].Kucyki[0].Pieniadze2 = kasa_total;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].Glod2 = this.statGlod;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].Energia2 = this.statEnergia;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].Higiena2 = this.statHigiena;
@@ -107,7 +107,7 @@ public partial class GUI_farma : MonoBehaviour
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].BolZeba2 = CzasController.bolZeba;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].CzasMalzenstwaStart = this.czasMalzenstwaStart;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].CzasMalzenstwa = this.czasMalzenstwa;
-                this.profilData[MENU.grany_profil - 1].Kucyki[0].Dorosly2 = this.dorosly;
+                this.profilData[MENU.grany_profil - 1].Kucyki[0].Dorosly2 = dorosly;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].posX2 = this.playerLink.position.x;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].posY2 = this.playerLink.position.y;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].posZ2 = this.playerLink.position.z;
@@ -115,13 +115,13 @@ public partial class GUI_farma : MonoBehaviour
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].rotY2 = this.playerLink.eulerAngles.y;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].rotZ2 = this.playerLink.eulerAngles.z;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].GralKonkurs2 = this.gralKonkurs;
-                this.profilData[MENU.grany_profil - 1].Kucyki[0].Spi2 = this.spi;
+                this.profilData[MENU.grany_profil - 1].Kucyki[0].Spi2 = spi;
             }
             else if (poprzedniKucyk == 2)
             {
                 // This is the save for slot 2, using the "3"-suffixed fields. It covers the same
                 // set of values as the slot 1 save.
-                this.profilData[MENU.grany_profil - 1].Kucyki[0].Pieniadze3 = this.kasa_total;
+                this.profilData[MENU.grany_profil - 1].Kucyki[0].Pieniadze3 = kasa_total;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].Glod3 = this.statGlod;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].Energia3 = this.statEnergia;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].Higiena3 = this.statHigiena;
@@ -148,7 +148,7 @@ public partial class GUI_farma : MonoBehaviour
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].BolZeba3 = CzasController.bolZeba;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].CzasMalzenstwaStart3 = this.czasMalzenstwaStart;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].CzasMalzenstwa3 = this.czasMalzenstwa;
-                this.profilData[MENU.grany_profil - 1].Kucyki[0].Dorosly3 = this.dorosly;
+                this.profilData[MENU.grany_profil - 1].Kucyki[0].Dorosly3 = dorosly;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].posX3 = this.playerLink.position.x;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].posY3 = this.playerLink.position.y;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].posZ3 = this.playerLink.position.z;
@@ -156,8 +156,10 @@ public partial class GUI_farma : MonoBehaviour
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].rotY3 = this.playerLink.eulerAngles.y;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].rotZ3 = this.playerLink.eulerAngles.z;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].GralKonkurs3 = this.gralKonkurs;
-                this.profilData[MENU.grany_profil - 1].Kucyki[0].Spi3 = this.spi;
+                this.profilData[MENU.grany_profil - 1].Kucyki[0].Spi3 = spi;
             }
+
+            this.aktywnyKucyk = TapControlPC_Mobile.aktywnyKucyk;
 
             // The load is chosen by the new active pony, not by poprzedniKucyk. If both hold the
             // same slot, the values just saved are read straight back. If aktywnyKucyk is outside
@@ -172,7 +174,7 @@ public partial class GUI_farma : MonoBehaviour
                 this.zawod = this.profilData[MENU.grany_profil - 1].Kucyki[0].Zawod;
                 // kasa_total is overwritten here after its old value was stored above. That is why
                 // the save block must stay first.
-                this.kasa_total = this.profilData[MENU.grany_profil - 1].Kucyki[0].Pieniadze;
+                kasa_total = this.profilData[MENU.grany_profil - 1].Kucyki[0].Pieniadze;
                 this.udzialWMinigrach = this.profilData[MENU.grany_profil - 1].Kucyki[0].UdzialWMinigrach;
                 this.zwyciestwaWMinigrach = this.profilData[MENU.grany_profil - 1].Kucyki[0].ZwyciestwaWMinigrach;
                 this.statGlod = this.profilData[MENU.grany_profil - 1].Kucyki[0].Glod;
@@ -240,9 +242,9 @@ public partial class GUI_farma : MonoBehaviour
                 CzasController.bolZeba = this.profilData[MENU.grany_profil - 1].Kucyki[0].BolZeba;
                 this.czasMalzenstwaStart = this.profilData[MENU.grany_profil - 1].Kucyki[0].CzasMalzenstwaStart;
                 this.czasMalzenstwa = this.profilData[MENU.grany_profil - 1].Kucyki[0].CzasMalzenstwa;
-                this.dorosly = this.profilData[MENU.grany_profil - 1].Kucyki[0].Dorosly;
+                dorosly = this.profilData[MENU.grany_profil - 1].Kucyki[0].Dorosly;
                 this.gralKonkurs = this.profilData[MENU.grany_profil - 1].Kucyki[0].GralKonkurs;
-                this.spi = this.profilData[MENU.grany_profil - 1].Kucyki[0].Spi;
+                spi = this.profilData[MENU.grany_profil - 1].Kucyki[0].Spi;
             }
             else if (TapControlPC_Mobile.aktywnyKucyk == 1)
             {
@@ -250,7 +252,7 @@ public partial class GUI_farma : MonoBehaviour
                 this.nazwa_gracza = this.profilData[MENU.grany_profil - 1].Kucyki[0].Imie2;
                 this.plec = this.profilData[MENU.grany_profil - 1].Kucyki[0].Plec2;
                 this.zawod = this.profilData[MENU.grany_profil - 1].Kucyki[0].Zawod2;
-                this.kasa_total = this.profilData[MENU.grany_profil - 1].Kucyki[0].Pieniadze2;
+                kasa_total = this.profilData[MENU.grany_profil - 1].Kucyki[0].Pieniadze2;
                 this.udzialWMinigrach = this.profilData[MENU.grany_profil - 1].Kucyki[0].UdzialWMinigrach2;
                 this.zwyciestwaWMinigrach = this.profilData[MENU.grany_profil - 1].Kucyki[0].ZwyciestwaWMinigrach2;
                 this.statGlod = this.profilData[MENU.grany_profil - 1].Kucyki[0].Glod2;
@@ -316,9 +318,9 @@ public partial class GUI_farma : MonoBehaviour
                 CzasController.bolZeba = this.profilData[MENU.grany_profil - 1].Kucyki[0].BolZeba2;
                 this.czasMalzenstwaStart = this.profilData[MENU.grany_profil - 1].Kucyki[0].CzasMalzenstwaStart;
                 this.czasMalzenstwa = this.profilData[MENU.grany_profil - 1].Kucyki[0].CzasMalzenstwa;
-                this.dorosly = this.profilData[MENU.grany_profil - 1].Kucyki[0].Dorosly2;
+                dorosly = this.profilData[MENU.grany_profil - 1].Kucyki[0].Dorosly2;
                 this.gralKonkurs = this.profilData[MENU.grany_profil - 1].Kucyki[0].GralKonkurs2;
-                this.spi = this.profilData[MENU.grany_profil - 1].Kucyki[0].Spi2;
+                spi = this.profilData[MENU.grany_profil - 1].Kucyki[0].Spi2;
             }
             else if (TapControlPC_Mobile.aktywnyKucyk == 2)
             {
@@ -326,7 +328,7 @@ public partial class GUI_farma : MonoBehaviour
                 this.nazwa_gracza = this.profilData[MENU.grany_profil - 1].Kucyki[0].Imie3;
                 this.plec = this.profilData[MENU.grany_profil - 1].Kucyki[0].Plec3;
                 this.zawod = this.profilData[MENU.grany_profil - 1].Kucyki[0].Zawod3;
-                this.kasa_total = this.profilData[MENU.grany_profil - 1].Kucyki[0].Pieniadze3;
+                kasa_total = this.profilData[MENU.grany_profil - 1].Kucyki[0].Pieniadze3;
                 this.udzialWMinigrach = this.profilData[MENU.grany_profil - 1].Kucyki[0].UdzialWMinigrach3;
                 this.zwyciestwaWMinigrach = this.profilData[MENU.grany_profil - 1].Kucyki[0].ZwyciestwaWMinigrach3;
                 this.statGlod = this.profilData[MENU.grany_profil - 1].Kucyki[0].Glod3;
@@ -391,9 +393,9 @@ public partial class GUI_farma : MonoBehaviour
                 CzasController.bolZeba = this.profilData[MENU.grany_profil - 1].Kucyki[0].BolZeba3;
                 this.czasMalzenstwaStart = this.profilData[MENU.grany_profil - 1].Kucyki[0].CzasMalzenstwaStart3;
                 this.czasMalzenstwa = this.profilData[MENU.grany_profil - 1].Kucyki[0].CzasMalzenstwa3;
-                this.dorosly = this.profilData[MENU.grany_profil - 1].Kucyki[0].Dorosly3;
+                dorosly = this.profilData[MENU.grany_profil - 1].Kucyki[0].Dorosly3;
                 this.gralKonkurs = this.profilData[MENU.grany_profil - 1].Kucyki[0].GralKonkurs3;
-                this.spi = this.profilData[MENU.grany_profil - 1].Kucyki[0].Spi3;
+                spi = this.profilData[MENU.grany_profil - 1].Kucyki[0].Spi3;
             }
             
         }

@@ -605,6 +605,35 @@ public partial class GUI_farma : MonoBehaviour {
 	public Vector2 gazetaWydarzeniaJutroSmallSize;
 	public Vector2 gazetaWydarzeniaJutroSmallOffset;
 	
+	//okladka, zdjecia i wyniki zawodow w gazecie (StatystykiTrue)
+	public Texture2D gazetaTexturaCover;
+	public Texture2D gazetaTexturaCover1;
+	public Texture2D gazetaTexturaCover2;
+	public Texture2D szef;
+	public Texture2D szefFelicia;
+	public Texture2D szefShining;
+	public Texture2D pilkarz;
+	public Texture2D pilkarzApp;
+	public Texture2D fryz;
+	public Texture2D fryzFelicia;
+	public Texture2D fryzShining;
+	public Texture2D plywak;
+	public Texture2D plywakFelicia;
+	public Texture2D plywakShining;
+	public Texture2D kelner;
+	public Texture2D kelnerAppleFilly;
+	public Texture2D kelnerLiraApple;
+	public int[] wyscigi = new int[10];
+	public string wyscigPlywanie;
+	public string wyscigGalopowanie;
+	public string wyscigFutball;
+	public string wyscigFireworks;
+	public string wyscigDefileo;
+	public AudioClip gazetaSound;
+	public Vector2 statPosition;
+	public int najwiekszeInwestowanie;
+	public string najdrozszyBudynek;
+	
 	//konkursy jakie beda w gazeta
 	
 	public string[] gazetaKonkursyBigText;
