@@ -2,17 +2,17 @@ using UnityEngine;
 using System.Collections;
 
 [System.Serializable]
-[RequireComponent(typeof(AnimationController))]
+[RequireComponent(typeof(AnimationControllerKucyk))]
 public class AnimationDebug : MonoBehaviour
 {
-	private AnimationController animationController;
+	private AnimationControllerKucyk animationController;
 
 	private CharacterController character;
 
 	public virtual void Start()
 	{
 		character = (CharacterController)GetComponent(typeof(CharacterController));
-		animationController = (AnimationController)GetComponent(typeof(AnimationController));
+		animationController = (AnimationControllerKucyk)GetComponent(typeof(AnimationControllerKucyk));
 		// Outside the editor the component removes itself, so the on-screen readout appears only
 		// in the editor.
 		if (!Application.isEditor)

@@ -12,6 +12,8 @@ public class HaloController : MonoBehaviour
 
     public virtual void Update()
     {
+        // The halo shines from 19:00 until before 7:00, as the lamps do.
+        swiatlo.enabled = timeLink.godzina < 7 || timeLink.godzina >= 19;
     }
 
     public virtual void Main()

@@ -12,6 +12,9 @@ public class KucykLookAt : MonoBehaviour
 
     public virtual void Update()
     {
+        // While lookAt is set the pony keeps turning towards the player.
+        if (lookAt)
+            transform.LookAt(playerLink.transform);
     }
 
     public virtual void Main()

@@ -107,7 +107,7 @@ public class budowaScian : MonoBehaviour { // nazwa klasy musi byc taka jak nazw
 		go.AddComponent(typeof(MeshRenderer));
 		// The built wall gets the hide component, so walls built in the editor are removed when
 		// play starts.
-		go.AddComponent("SchowajSciane");
+		go.AddComponent("budowaScianSchowajSciane");
 
 		// Each point gives a bottom and a top vertex; for example 4 points give 8 vertices.
 		verts_counter = child_counter*2; // liczba wierzcholkow to liczba punktow * 2,cholera nie wiem jak to sie nazywa
