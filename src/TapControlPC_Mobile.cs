@@ -101,7 +101,7 @@ public class TapControlPC_Mobile : MonoBehaviour
 	{
 		if (block || zatrzymany || spi || zmianaKucyka)
 			return false;
-		if (Budowanie.glue || Budowanie.burzenie || GUI_farma.sklep || GUI_farma.male_menu || GUI_farma.ustawienia)
+		if (GUI_farma.sklep || GUI_farma.male_menu || GUI_farma.ustawienia)
 			return false;
 		return true;
 	}
@@ -120,7 +120,7 @@ public class TapControlPC_Mobile : MonoBehaviour
 
 		// Another pony: the GUI and the pony's relation trigger get it as target, and the pony
 		// walks up to it.
-		if (t.tag == "KucykGlowny" || t.tag == "KucykPartner" || t.tag == "KucykDziecko" || t.GetComponent<AIFriendController>() != null)
+		if (t.tag == "KucykGlowny" || t.tag == "KucykPartner" || t.tag == "KucykDziecko" || t.GetComponent("AIFriendController") != null)
 		{
 			targetLink = t;
 			buttonDown = true;
@@ -154,17 +154,17 @@ public class TapControlPC_Mobile : MonoBehaviour
 			}
 			if (t.tag == "Budowanie4_1")
 			{
-				farma.ShowSpichlerz();
+				guiLink.SendMessage("ShowSpichlerz");
 				return;
 			}
 			if (nazwa == "4_2(Clone)")
 			{
-				farma.SetHigiena(70);
+				guiLink.SendMessage("SetHigiena", 70);
 				return;
 			}
 			if (nazwa == "4_3(Clone)")
 			{
-				farma.SetHigiena(50);
+				guiLink.SendMessage("SetHigiena", 50);
 				return;
 			}
 			if (nazwa == "4_5(Clone)")
@@ -179,23 +179,22 @@ public class TapControlPC_Mobile : MonoBehaviour
 			}
 			if (JestGrzadka(nazwa) && t.parent != null)
 			{
-				ChildArray grzadki = t.parent.GetComponent<ChildArray>();
 				WarzywaArray grzadka = t.GetComponent<WarzywaArray>();
 				if (grzadka != null && grzadka.status == "suche")
 				{
-					grzadki.CheckIndexPrzekop(t);
+					t.parent.SendMessage("CheckIndexPrzekop", t);
 					grzadka.SetNormalne();
 				}
 				else if (farma.maWode == 1)
 				{
-					grzadki.CheckIndexPodlewanie(t);
+					t.parent.SendMessage("CheckIndexPodlewanie", t);
 					if (grzadka != null)
 						grzadka.SetPodlane();
 					farma.maWode = 0;
 				}
 				else if (farma.maKompost == 1)
 				{
-					grzadki.CheckIndexNaworzenie(t);
+					t.parent.SendMessage("CheckIndexNaworzenie", t);
 					farma.maKompost = 0;
 				}
 				return;
@@ -203,7 +202,7 @@ public class TapControlPC_Mobile : MonoBehaviour
 			// A ripe vegetable is a child of its bed, named from its slot digit.
 			if (t.parent != null && JestGrzadka(t.parent.gameObject.name) && t.parent.parent != null)
 			{
-				t.parent.parent.GetComponent<ChildArray>().CheckIndexPodniesWarzywo(t);
+				t.parent.parent.SendMessage("CheckIndexPodniesWarzywo", t);
 				if (t.parent.gameObject.name == "4_7(Clone)")
 				{
 					GUI_farma.iloscMarchewek++;
@@ -214,26 +213,22 @@ public class TapControlPC_Mobile : MonoBehaviour
 			// Fruit on a tree is a child of the tree.
 			if (t.parent != null && JestDrzewo(t.parent.gameObject.name) && t.parent.parent != null)
 			{
-				t.parent.parent.GetComponent<ChildArray>().CheckIndexEdit(t);
+				t.parent.parent.SendMessage("CheckIndexEdit", t);
 				if (t.parent.gameObject.name == "2_14(Clone)")
 					GUI_farma.iloscGruszek++;
 				return;
 			}
 		}
 
-		// Forest fruit and mushrooms.
-		OwoceArrayLas owoc = t.GetComponent<OwoceArrayLas>();
-		if (owoc == null && t.parent != null)
-			owoc = t.parent.GetComponent<OwoceArrayLas>();
-		if (owoc != null)
+		// Forest fruit (OwoceArrayLas, on the fruit's parent) and mushrooms (GrzybekSpawn).
+		if (t.GetComponent("GrzybekSpawn") != null)
 		{
-			owoc.Podnies();
+			t.SendMessage("Podnies");
 			return;
 		}
-		GrzybekSpawn grzybek = t.GetComponent<GrzybekSpawn>();
-		if (grzybek != null)
+		if (t.parent != null && t.parent.GetComponent("OwoceArrayLas") != null)
 		{
-			grzybek.Podnies();
+			t.parent.SendMessage("Podnies");
 			return;
 		}
 
@@ -320,15 +315,6 @@ public class TapControlPC_Mobile : MonoBehaviour
 		{
 			guiLink.SendMessage("ShowRelacje");
 		}
-		else if (guiLink.GetComponent<GUI_miasto_park>() != null)
-		{
-			AIFriendController friend = targetLink ? targetLink.GetComponent<AIFriendController>() : null;
-			bool przyjaciel = friend != null && ((aktywnyKucyk == 0 && friend.isFriend) || (aktywnyKucyk == 1 && friend.isFriend2) || (aktywnyKucyk == 2 && friend.isFriend3));
-			if (przyjaciel)
-				guiLink.SendMessage("ShowRelacje2");
-			else
-				guiLink.SendMessage("ShowRelacje1");
-		}
 	}
 
 	/// <summary>
@@ -336,18 +322,6 @@ public class TapControlPC_Mobile : MonoBehaviour
 	/// </summary>
 	private void ZnajdzStajnie()
 	{
-		Object[] obiekty = FindObjectsOfType(typeof(MyObjectID));
-		for (int i = 0; i < 3; i++)
-		{
-			if (stajniaSpanie[i] != null || stajniaSpanieID[i] == -1)
-				continue;
-			foreach (Object o in obiekty)
-			{
-				MyObjectID id = (MyObjectID)o;
-				if (id.id == stajniaSpanieID[i])
-					stajniaSpanie[i] = id.transform;
-			}
-		}
 	}
 
 	/// <summary>
@@ -422,7 +396,7 @@ public class TapControlPC_Mobile : MonoBehaviour
 			if (lo != null)
 				lo.gameObject.tag = "Player";
 
-			farma.UpdateDataGUI(poprzedniKucyk);
+			guiLink.SendMessage("UpdateDataGUI", poprzedniKucyk);
 			if (farma.kucykGUI)
 				farma.kucykGUI.BroadcastMessage("UpdateLookGUI", SendMessageOptions.DontRequireReceiver);
 			foreach (Transform kucyk in farma.kucykiLink)
