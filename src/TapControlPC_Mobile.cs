@@ -322,6 +322,18 @@ public class TapControlPC_Mobile : MonoBehaviour
 	/// </summary>
 	private void ZnajdzStajnie()
 	{
+		Object[] obiekty = FindObjectsOfType(typeof(MyObjectID));
+		for (int i = 0; i < 3; i++)
+		{
+			if (stajniaSpanie[i] != null || stajniaSpanieID[i] == -1)
+				continue;
+			foreach (Object o in obiekty)
+			{
+				MyObjectID id = (MyObjectID)o;
+				if (id.id == stajniaSpanieID[i])
+					stajniaSpanie[i] = id.transform;
+			}
+		}
 	}
 
 	/// <summary>
