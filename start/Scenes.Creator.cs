@@ -173,7 +173,7 @@ namespace Game
             wybor.lasRzekaJezioroRect = new Rect(680, 200, 280, 300);
             wybor.ciemneTexture = new Texture2D[3];
             wybor.szareTexture = new Texture2D[2];
-            wybor.loadingPoint = new Texture2D(30, 30) { name = "loadingPoint" };
+            wybor.loadingPoint = new Texture2D { name = "loadingPoint", width = 30, height = 30 };
             wybor.PowrotOffset = new Vector2(30, 650);
             wybor.GrajOffset = new Vector2(900, 650);
         }
@@ -208,7 +208,7 @@ namespace Game
         static Texture2D[] Images(string field, int count, int width, int height)
         {
             var images = new Texture2D[count];
-            for (int i = 0; i < count; i++) images[i] = new Texture2D(width, height) { name = field + "[" + i + "]" };
+            for (int i = 0; i < count; i++) images[i] = new Texture2D { name = field + "[" + i + "]", width = width, height = height };
             return images;
         }
 

@@ -15,6 +15,7 @@ namespace Game
             Add<MuzykaVolume>(music).muzyka = true;
             Add<DestroyInMainScene>(music);
             GameObject menuObject = Make("MENU");
+            SetUpCreatorData(menuObject);
             Add<LocationController>(menuObject);
             var menu = Add<MENU>(menuObject);
             menu.komunikat1 = "Witaj, ";

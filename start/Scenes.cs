@@ -28,19 +28,19 @@ namespace Game
             new Scene(4, "ListaProfili", SetUpListaProfili),    // the profile list
             new Scene(5, "Ustawienia", SetUpUstawienia),        // settings
             new Scene(6, "Credits", SetUpCredits),
-            new Scene(7, "KreatorPostaci1", null),              // creator: name, sex, job
-            new Scene(8, "KreatorPostaci2", null),              // creator: looks
-            new Scene(9, "WyborScenariusza", null),
+            new Scene(7, "KreatorPostaci1", SetUpKreatorPostaci1),              // creator: name, sex, job
+            new Scene(8, "KreatorPostaci2", SetUpKreatorPostaci2),              // creator: looks
+            new Scene(9, "WyborScenariusza", SetUpWyborScenariusza),
             new Scene(10, "Farma", null),                       // farm, RodzajFarmy 0
             new Scene(11, "Miasto", null),                      // town
             new Scene(12, "Park", null),
             new Scene(13, "Staw", null),                        // pond
             new Scene(14, "Las", null),                         // forest
             new Scene(15, "CentrumRozrywki", null),             // entertainment centre
-            new Scene(16, "ScenariuszeOpisy", null),
-            new Scene(17, "KreatorPostaci1Para", null),         // partner creator: name, sex, job
-            new Scene(18, "KreatorPostaci2Para", null),         // partner creator: looks
-            new Scene(19, "WyborLokacji", null),                // the farm's place
+            new Scene(16, "ScenariuszeOpisy", SetUpScenariuszeOpisy),
+            new Scene(17, "KreatorPostaci1Para", SetUpKreatorPostaci1Para),         // partner creator: name, sex, job
+            new Scene(18, "KreatorPostaci2Para", SetUpKreatorPostaci2Para),         // partner creator: looks
+            new Scene(19, "WyborLokacji", SetUpWyborLokacji),                // the farm's place
             new Scene(20, "MinigryStart", null),                // MinigryStartScreenGUI
             new Scene(21, "Memory", null),
             new Scene(22, "Puzzle", null),
@@ -61,6 +61,7 @@ namespace Game
             new Scene(37, "CutscenaWin2", null),
             new Scene(38, "CutscenaLose2", null),
             new Scene(39, "FreePlay", null),
+            new Scene(40, "KreatorPostaci", SetUpKreatorPostaci),   // the single-page creator
         };
 
         // Scene-number fields of the scripts: "Class.field" first, else "field" in any class. An int[] field gets every scene named.

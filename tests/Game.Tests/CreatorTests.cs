@@ -218,6 +218,7 @@ namespace Game.Tests
                 + "click Scenariusz4\nframes 3\nclick Graj\nframes 3\nclick Graj\nwait 3");
 
             Assert.DoesNotContain("Exception", output.Substring(output.IndexOf("scene 7 KreatorPostaci1")));
+            Assert.DoesNotContain("no control", output);
             Assert.Equal("Iskra", Profile(DataFiles, 1).Imie);
             Assert.Contains("scene 10 Farma", output);
             string menu = Play("screen", "Main Menu");
