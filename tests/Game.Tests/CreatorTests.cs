@@ -56,6 +56,18 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void BackFromStepTwoFindsStepOneAsItWasLeft()
+        {
+            string output = Play("click NowaGra\nframes 3\nclick Plec_2_Images[0]\ntype Pola\nclick Zawod_3_Images[0]\nclick ZapiszProfil\nframes 3\n"
+                + "click Powrot\nframes 3\nscreen", "Main Menu");
+
+            Assert.Contains("scene 7 KreatorPostaci1", output.Substring(output.IndexOf("scene 8")));
+            Assert.Contains("TextField | textfield | Pola |", output);
+            Assert.Contains("| Plec_2_Images[1] |", output);
+            Assert.Contains("| Zawod_3_Images[2] |", output);
+        }
+
+        [Fact]
         public void StepTwoChangesThePreviewPonyAndKeepsTheLooks()
         {
             string output = Play("click NowaGra\nframes 3\nclick ZapiszProfil\nframes 3\n"
