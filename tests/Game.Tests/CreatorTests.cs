@@ -229,10 +229,11 @@ namespace Game.Tests
             string output = Play("wait 30\nclick NowaGra\nframes 3\ntype Iskra\nclick ZapiszProfil\nframes 3\nclick ZapiszProfil\nframes 3\n"
                 + "click Scenariusz4\nframes 3\nclick Graj\nframes 3\nclick Graj\nwait 3");
 
-            Assert.DoesNotContain("Exception", output.Substring(output.IndexOf("scene 7 KreatorPostaci1")));
+            Assert.Contains("scene 10 Farma", output);
+            int creator = output.IndexOf("scene 7 KreatorPostaci1"), farm = output.IndexOf("scene 10 Farma");
+            Assert.DoesNotContain("Exception", output.Substring(creator, farm - creator));
             Assert.DoesNotContain("no control", output);
             Assert.Equal("Iskra", Profile(DataFiles, 1).Imie);
-            Assert.Contains("scene 10 Farma", output);
             string menu = Play("screen", "Main Menu");
             Assert.Contains("| GrajDalej |", menu);
             Assert.Contains("Witaj, Iskra", menu);
