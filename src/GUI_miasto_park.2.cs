@@ -29,22 +29,22 @@ public partial class GUI_miasto_park : MonoBehaviour
         // "przyciskZamknij", are looked up in this skin.
         GUI.skin = this.guiSkin;
         int pracaIndex;
-        if (this.praca) {
-            if (this.obecnaPraca == "salonPieknosci")
+        if (praca) {
+            if (obecnaPraca == "salonPieknosci")
                 GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.ekranPracaTloImages[0]);
-            else if (this.obecnaPraca == "apteka")
+            else if (obecnaPraca == "apteka")
                 GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.ekranPracaTloImages[1]);
-            else if (this.obecnaPraca == "restauracja")
+            else if (obecnaPraca == "restauracja")
                 GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.ekranPracaTloImages[2]);
-            else if (this.obecnaPraca == "teatr")
+            else if (obecnaPraca == "teatr")
                 GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.ekranPracaTloImages[3]);
-            else if (this.obecnaPraca == "szkola")
+            else if (obecnaPraca == "szkola")
                 GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.ekranPracaTloImages[4]);
-            else if (this.obecnaPraca == "sklep")
+            else if (obecnaPraca == "sklep")
                 GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.ekranPracaTloImages[5]);
-            else if (this.obecnaPraca == "placZabaw")
+            else if (obecnaPraca == "placZabaw")
                 GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.ekranPracaTloImages[6]);
-            else if (this.obecnaPraca == "kawiarnia")
+            else if (obecnaPraca == "kawiarnia")
                 GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.ekranPracaTloImages[7]);
             // Draws pracaProgress + 1 dots, so progress 0 already shows one dot. Dot x is index *
             // kropka3Odstep + pracaStartPoint.x; with spacing 30 and start 100, dot 2 sits at 160.
@@ -53,21 +53,21 @@ public partial class GUI_miasto_park : MonoBehaviour
             // The job-result label uses the same job-name-to-index order (0..7) as the background
             // above; a job name outside that list draws neither.
             if (this.pracaKoniec) {
-                if (this.obecnaPraca == "salonPieknosci")
+                if (obecnaPraca == "salonPieknosci")
                     GUI.Label(new Rect((float) this.ekranPracaLabelOffset.x, (float) this.ekranPracaLabelOffset.y, (float) this.ekranPracaLabelSize.x, (float) this.ekranPracaLabelSize.y), (Texture) this.ekranPracaLabelImages[0]);
-                else if (this.obecnaPraca == "apteka")
+                else if (obecnaPraca == "apteka")
                     GUI.Label(new Rect((float) this.ekranPracaLabelOffset.x, (float) this.ekranPracaLabelOffset.y, (float) this.ekranPracaLabelSize.x, (float) this.ekranPracaLabelSize.y), (Texture) this.ekranPracaLabelImages[1]);
-                else if (this.obecnaPraca == "restauracja")
+                else if (obecnaPraca == "restauracja")
                     GUI.Label(new Rect((float) this.ekranPracaLabelOffset.x, (float) this.ekranPracaLabelOffset.y, (float) this.ekranPracaLabelSize.x, (float) this.ekranPracaLabelSize.y), (Texture) this.ekranPracaLabelImages[2]);
-                else if (this.obecnaPraca == "teatr")
+                else if (obecnaPraca == "teatr")
                     GUI.Label(new Rect((float) this.ekranPracaLabelOffset.x, (float) this.ekranPracaLabelOffset.y, (float) this.ekranPracaLabelSize.x, (float) this.ekranPracaLabelSize.y), (Texture) this.ekranPracaLabelImages[3]);
-                else if (this.obecnaPraca == "szkola")
+                else if (obecnaPraca == "szkola")
                     GUI.Label(new Rect((float) this.ekranPracaLabelOffset.x, (float) this.ekranPracaLabelOffset.y, (float) this.ekranPracaLabelSize.x, (float) this.ekranPracaLabelSize.y), (Texture) this.ekranPracaLabelImages[4]);
-                else if (this.obecnaPraca == "sklep")
+                else if (obecnaPraca == "sklep")
                     GUI.Label(new Rect((float) this.ekranPracaLabelOffset.x, (float) this.ekranPracaLabelOffset.y, (float) this.ekranPracaLabelSize.x, (float) this.ekranPracaLabelSize.y), (Texture) this.ekranPracaLabelImages[5]);
-                else if (this.obecnaPraca == "placZabaw")
+                else if (obecnaPraca == "placZabaw")
                     GUI.Label(new Rect((float) this.ekranPracaLabelOffset.x, (float) this.ekranPracaLabelOffset.y, (float) this.ekranPracaLabelSize.x, (float) this.ekranPracaLabelSize.y), (Texture) this.ekranPracaLabelImages[6]);
-                else if (this.obecnaPraca == "kawiarnia")
+                else if (obecnaPraca == "kawiarnia")
                     GUI.Label(new Rect((float) this.ekranPracaLabelOffset.x, (float) this.ekranPracaLabelOffset.y, (float) this.ekranPracaLabelSize.x, (float) this.ekranPracaLabelSize.y), (Texture) this.ekranPracaLabelImages[7]);
             }
             // pracaFirstTime keeps StartPraca from starting again on every GUI pass while the job
@@ -124,44 +124,44 @@ public partial class GUI_miasto_park : MonoBehaviour
                 // In scenario 1 each location shows a welcome board once; closing it sets its flag
                 // to 1 so it is not shown again. The else-if chain shows at most one board per
                 // pass, and while a board is up nothing else in the overlay is drawn.
-                if (this.scenariusz == 1 && this.lokacja == lokacje.miasto && this.planszaMiasto == 0) {
+                if (scenariusz == 1 && this.lokacja == lokacje.miasto && this.planszaMiasto == 0) {
                     GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.planszePowitalne[0]);
                     // The close button sits 5 px lower than the stats-screen close button, which
                     // shares the same offset and size.
                     if (GUI.Button(new Rect((float) this.statystyki_button_back_offset.x, (float) (this.statystyki_button_back_offset.y + 5), (float) this.statystyki_button_back_size.x, (float) this.statystyki_button_back_size.y), string.Empty, "przyciskZamknij") && Input.GetMouseButtonUp(0))
                         this.planszaMiasto = 1;
                 }
-                else if (this.scenariusz == 1 && this.lokacja == lokacje.park && this.planszaPark == 0) {
+                else if (scenariusz == 1 && this.lokacja == lokacje.park && this.planszaPark == 0) {
                     GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.planszePowitalne[1]);
                     if (GUI.Button(new Rect((float) this.statystyki_button_back_offset.x, (float) (this.statystyki_button_back_offset.y + 5), (float) this.statystyki_button_back_size.x, (float) this.statystyki_button_back_size.y), string.Empty, "przyciskZamknij") && Input.GetMouseButtonUp(0))
                         this.planszaPark = 1;
                 }
-                else if (this.scenariusz == 1 && this.lokacja == lokacje.staw && this.planszaStaw == 0) {
+                else if (scenariusz == 1 && this.lokacja == lokacje.staw && this.planszaStaw == 0) {
                     GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.planszePowitalne[2]);
                     if (GUI.Button(new Rect((float) this.statystyki_button_back_offset.x, (float) (this.statystyki_button_back_offset.y + 5), (float) this.statystyki_button_back_size.x, (float) this.statystyki_button_back_size.y), string.Empty, "przyciskZamknij") && Input.GetMouseButtonUp(0))
                         this.planszaStaw = 1;
                 }
-                else if (this.scenariusz == 1 && this.lokacja == lokacje.las && this.planszaLas == 0) {
+                else if (scenariusz == 1 && this.lokacja == lokacje.las && this.planszaLas == 0) {
                     GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.planszePowitalne[3]);
                     if (GUI.Button(new Rect((float) this.statystyki_button_back_offset.x, (float) (this.statystyki_button_back_offset.y + 5), (float) this.statystyki_button_back_size.x, (float) this.statystyki_button_back_size.y), string.Empty, "przyciskZamknij") && Input.GetMouseButtonUp(0))
                         this.planszaLas = 1;
                 }
-                else if (this.scenariusz == 1 && this.lokacja == lokacje.centrumRozrywki && this.planszaCentrumRozrywki == 0) {
+                else if (scenariusz == 1 && this.lokacja == lokacje.centrumRozrywki && this.planszaCentrumRozrywki == 0) {
                     GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.planszePowitalne[4]);
                     if (GUI.Button(new Rect((float) this.statystyki_button_back_offset.x, (float) (this.statystyki_button_back_offset.y + 5), (float) this.statystyki_button_back_size.x, (float) this.statystyki_button_back_size.y), string.Empty, "przyciskZamknij") && Input.GetMouseButtonUp(0))
                         this.planszaCentrumRozrywki = 1;
                 }
-                else if (this.scenariusz == 1 && this.lokacja == lokacje.centrumRozrywki && this.minigry3 == tak && this.planszaParkWodny == 0) {
+                else if (scenariusz == 1 && this.lokacja == lokacje.centrumRozrywki && minigry3 == tak && this.planszaParkWodny == 0) {
                     GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.planszePowitalne[5]);
                     if (GUI.Button(new Rect((float) this.statystyki_button_back_offset.x, (float) (this.statystyki_button_back_offset.y + 5), (float) this.statystyki_button_back_size.x, (float) this.statystyki_button_back_size.y), string.Empty, "przyciskZamknij") && Input.GetMouseButtonUp(0))
                         this.planszaParkWodny = 1;
                 }
-                else if (this.scenariusz == 1 && this.lokacja == lokacje.centrumRozrywki && this.minigry1 == tak && this.planszaCyrk2 == 0) {
+                else if (scenariusz == 1 && this.lokacja == lokacje.centrumRozrywki && minigry1 == tak && this.planszaCyrk2 == 0) {
                     GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.planszePowitalne[6]);
                     if (GUI.Button(new Rect((float) this.statystyki_button_back_offset.x, (float) (this.statystyki_button_back_offset.y + 5), (float) this.statystyki_button_back_size.x, (float) this.statystyki_button_back_size.y), string.Empty, "przyciskZamknij") && Input.GetMouseButtonUp(0))
                         this.planszaCyrk2 = 1;
                 }
-                else if (this.scenariusz == 1 && this.lokacja == lokacje.centrumRozrywki && this.minigry2 == tak && this.planszaSkatepark == 0) {
+                else if (scenariusz == 1 && this.lokacja == lokacje.centrumRozrywki && minigry2 == tak && this.planszaSkatepark == 0) {
                     GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.planszePowitalne[7]);
                     if (GUI.Button(new Rect((float) this.statystyki_button_back_offset.x, (float) (this.statystyki_button_back_offset.y + 5), (float) this.statystyki_button_back_size.x, (float) this.statystyki_button_back_size.y), string.Empty, "przyciskZamknij") && Input.GetMouseButtonUp(0))
                         this.planszaSkatepark = 1;
@@ -169,7 +169,7 @@ public partial class GUI_miasto_park : MonoBehaviour
                 else {
                     // The main HUD is drawn only when no full-screen panel (stats pages, settings,
                     // friends, backpack, trophies, job, congratulation screens) covers it.
-                    if (!this.gratulacje && !this.statystyki && !this.statystyki2 && !this.statystyki3 && !this.ustawienia && !this.listaPrzyjaciol && !this.plecak && !this.puchary && !this.praca && (!this.gratulacjeMalzenstwo && !this.gratulacjeDziecko)) {
+                    if (!gratulacje && !statystyki && !statystyki2 && !statystyki3 && !ustawienia && !listaPrzyjaciol && !plecak && !puchary && !praca && (!gratulacjeMalzenstwo && !gratulacjeDziecko)) {
                         // wyglad indexes the three HUD looks and must stay 0..2; the settings
                         // panel keeps it in that range.
                         GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.GUI_tlo[this.wyglad]);
@@ -179,22 +179,22 @@ public partial class GUI_miasto_park : MonoBehaviour
                         GUI.Label(new Rect((float) this.statystyki_button_offset.x, (float) this.statystyki_button_offset.y, (float) this.statystyki_button_size.x, (float) this.statystyki_button_size.y), (Texture) this.statystykiButtonTexture[this.wyglad]);
                         // The meet / don't-meet bubbles appear only while dymki is set and no
                         // menu, newspaper, travel list, backpack or trophy panel is open.
-                        if (this.dymki && !this.male_menu && (!this.gazeta && !this.idzDo) && (!this.plecak && !this.puchary)) {
+                        if (this.dymki && !male_menu && (!gazeta && !idzDo) && (!plecak && !puchary)) {
                             if (GUI.Button(new Rect((float) this.buttonZapoznajOffset.x, (float) this.buttonZapoznajOffset.y, (float) this.buttonZapoznajSize.x, (float) this.buttonZapoznajSize.y), string.Empty, "DYMEK_zapoznaj_sie") && Input.GetMouseButtonUp(0)) {
                                 // aktywnyKucyk picks which of the up to three player ponies makes
                                 // the new friend. Only pony 0 raises iloscPrzyjaciol2, which
                                 // drives the scenario 1 "five friends" tick. Only ponies 0 and 1
                                 // get a friendship start day recorded.
-                                if (this.aktywnyKucyk == 0) {
-                                    ++this.iloscPrzyjaciol2;
+                                if (aktywnyKucyk == 0) {
+                                    ++iloscPrzyjaciol2;
                                     this.targetLink.gameObject.GetComponent<AIFriendController>().SetFriend(true);
                                     this.targetLink.gameObject.GetComponent<AIFriendController>().czasZnajomosciStart = CzasController.licznikDniGlobal;
                                 }
-                                else if (this.aktywnyKucyk == 1) {
+                                else if (aktywnyKucyk == 1) {
                                     this.targetLink.gameObject.GetComponent<AIFriendController>().SetFriend2(true);
                                     this.targetLink.gameObject.GetComponent<AIFriendController>().czasZnajomosciStart2 = CzasController.licznikDniGlobal;
                                 }
-                                else if (this.aktywnyKucyk == 2) {
+                                else if (aktywnyKucyk == 2) {
                                     this.targetLink.gameObject.GetComponent<AIFriendController>().SetFriend3(true);
                                 }
                                 // Accepting hands over from the bubbles to the Relations window
@@ -214,7 +214,7 @@ public partial class GUI_miasto_park : MonoBehaviour
                         }
                         // The Relations window stays open while dymki2 or dymkiRelacje is set. It
                         // is focused on every pass, so it keeps keyboard focus over other windows.
-                        if (!this.male_menu && !this.gazeta && (!this.idzDo && !this.plecak) && !this.puchary && (this.dymki2 || this.dymkiRelacje)) {
+                        if (!male_menu && !gazeta && (!idzDo && !plecak) && !puchary && (this.dymki2 || this.dymkiRelacje)) {
                             this.windowRect = GUI.Window(0, this.windowRect, this.WindowFunction, "Relations");
                             GUI.FocusWindow(0);
                             // Reset on every pass while the window is shown.
@@ -225,7 +225,7 @@ public partial class GUI_miasto_park : MonoBehaviour
                         this.kucyk_GUI_kamera.enabled = true;
                         this.kucyk_GUI_object.localPosition = this.kucyk_GUI_kamera_default;
                         GUI.Label(new Rect((float) this.nazwa_offset.x, (float) this.nazwa_offset.y, (float) this.nazwa_size.x, (float) this.nazwa_size.y), this.nazwa_gracza, "NazwaGracza");
-                        GUI.Label(new Rect((float) this.kasa_total_main_offset.x, (float) this.kasa_total_main_offset.y, (float) this.kasa_total_main_size.x, (float) this.kasa_total_main_size.y), this.kasa_total.ToString(), "kasa");
+                        GUI.Label(new Rect((float) this.kasa_total_main_offset.x, (float) this.kasa_total_main_offset.y, (float) this.kasa_total_main_size.x, (float) this.kasa_total_main_size.y), kasa_total.ToString(), "kasa");
                         // dzienGlobal indexes dzienText directly, so dzienText needs an entry for
                         // every value it can take.
                         GUI.Label(new Rect((float) this.dzienTextOffset.x, (float) this.dzienTextOffset.y, (float) this.dzienTextSize.x, (float) this.dzienTextSize.y), this.dzienText[CzasController.dzienGlobal], "labelDzien");
@@ -253,19 +253,19 @@ public partial class GUI_miasto_park : MonoBehaviour
                         // statGlod 57 gives 5 green and 5 yellow; 100 or more gives all green, and
                         // 9 or less gives all yellow.
                         for (int index = 0; index < 10; ++index) {
-                            if (index < this.statGlod / 10)
+                            if (index < statGlod / 10)
                                 GUI.DrawTexture(new Rect((float) ((double) index * (double) this.kropkaOdstep + (double) this.glodStartPoint.x), this.glodStartPoint.y, (float) this.kropkaSize.x, (float) this.kropkaSize.y), (Texture) this.kropkaZielonaTexture);
                             else
                                 GUI.DrawTexture(new Rect((float) ((double) index * (double) this.kropkaOdstep + (double) this.glodStartPoint.x), this.glodStartPoint.y, (float) this.kropkaSize.x, (float) this.kropkaSize.y), (Texture) this.kropkaZoltaTexture);
                         }
                         for (int index = 0; index < 10; ++index) {
-                            if (index < this.statEnergia / 10)
+                            if (index < statEnergia / 10)
                                 GUI.DrawTexture(new Rect((float) ((double) index * (double) this.kropkaOdstep + (double) this.energiaStartPoint.x), this.energiaStartPoint.y, (float) this.kropkaSize.x, (float) this.kropkaSize.y), (Texture) this.kropkaZielonaTexture);
                             else
                                 GUI.DrawTexture(new Rect((float) ((double) index * (double) this.kropkaOdstep + (double) this.energiaStartPoint.x), this.energiaStartPoint.y, (float) this.kropkaSize.x, (float) this.kropkaSize.y), (Texture) this.kropkaZoltaTexture);
                         }
                         for (int index = 0; index < 10; ++index) {
-                            if (index < this.statHigiena / 10)
+                            if (index < statHigiena / 10)
                                 GUI.DrawTexture(new Rect((float) ((double) index * (double) this.kropkaOdstep + (double) this.higienaStartPoint.x), this.higienaStartPoint.y, (float) this.kropkaSize.x, (float) this.kropkaSize.y), (Texture) this.kropkaZielonaTexture);
                             else
                                 GUI.DrawTexture(new Rect((float) ((double) index * (double) this.kropkaOdstep + (double) this.higienaStartPoint.x), this.higienaStartPoint.y, (float) this.kropkaSize.x, (float) this.kropkaSize.y), (Texture) this.kropkaZoltaTexture);
@@ -291,31 +291,31 @@ public partial class GUI_miasto_park : MonoBehaviour
                     }
                     // The travel button works only outside the tutorial (0) or at tutorial step
                     // 69. Clicking it at 69 moves the tutorial on to step 70.
-                    if (!this.gratulacje && !this.zablokujKlikanie && (!this.gratulacjeMalzenstwo && !this.gratulacjeDziecko) && (!this.idzDo && !this.statystyki && (!this.statystyki2 && !this.statystyki3) && !this.ustawienia) && (!this.male_menu && !this.listaPrzyjaciol && !this.plecak && !this.puchary) && !this.praca && (this.tutorial == 0 || this.tutorial == 69) && GUI.Button(new Rect((float) this.powrotFarma_button_offset.x, (float) this.powrotFarma_button_offset.y, (float) this.powrotFarma_button_size.x, (float) this.powrotFarma_button_size.y), string.Empty, RuntimeServices.op_Addition("farmaButton", (object)this.wyglad)) && Input.GetMouseButtonUp(0)) {
+                    if (!gratulacje && !zablokujKlikanie && (!gratulacjeMalzenstwo && !gratulacjeDziecko) && (!idzDo && !statystyki && (!statystyki2 && !statystyki3) && !ustawienia) && (!male_menu && !listaPrzyjaciol && !plecak && !puchary) && !praca && (tutorial == 0 || tutorial == 69) && GUI.Button(new Rect((float) this.powrotFarma_button_offset.x, (float) this.powrotFarma_button_offset.y, (float) this.powrotFarma_button_size.x, (float) this.powrotFarma_button_size.y), string.Empty, RuntimeServices.op_Addition("farmaButton", (object)this.wyglad)) && Input.GetMouseButtonUp(0)) {
                         // The order matters: the step is advanced before idzDo opens, so the list
                         // below already sees step 70 on its first pass.
-                        if (this.tutorial == 69)
-                            this.tutorial = 70;
-                        this.idzDo = true;
+                        if (tutorial == 69)
+                            tutorial = 70;
+                        idzDo = true;
                     }
                     // Travel list. Each destination button is hidden for the location the player
                     // is already in.
-                    if (this.idzDo && !this.male_menu) {
+                    if (idzDo && !male_menu) {
                         GUI.Label(new Rect((float) this.idzDoTloOffset.x, (float) this.idzDoTloOffset.y, (float) this.idzDoTloSize.x, (float) this.idzDoTloSize.y), (Texture) this.idzDoTlo);
                         // At tutorial step 70 only the farm button is shown, so that step can end
                         // only by going to the farm.
-                        if (this.tutorial != 70 && GUI.Button(new Rect((float) this.idzDoPowrotOffset.x, (float) this.idzDoPowrotOffset.y, (float) this.idzDoPowrotSize.x, (float) this.idzDoPowrotSize.y), string.Empty, "przyciskZamknij") && Input.GetMouseButtonUp(0))
-                            this.idzDo = false;
+                        if (tutorial != 70 && GUI.Button(new Rect((float) this.idzDoPowrotOffset.x, (float) this.idzDoPowrotOffset.y, (float) this.idzDoPowrotSize.x, (float) this.idzDoPowrotSize.y), string.Empty, "przyciskZamknij") && Input.GetMouseButtonUp(0))
+                            idzDo = false;
                         // Every departure does the same steps. Time runs at normal speed again,
                         // the game is saved, the current location is recorded for the next scene,
                         // timeLerp stamps when loading began, and farma_numer_sceny is set to the
                         // target scene. Setting loading to true switches the next pass to the
                         // loading screen.
-                        if ((this.lokacja != lokacje.miasto && this.tutorial != 70 && GUI.Button(new Rect((float) this.idzDoButtonOffset[0].x, (float) this.idzDoButtonOffset[0].y, (float) this.idzDoButtonSize.x, (float) this.idzDoButtonSize.y), new GUIContent(string.Empty, this.idzDoTooltipText[0]), "idzDoMiasto")) && Input.GetMouseButtonUp(0)) {
+                        if ((this.lokacja != lokacje.miasto && tutorial != 70 && GUI.Button(new Rect((float) this.idzDoButtonOffset[0].x, (float) this.idzDoButtonOffset[0].y, (float) this.idzDoButtonSize.x, (float) this.idzDoButtonSize.y), new GUIContent(string.Empty, this.idzDoTooltipText[0]), "idzDoMiasto")) && Input.GetMouseButtonUp(0)) {
                             Time.timeScale = 1f;
                             this.ZapiszDane();
                             LocationController.lastLocation = this.lokacja.ToString();
-                            this.idzDo = false;
+                            idzDo = false;
                             this.timeLerp = Time.time;
                             this.farma_numer_sceny = this.miastoNumerSceny;
                             this.loading = true;
@@ -325,49 +325,49 @@ public partial class GUI_miasto_park : MonoBehaviour
                         if (GUI.Button(new Rect((float) this.idzDoButtonOffset[1].x, (float) this.idzDoButtonOffset[1].y, (float) this.idzDoButtonSize.x, (float) this.idzDoButtonSize.y), new GUIContent(string.Empty, this.idzDoTooltipText[1]), "idzDoFarma") && Input.GetMouseButtonUp(0)) {
                             Time.timeScale = 1f;
                             // Clicking the farm at step 70 moves the tutorial on to step 71.
-                            if (this.tutorial == 70)
-                                this.tutorial = 71;
+                            if (tutorial == 70)
+                                tutorial = 71;
                             this.ZapiszDane();
                             LocationController.lastLocation = this.lokacja.ToString();
-                            this.idzDo = false;
+                            idzDo = false;
                             this.timeLerp = Time.time;
                             // The farm scene depends on rodzajFarmy, which must be a valid index
                             // into farmaNumerSceny.
-                            this.farma_numer_sceny = this.farmaNumerSceny[this.rodzajFarmy];
+                            this.farma_numer_sceny = this.farmaNumerSceny[rodzajFarmy];
                             this.loading = true;
                         }
-                        if ((this.lokacja != lokacje.centrumRozrywki && this.tutorial != 70 && GUI.Button(new Rect((float) this.idzDoButtonOffset[2].x, (float) this.idzDoButtonOffset[2].y, (float) this.idzDoButtonSize.x, (float) this.idzDoButtonSize.y), new GUIContent(string.Empty, this.idzDoTooltipText[2]), "idzDoCentrumRozrywki")) && Input.GetMouseButtonUp(0)) {
+                        if ((this.lokacja != lokacje.centrumRozrywki && tutorial != 70 && GUI.Button(new Rect((float) this.idzDoButtonOffset[2].x, (float) this.idzDoButtonOffset[2].y, (float) this.idzDoButtonSize.x, (float) this.idzDoButtonSize.y), new GUIContent(string.Empty, this.idzDoTooltipText[2]), "idzDoCentrumRozrywki")) && Input.GetMouseButtonUp(0)) {
                             Time.timeScale = 1f;
                             this.ZapiszDane();
                             LocationController.lastLocation = this.lokacja.ToString();
-                            this.idzDo = false;
+                            idzDo = false;
                             this.timeLerp = Time.time;
                             this.farma_numer_sceny = this.centrumRozrywkiNumerSceny;
                             this.loading = true;
                         }
-                        if ((this.lokacja != lokacje.park && this.tutorial != 70 && GUI.Button(new Rect((float) this.idzDoButtonOffset[3].x, (float) this.idzDoButtonOffset[3].y, (float) this.idzDoButtonSize.x, (float) this.idzDoButtonSize.y), new GUIContent(string.Empty, this.idzDoTooltipText[3]), "idzDoPark")) && Input.GetMouseButtonUp(0)) {
+                        if ((this.lokacja != lokacje.park && tutorial != 70 && GUI.Button(new Rect((float) this.idzDoButtonOffset[3].x, (float) this.idzDoButtonOffset[3].y, (float) this.idzDoButtonSize.x, (float) this.idzDoButtonSize.y), new GUIContent(string.Empty, this.idzDoTooltipText[3]), "idzDoPark")) && Input.GetMouseButtonUp(0)) {
                             Time.timeScale = 1f;
                             this.ZapiszDane();
                             LocationController.lastLocation = this.lokacja.ToString();
-                            this.idzDo = false;
+                            idzDo = false;
                             this.timeLerp = Time.time;
                             this.farma_numer_sceny = this.parkNumerSceny;
                             this.loading = true;
                         }
-                        if ((this.lokacja != lokacje.staw && this.tutorial != 70 && GUI.Button(new Rect((float) this.idzDoButtonOffset[4].x, (float) this.idzDoButtonOffset[4].y, (float) this.idzDoButtonSize.x, (float) this.idzDoButtonSize.y), new GUIContent(string.Empty, this.idzDoTooltipText[4]), "idzDoStaw")) && Input.GetMouseButtonUp(0)) {
+                        if ((this.lokacja != lokacje.staw && tutorial != 70 && GUI.Button(new Rect((float) this.idzDoButtonOffset[4].x, (float) this.idzDoButtonOffset[4].y, (float) this.idzDoButtonSize.x, (float) this.idzDoButtonSize.y), new GUIContent(string.Empty, this.idzDoTooltipText[4]), "idzDoStaw")) && Input.GetMouseButtonUp(0)) {
                             Time.timeScale = 1f;
                             this.ZapiszDane();
                             LocationController.lastLocation = this.lokacja.ToString();
-                            this.idzDo = false;
+                            idzDo = false;
                             this.timeLerp = Time.time;
                             this.farma_numer_sceny = this.stawNumerSceny;
                             this.loading = true;
                         }
-                        if (this.lokacja != lokacje.las && this.tutorial != 70 && (GUI.Button(new Rect((float) this.idzDoButtonOffset[5].x, (float) this.idzDoButtonOffset[5].y, (float) this.idzDoButtonSize.x, (float) this.idzDoButtonSize.y), new GUIContent(string.Empty, this.idzDoTooltipText[5]), "idzDoLas") && Input.GetMouseButtonUp(0))) {
+                        if (this.lokacja != lokacje.las && tutorial != 70 && (GUI.Button(new Rect((float) this.idzDoButtonOffset[5].x, (float) this.idzDoButtonOffset[5].y, (float) this.idzDoButtonSize.x, (float) this.idzDoButtonSize.y), new GUIContent(string.Empty, this.idzDoTooltipText[5]), "idzDoLas") && Input.GetMouseButtonUp(0))) {
                             Time.timeScale = 1f;
                             this.ZapiszDane();
                             LocationController.lastLocation = this.lokacja.ToString();
-                            this.idzDo = false;
+                            idzDo = false;
                             this.timeLerp = Time.time;
                             this.farma_numer_sceny = this.lasNumerSceny;
                             this.loading = true;
@@ -378,7 +378,7 @@ public partial class GUI_miasto_park : MonoBehaviour
                     }
                     // The stats button and the S key work only outside the tutorial and with no
                     // panel open.
-                    if (!this.gratulacje && !this.zablokujKlikanie && !this.gratulacjeMalzenstwo && !this.gratulacjeDziecko && (!this.statystyki && !this.statystyki2 && !this.statystyki3) && (!this.male_menu && !this.ustawienia && !this.listaPrzyjaciol && (!this.plecak && !this.puchary)) && (this.tutorial == 0 && !this.praca)) {
+                    if (!gratulacje && !zablokujKlikanie && !gratulacjeMalzenstwo && !gratulacjeDziecko && (!statystyki && !statystyki2 && !statystyki3) && (!male_menu && !ustawienia && !listaPrzyjaciol && (!plecak && !puchary)) && (tutorial == 0 && !praca)) {
                         if (GUI.Button(new Rect((float) this.statystyki_button_offset.x, (float) this.statystyki_button_offset.y, (float) this.statystyki_button_size.x, (float) this.statystyki_button_size.y), string.Empty, RuntimeServices.op_Addition("statystykiButton", (object)this.wyglad)))
                             this.StartCoroutine(this.StatystykiTrue());
                         if (Input.GetKeyDown(KeyCode.S))
@@ -386,19 +386,19 @@ public partial class GUI_miasto_park : MonoBehaviour
                     }
                     // The three stats pages form a ring: "next" goes 1→2→3→1 and "back" goes
                     // 1→3→2→1. Closing any page restores lastTimeScale.
-                    if (this.statystyki) {
+                    if (statystyki) {
                         GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.statystyki_tlo);
                         if (GUI.Button(new Rect((float) this.statystyki_button_back_offset.x, (float) this.statystyki_button_back_offset.y, (float) this.statystyki_button_back_size.x, (float) this.statystyki_button_back_size.y), string.Empty, "przyciskZamknij") && Input.GetMouseButtonUp(0)) {
                             Time.timeScale = this.lastTimeScale;
-                            this.statystyki = false;
+                            statystyki = false;
                         }
                         if (GUI.Button(new Rect((float) this.statystykiDalejOffset.x, (float) this.statystykiDalejOffset.y, (float) this.statystykiDalejSize.x, (float) this.statystykiDalejSize.y), string.Empty, "przyciskDalej2") && Input.GetMouseButtonUp(0)) {
-                            this.statystyki = false;
-                            this.statystyki2 = true;
+                            statystyki = false;
+                            statystyki2 = true;
                         }
                         if (GUI.Button(new Rect((float) this.statystyki3PowrotOffset.x, (float) this.statystyki3PowrotOffset.y, (float) this.statystyki3PowrotSize.x, (float) this.statystyki3PowrotSize.y), string.Empty, "strzalkaPowrot2") && Input.GetMouseButtonUp(0)) {
-                            this.statystyki = false;
-                            this.statystyki3 = true;
+                            statystyki = false;
+                            statystyki3 = true;
                         }
                         // Age counts the starting day as day 1. On the day wiekStart is set, age
                         // is 1 and the label reads "1 day"; otherwise it reads "days".
@@ -412,9 +412,9 @@ public partial class GUI_miasto_park : MonoBehaviour
                         GUI.Label(new Rect((float) this.statystyki_label_aspiracje_offset.x, (float) this.statystyki_label_aspiracje_offset.y, (float) this.statystyki_label_text_size.x, (float) this.statystyki_label_text_size.y), this.aspiracje, "statystykiNapisy");
                         GUI.Label(new Rect((float) this.statystyki_label_zdrowie_offset.x, (float) this.statystyki_label_zdrowie_offset.y, (float) this.statystyki_label_text_size.x, (float) this.statystyki_label_text_size.y), this.zdrowie, "statystykiNapisy");
                         GUI.Label(new Rect((float) this.statystyki_label_dzieci_offset.x, (float) this.statystyki_label_dzieci_offset.y, (float) this.statystyki_label_text_size.x, (float) this.statystyki_label_text_size.y), this.dzieci.ToString(), "statystykiNapisy");
-                        GUI.Label(new Rect((float) this.statystyki_label_awanse_offset.x, (float) this.statystyki_label_awanse_offset.y, (float) this.statystyki_label_text_size.x, (float) this.statystyki_label_text_size.y), this.awanse.ToString(), "statystykiNapisy");
-                        GUI.Label(new Rect((float) this.statystyki_label_dziennyPrzychod_offset.x, (float) this.statystyki_label_dziennyPrzychod_offset.y, (float) this.statystyki_label_text_size.x, (float) this.statystyki_label_text_size.y), this.dziennyPrzychod.ToString(), "statystykiNapisy");
-                        GUI.Label(new Rect((float) this.statystyki_label_godzinyPracy_offset.x, (float) this.statystyki_label_godzinyPracy_offset.y, (float) this.statystyki_label_text_size.x, (float) this.statystyki_label_text_size.y), this.przepracowanyCzas.ToString(), "statystykiNapisy");
+                        GUI.Label(new Rect((float) this.statystyki_label_awanse_offset.x, (float) this.statystyki_label_awanse_offset.y, (float) this.statystyki_label_text_size.x, (float) this.statystyki_label_text_size.y), awanse.ToString(), "statystykiNapisy");
+                        GUI.Label(new Rect((float) this.statystyki_label_dziennyPrzychod_offset.x, (float) this.statystyki_label_dziennyPrzychod_offset.y, (float) this.statystyki_label_text_size.x, (float) this.statystyki_label_text_size.y), dziennyPrzychod.ToString(), "statystykiNapisy");
+                        GUI.Label(new Rect((float) this.statystyki_label_godzinyPracy_offset.x, (float) this.statystyki_label_godzinyPracy_offset.y, (float) this.statystyki_label_text_size.x, (float) this.statystyki_label_text_size.y), przepracowanyCzas.ToString(), "statystykiNapisy");
                         GUI.Label(new Rect((float) this.statystyki_label_udzialWMinigrach_offset.x, (float) this.statystyki_label_udzialWMinigrach_offset.y, (float) this.statystyki_label_text_size.x, (float) this.statystyki_label_text_size.y), this.udzialWMinigrach.ToString(), "statystykiNapisy");
                         GUI.Label(new Rect((float) this.statystyki_label_zwyciestwaWMinigrach_offset.x, (float) this.statystyki_label_zwyciestwaWMinigrach_offset.y, (float) this.statystyki_label_text_size.x, (float) this.statystyki_label_text_size.y), this.zwyciestwaWMinigrach.ToString(), "statystykiNapisy");
                         // iloscPrzyjaciol is a string here; the button below parses it to decide
@@ -431,10 +431,10 @@ public partial class GUI_miasto_park : MonoBehaviour
                         // Opening the friends list clears the previous selection and sizes the
                         // scroll content at 80 px per friend; 6 friends give 480 px.
                         if (UnityBuiltins.parseInt(this.iloscPrzyjaciol) > 0 && GUI.Button(new Rect((float) this.statystyki_button_listaPrzyjaciol_offset.x, (float) this.statystyki_button_listaPrzyjaciol_offset.y, (float) this.statystyki_button_listaPrzyjaciol_size.x, (float) this.statystyki_button_listaPrzyjaciol_size.y), (Texture) this.statystyki_button_listaPrzyjaciol_texture) && Input.GetMouseButtonUp(0)) {
-                            this.statystyki = false;
+                            statystyki = false;
                             this.przyjacieleSelected = false;
                             this.przyjacieleScrollViewSize.y = (float) (Extensions.get_length((Array) this.przyjacieleDane) * 80);
-                            this.listaPrzyjaciol = true;
+                            listaPrzyjaciol = true;
                         }
                         // Moves the portrait camera to its stats-screen spot for this page only;
                         // the HUD puts it back.
@@ -454,78 +454,78 @@ public partial class GUI_miasto_park : MonoBehaviour
                         if (Extensions.get_length((Array) this.zawodyArray) > 4 && !((double) this.scrollViewZawodyVector.x >= 200.0) && GUI.Button(new Rect((float) this.zawodStrzalkaPrawoOffset.x, (float) this.zawodStrzalkaPrawoOffset.y, (float) this.zawodStrzalkaSize.x, (float) this.zawodStrzalkaSize.y), (Texture) this.zawodStrzalkaPrawoTexture))
                             this.scrollViewZawodyVector.x = this.scrollViewZawodyVector.x + 50f;
                     }
-                    if (this.statystyki2) {
+                    if (statystyki2) {
                         GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.statystyki2Tlo);
                         if (GUI.Button(new Rect((float) this.statystyki_button_back_offset.x, (float) this.statystyki_button_back_offset.y, (float) this.statystyki_button_back_size.x, (float) this.statystyki_button_back_size.y), string.Empty, "przyciskZamknij") && Input.GetMouseButtonUp(0)) {
                             Time.timeScale = this.lastTimeScale;
-                            this.statystyki2 = false;
+                            statystyki2 = false;
                         }
                         if (GUI.Button(new Rect((float) this.statystykiDalejOffset.x, (float) this.statystykiDalejOffset.y, (float) this.statystykiDalejSize.x, (float) this.statystykiDalejSize.y), string.Empty, "przyciskDalej2") && Input.GetMouseButtonUp(0)) {
-                            this.statystyki2 = false;
-                            this.statystyki3 = true;
+                            statystyki2 = false;
+                            statystyki3 = true;
                         }
                         if (GUI.Button(new Rect((float) this.statystyki3PowrotOffset.x, (float) this.statystyki3PowrotOffset.y, (float) this.statystyki3PowrotSize.x, (float) this.statystyki3PowrotSize.y), string.Empty, "strzalkaPowrot2") && Input.GetMouseButtonUp(0)) {
-                            this.statystyki2 = false;
-                            this.statystyki = true;
+                            statystyki2 = false;
+                            statystyki = true;
                         }
                         // Second-page stats use 100 points per dot with no empty dots, so
                         // statUroda 350 draws 3 dots and anything up to 99 draws none.
                         for (int index = 0; index < 10; ++index)
-                            if (index < this.statUroda / 100)
+                            if (index < statUroda / 100)
                                 GUI.DrawTexture(new Rect((float) ((double) index * (double) this.kropka2Odstep + (double) this.urodaStatStartPoint.x), this.urodaStatStartPoint.y, (float) this.kropka2Size.x, (float) this.kropka2Size.y), (Texture) this.kropkaZielonaTexture);
                         for (int index = 0; index < 10; ++index)
-                            if (index < this.statWiedza / 100)
+                            if (index < statWiedza / 100)
                                 GUI.DrawTexture(new Rect((float) ((double) index * (double) this.kropka2Odstep + (double) this.wiedzaStatStartPoint.x), this.wiedzaStatStartPoint.y, (float) this.kropka2Size.x, (float) this.kropka2Size.y), (Texture) this.kropkaZielonaTexture);
                         for (int index = 0; index < 10; ++index)
-                            if (index < this.statTowarzyskosc / 100)
+                            if (index < statTowarzyskosc / 100)
                                 GUI.DrawTexture(new Rect((float) ((double) index * (double) this.kropka2Odstep + (double) this.towarzyskoscStatStartPoint.x), this.towarzyskoscStatStartPoint.y, (float) this.kropka2Size.x, (float) this.kropka2Size.y), (Texture) this.kropkaZielonaTexture);
                         for (int index = 0; index < 10; ++index)
-                            if (index < this.statKondycja / 100)
+                            if (index < statKondycja / 100)
                                 GUI.DrawTexture(new Rect((float) ((double) index * (double) this.kropka2Odstep + (double) this.kondycjaStatStartPoint.x), this.kondycjaStatStartPoint.y, (float) this.kropka2Size.x, (float) this.kropka2Size.y), (Texture) this.kropkaZielonaTexture);
                     }
-                    if (this.statystyki3) {
+                    if (statystyki3) {
                         // scenariusz is 1-based here; scenario 1 uses statystyki3Tlo[0].
-                        GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.statystyki3Tlo[this.scenariusz - 1]);
+                        GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.statystyki3Tlo[scenariusz - 1]);
                         if (GUI.Button(new Rect((float) this.statystyki_button_back_offset.x, (float) this.statystyki_button_back_offset.y, (float) this.statystyki_button_back_size.x, (float) this.statystyki_button_back_size.y), string.Empty, "przyciskZamknij") && Input.GetMouseButtonUp(0)) {
                             Time.timeScale = this.lastTimeScale;
-                            this.statystyki3 = false;
+                            statystyki3 = false;
                         }
                         if (GUI.Button(new Rect((float) this.statystykiDalejOffset.x, (float) this.statystykiDalejOffset.y, (float) this.statystykiDalejSize.x, (float) this.statystykiDalejSize.y), string.Empty, "przyciskDalej2") && Input.GetMouseButtonUp(0)) {
-                            this.statystyki3 = false;
-                            this.statystyki = true;
+                            statystyki3 = false;
+                            statystyki = true;
                         }
                         if (GUI.Button(new Rect((float) this.statystyki3PowrotOffset.x, (float) this.statystyki3PowrotOffset.y, (float) this.statystyki3PowrotSize.x, (float) this.statystyki3PowrotSize.y), string.Empty, "strzalkaPowrot2") && Input.GetMouseButtonUp(0)) {
-                            this.statystyki3 = false;
-                            this.statystyki2 = true;
+                            statystyki3 = false;
+                            statystyki2 = true;
                         }
                         // Scenario goal ticks. Once ukonczonyScenariusz is 1, every goal shows
                         // ticked whatever the other values are.
-                        if (this.scenariusz == 1) {
+                        if (scenariusz == 1) {
                             if (this.stajnia > 0 || this.ukonczonyScenariusz == 1)
                                 GUI.Label(new Rect((float) this.ptaszekOffsetSamouczek[0].x, (float) this.ptaszekOffsetSamouczek[0].y, (float) this.ptaszekSize.x, (float) this.ptaszekSize.y), (Texture) this.ptaszekTak);
                             else
                                 GUI.Label(new Rect((float) this.ptaszekOffsetSamouczek[0].x, (float) this.ptaszekOffsetSamouczek[0].y, (float) this.ptaszekSize.x, (float) this.ptaszekSize.y), (Texture) this.ptaszekNie);
-                            if (this.szczotkownia > 0 && this.prysznic > 0 || this.ukonczonyScenariusz == 1)
+                            if (szczotkownia > 0 && prysznic > 0 || this.ukonczonyScenariusz == 1)
                                 GUI.Label(new Rect((float) this.ptaszekOffsetSamouczek[1].x, (float) this.ptaszekOffsetSamouczek[1].y, (float) this.ptaszekSize.x, (float) this.ptaszekSize.y), (Texture) this.ptaszekTak);
                             else
                                 GUI.Label(new Rect((float) this.ptaszekOffsetSamouczek[1].x, (float) this.ptaszekOffsetSamouczek[1].y, (float) this.ptaszekSize.x, (float) this.ptaszekSize.y), (Texture) this.ptaszekNie);
                             // Needs at least 5 carrots and at least 5 pears (both counts above 4).
-                            if (this.iloscMarchewek > 4 && this.iloscGruszek > 4 || this.ukonczonyScenariusz == 1)
+                            if (iloscMarchewek > 4 && iloscGruszek > 4 || this.ukonczonyScenariusz == 1)
                                 GUI.Label(new Rect((float) this.ptaszekOffsetSamouczek[2].x, (float) this.ptaszekOffsetSamouczek[2].y, (float) this.ptaszekSize.x, (float) this.ptaszekSize.y), (Texture) this.ptaszekTak);
                             else
                                 GUI.Label(new Rect((float) this.ptaszekOffsetSamouczek[2].x, (float) this.ptaszekOffsetSamouczek[2].y, (float) this.ptaszekSize.x, (float) this.ptaszekSize.y), (Texture) this.ptaszekNie);
-                            if (this.obecnaPraca != "brak" || this.ukonczonyScenariusz == 1)
+                            if (obecnaPraca != "brak" || this.ukonczonyScenariusz == 1)
                                 GUI.Label(new Rect((float) this.ptaszekOffsetSamouczek[3].x, (float) this.ptaszekOffsetSamouczek[3].y, (float) this.ptaszekSize.x, (float) this.ptaszekSize.y), (Texture) this.ptaszekTak);
                             else
                                 GUI.Label(new Rect((float) this.ptaszekOffsetSamouczek[3].x, (float) this.ptaszekOffsetSamouczek[3].y, (float) this.ptaszekSize.x, (float) this.ptaszekSize.y), (Texture) this.ptaszekNie);
                             // Needs at least 5 friends, counted only from friendships made by pony
                             // 0.
-                            if (this.iloscPrzyjaciol2 > 4 || this.ukonczonyScenariusz == 1)
+                            if (iloscPrzyjaciol2 > 4 || this.ukonczonyScenariusz == 1)
                                 GUI.Label(new Rect((float) this.ptaszekOffsetSamouczek[4].x, (float) this.ptaszekOffsetSamouczek[4].y, (float) this.ptaszekSize.x, (float) this.ptaszekSize.y), (Texture) this.ptaszekTak);
                             else
                                 GUI.Label(new Rect((float) this.ptaszekOffsetSamouczek[4].x, (float) this.ptaszekOffsetSamouczek[4].y, (float) this.ptaszekSize.x, (float) this.ptaszekSize.y), (Texture) this.ptaszekNie);
                         }
-                        else if (this.scenariusz == 2) {
+                        else if (scenariusz == 2) {
                             // Goals in scenarios 2 and 3 also read the first pony of the saved
                             // profile. MENU.grany_profil is 1-based, so profile 1 is
                             // profilData[0].
@@ -542,7 +542,7 @@ public partial class GUI_miasto_park : MonoBehaviour
                             else
                                 GUI.Label(new Rect((float) this.ptaszekOffsetSingiel[2].x, (float) this.ptaszekOffsetSingiel[2].y, (float) this.ptaszekSize.x, (float) this.ptaszekSize.y), (Texture) this.ptaszekNie);
                         }
-                        else if (this.scenariusz == 3) {
+                        else if (scenariusz == 3) {
                             if (this.profilData[MENU.grany_profil - 1].Kucyki[0].Dzieci > 0 || this.dzieci > 0 || this.ukonczonyScenariusz == 1)
                                 GUI.Label(new Rect((float) this.ptaszekOffsetPara[0].x, (float) this.ptaszekOffsetPara[0].y, (float) this.ptaszekSize.x, (float) this.ptaszekSize.y), (Texture) this.ptaszekTak);
                             else
@@ -551,27 +551,27 @@ public partial class GUI_miasto_park : MonoBehaviour
                                 GUI.Label(new Rect((float) this.ptaszekOffsetPara[1].x, (float) this.ptaszekOffsetPara[1].y, (float) this.ptaszekSize.x, (float) this.ptaszekSize.y), (Texture) this.ptaszekTak);
                             else
                                 GUI.Label(new Rect((float) this.ptaszekOffsetPara[1].x, (float) this.ptaszekOffsetPara[1].y, (float) this.ptaszekSize.x, (float) this.ptaszekSize.y), (Texture) this.ptaszekNie);
-                            if (this.profilData[MENU.grany_profil - 1].Kucyki[0].Awanse >= 2 || this.awanse >= 2 || this.ukonczonyScenariusz == 1)
+                            if (this.profilData[MENU.grany_profil - 1].Kucyki[0].Awanse >= 2 || awanse >= 2 || this.ukonczonyScenariusz == 1)
                                 GUI.Label(new Rect((float) this.ptaszekOffsetPara[2].x, (float) this.ptaszekOffsetPara[2].y, (float) this.ptaszekSize.x, (float) this.ptaszekSize.y), (Texture) this.ptaszekTak);
                             else
                                 GUI.Label(new Rect((float) this.ptaszekOffsetPara[2].x, (float) this.ptaszekOffsetPara[2].y, (float) this.ptaszekSize.x, (float) this.ptaszekSize.y), (Texture) this.ptaszekNie);
                         }
-                        else if (this.scenariusz == 4) {
-                            if (this.awanse >= 2 || this.ukonczonyScenariusz == 1)
+                        else if (scenariusz == 4) {
+                            if (awanse >= 2 || this.ukonczonyScenariusz == 1)
                                 GUI.Label(new Rect((float) this.ptaszekOffsetMilionerzy[0].x, (float) this.ptaszekOffsetMilionerzy[0].y, (float) this.ptaszekSize.x, (float) this.ptaszekSize.y), (Texture) this.ptaszekTak);
                             else
                                 GUI.Label(new Rect((float) this.ptaszekOffsetMilionerzy[0].x, (float) this.ptaszekOffsetMilionerzy[0].y, (float) this.ptaszekSize.x, (float) this.ptaszekSize.y), (Texture) this.ptaszekNie);
                             // Strictly more than 100000; exactly 100000 is not ticked.
-                            if (this.kasa_total > 100000 || this.ukonczonyScenariusz == 1)
+                            if (kasa_total > 100000 || this.ukonczonyScenariusz == 1)
                                 GUI.Label(new Rect((float) this.ptaszekOffsetMilionerzy[1].x, (float) this.ptaszekOffsetMilionerzy[1].y, (float) this.ptaszekSize.x, (float) this.ptaszekSize.y), (Texture) this.ptaszekTak);
                             else
                                 GUI.Label(new Rect((float) this.ptaszekOffsetMilionerzy[1].x, (float) this.ptaszekOffsetMilionerzy[1].y, (float) this.ptaszekSize.x, (float) this.ptaszekSize.y), (Texture) this.ptaszekNie);
-                            if (this.dekoracje > 10000 || this.ukonczonyScenariusz == 1)
+                            if (dekoracje > 10000 || this.ukonczonyScenariusz == 1)
                                 GUI.Label(new Rect((float) this.ptaszekOffsetMilionerzy[2].x, (float) this.ptaszekOffsetMilionerzy[2].y, (float) this.ptaszekSize.x, (float) this.ptaszekSize.y), (Texture) this.ptaszekTak);
                             else
                                 GUI.Label(new Rect((float) this.ptaszekOffsetMilionerzy[2].x, (float) this.ptaszekOffsetMilionerzy[2].y, (float) this.ptaszekSize.x, (float) this.ptaszekSize.y), (Texture) this.ptaszekNie);
                         }
-                        else if (this.scenariusz == 5) {
+                        else if (scenariusz == 5) {
                             if (this.puchar1 == 0 || this.ukonczonyScenariusz == 1)
                                 GUI.Label(new Rect((float) this.ptaszekOffsetMistrzSportu[0].x, (float) this.ptaszekOffsetMistrzSportu[0].y, (float) this.ptaszekSize.x, (float) this.ptaszekSize.y), (Texture) this.ptaszekTak);
                             else
@@ -596,20 +596,20 @@ public partial class GUI_miasto_park : MonoBehaviour
                     }
                     // Congratulations screen. "Play on" only closes it. "Exit" saves and loads the
                     // main-menu scene.
-                    if (this.gratulacje) {
+                    if (gratulacje) {
                         GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.gratulacjeTlo);
                         if (GUI.Button(new Rect((float) this.gratulacjeGrajDalejOffset.x, (float) this.gratulacjeGrajDalejOffset.y, (float) this.gratulacjePrzyciskiSize.x, (float) this.gratulacjePrzyciskiSize.y), string.Empty, "gratulacjeGrajDalej") && Input.GetMouseButtonUp(0))
-                            this.gratulacje = false;
+                            gratulacje = false;
                         if (GUI.Button(new Rect((float) this.gratulacjeWyjscieOffset.x, (float) this.gratulacjeWyjscieOffset.y, (float) this.gratulacjePrzyciskiSize.x, (float) this.gratulacjePrzyciskiSize.y), string.Empty, "gratulacjeWyjscie") && Input.GetMouseButtonUp(0)) {
                             Time.timeScale = 1f;
                             this.ZapiszDane();
-                            this.gratulacje = false;
+                            gratulacje = false;
                             this.timeLerp = Time.time;
                             this.farma_numer_sceny = this.menu_glowne_numer_sceny;
                             this.loading = true;
                         }
                     }
-                    if (this.listaPrzyjaciol) {
+                    if (listaPrzyjaciol) {
                         GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.listaPrzyjaciolTlo);
                         // The friend preview camera runs only while this list is open. Closing the
                         // list turns it off, resets the preview pony and returns to stats page 1.
@@ -617,8 +617,8 @@ public partial class GUI_miasto_park : MonoBehaviour
                         if (GUI.Button(new Rect((float) this.statystyki_button_back_offset.x, (float) this.statystyki_button_back_offset.y, (float) this.statystyki_button_back_size.x, (float) this.statystyki_button_back_size.y), string.Empty, "przyciskZamknij") && Input.GetMouseButtonUp(0)) {
                             this.kucyk_listaPrzyjaciol_kamera.enabled = false;
                             this.kucykListaPrzyjaciol.SendMessage("LPSetDefaultPosition");
-                            this.listaPrzyjaciol = false;
-                            this.statystyki = true;
+                            listaPrzyjaciol = false;
+                            statystyki = true;
                         }
                         this.przyjacieleScrollViewVector = GUI.BeginScrollView(new Rect((float) this.przyjacieleScrollViewPositionOffset.x, (float) this.przyjacieleScrollViewPositionOffset.y, (float) this.przyjacieleScrollViewPositionSize.x, (float) this.przyjacieleScrollViewPositionSize.y), this.przyjacieleScrollViewVector, new Rect((float) this.przyjacieleScrollViewOffset.x, (float) this.przyjacieleScrollViewOffset.y, (float) this.przyjacieleScrollViewSize.x, (float) this.przyjacieleScrollViewSize.y));
                         for (int index = 0; index < Extensions.get_length((Array) this.przyjacieleDane); ++index) {
@@ -705,13 +705,13 @@ public partial class GUI_miasto_park : MonoBehaviour
                             GUI.Label(new Rect((float) ((double) this.labelLubiRozmawiacO5Offset.x + 310.0), (float) this.labelLubiRozmawiacO5Offset.y, 300f, 50f), this.przyjacieleDane[this.selected].UlubionyTemat5, "labelLeft");
                         }
                     }
-                    if (this.ustawienia) {
+                    if (ustawienia) {
                         GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.ustawienia_tlo);
                         // The back arrow returns to the small menu rather than to the game, so
                         // time stays as the menu left it.
                         if (GUI.Button(new Rect((float) this.powrot_ustawienia_offset.x, (float) this.powrot_ustawienia_offset.y, 92f, 92f), string.Empty, "strzalkaPowrot2") && Input.GetMouseButtonUp(0)) {
-                            this.ustawienia = false;
-                            this.male_menu = true;
+                            ustawienia = false;
+                            male_menu = true;
                         }
                         // The look can be changed by buttons and by the slider, and both keep it
                         // in 0..2. The slider value is cut down to a whole number, so 1.9 becomes
@@ -731,18 +731,18 @@ public partial class GUI_miasto_park : MonoBehaviour
                     }
                     // Three minigame menus share one frame and are each drawn only when their own
                     // flag is the single one set; with two flags set, none is drawn.
-                    if (this.lokacja == lokacje.centrumRozrywki && this.minigry1 && (!this.minigry2 && !this.minigry3) && (!this.male_menu && !this.gazeta && (!this.idzDo && !this.gratulacje) && (!this.gratulacjeDziecko && !this.statystyki && (!this.listaPrzyjaciol && !this.plecak)) && (!this.puchary && !this.praca))) {
+                    if (this.lokacja == lokacje.centrumRozrywki && minigry1 && (!minigry2 && !minigry3) && (!male_menu && !gazeta && (!idzDo && !gratulacje) && (!gratulacjeDziecko && !statystyki && (!listaPrzyjaciol && !plecak)) && (!puchary && !praca))) {
                         GUI.Label(new Rect((float) this.minigryMenuOffset.x, (float) this.minigryMenuOffset.y, (float) this.minigryMenuSize.x, (float) this.minigryMenuSize.y), (Texture) this.minigryMenuTLO);
                         if (GUI.Button(new Rect((float) this.minigryMenuPowrotOffset.x, (float) this.minigryMenuPowrotOffset.y, (float) this.minigryMenuPowrotSize.x, (float) this.minigryMenuPowrotSize.y), string.Empty, "przyciskZamknij") && Input.GetMouseButtonUp(0))
-                            this.minigry1 = false;
+                            minigry1 = false;
                         if (GUI.Button(new Rect((float) this.minigryMenuButtonsOffset[0].x, (float) this.minigryMenuButtonsOffset[0].y, (float) this.minigryMenuButtonsSize.x, (float) this.minigryMenuButtonsSize.y), new GUIContent(string.Empty, this.tooltipMinigryText[0]), "minigryBalansowanie") && Input.GetMouseButtonUp(0)) {
                             // A minigame is refused while any need is at zero, checked in the
                             // order hunger, energy, hygiene; StartBlokada gets 0, 1 or 2 to match.
-                            if (this.statGlod == 0)
+                            if (statGlod == 0)
                                 this.StartCoroutine(this.StartBlokada(0));
-                            else if (this.statEnergia == 0)
+                            else if (statEnergia == 0)
                                 this.StartCoroutine(this.StartBlokada(1));
-                            else if (this.statHigiena == 0) {
+                            else if (statHigiena == 0) {
                                 this.StartCoroutine(this.StartBlokada(2));
                             }
                             else {
@@ -759,16 +759,16 @@ public partial class GUI_miasto_park : MonoBehaviour
                                 LocationController.minigra = true;
                                 this.timeLerp = Time.time;
                                 this.farma_numer_sceny = this.minigraNumerSceny;
-                                this.minigry1 = false;
+                                minigry1 = false;
                                 this.loading = true;
                             }
                         }
                         if (GUI.Button(new Rect((float) this.minigryMenuButtonsOffset[1].x, (float) this.minigryMenuButtonsOffset[1].y, (float) this.minigryMenuButtonsSize.x, (float) this.minigryMenuButtonsSize.y), new GUIContent(string.Empty, this.tooltipMinigryText[1]), "minigryStrzelnica") && Input.GetMouseButtonUp(0)) {
-                            if (this.statGlod == 0)
+                            if (statGlod == 0)
                                 this.StartCoroutine(this.StartBlokada(0));
-                            else if (this.statEnergia == 0)
+                            else if (statEnergia == 0)
                                 this.StartCoroutine(this.StartBlokada(1));
-                            else if (this.statHigiena == 0) {
+                            else if (statHigiena == 0) {
                                 this.StartCoroutine(this.StartBlokada(2));
                             }
                             else {
@@ -781,7 +781,7 @@ public partial class GUI_miasto_park : MonoBehaviour
                                 LocationController.minigra = true;
                                 this.timeLerp = Time.time;
                                 this.farma_numer_sceny = this.minigraNumerSceny;
-                                this.minigry1 = false;
+                                minigry1 = false;
                                 this.loading = true;
                             }
                         }
@@ -791,16 +791,16 @@ public partial class GUI_miasto_park : MonoBehaviour
                         if (this.blokada)
                             GUI.Label(new Rect((float) this.blokadaOffset.x, (float) this.blokadaOffset.y, (float) this.blokadaSize.x, (float) this.blokadaSize.y), (Texture) this.blokadaTexture);
                     }
-                    if (this.lokacja == lokacje.centrumRozrywki && !this.minigry1 && (this.minigry2 && !this.minigry3) && (!this.male_menu && !this.gazeta && (!this.idzDo && !this.gratulacje) && (!this.gratulacjeDziecko && !this.statystyki && (!this.listaPrzyjaciol && !this.plecak)) && (!this.puchary && !this.praca))) {
+                    if (this.lokacja == lokacje.centrumRozrywki && !minigry1 && (minigry2 && !minigry3) && (!male_menu && !gazeta && (!idzDo && !gratulacje) && (!gratulacjeDziecko && !statystyki && (!listaPrzyjaciol && !plecak)) && (!puchary && !praca))) {
                         GUI.Label(new Rect((float) this.minigryMenuOffset.x, (float) this.minigryMenuOffset.y, (float) this.minigryMenuSize.x, (float) this.minigryMenuSize.y), (Texture) this.minigryMenuTLO);
                         if (GUI.Button(new Rect((float) this.minigryMenuPowrotOffset.x, (float) this.minigryMenuPowrotOffset.y, (float) this.minigryMenuPowrotSize.x, (float) this.minigryMenuPowrotSize.y), string.Empty, "przyciskZamknij") && Input.GetMouseButtonUp(0))
-                            this.minigry2 = false;
+                            minigry2 = false;
                         if (GUI.Button(new Rect((float) this.minigryMenuButtonsOffset[0].x, (float) this.minigryMenuButtonsOffset[0].y, (float) this.minigryMenuButtonsSize.x, (float) this.minigryMenuButtonsSize.y), new GUIContent(string.Empty, this.tooltipMinigryText[2]), "minigryMemory") && Input.GetMouseButtonUp(0)) {
-                            if (this.statGlod == 0)
+                            if (statGlod == 0)
                                 this.StartCoroutine(this.StartBlokada(0));
-                            else if (this.statEnergia == 0)
+                            else if (statEnergia == 0)
                                 this.StartCoroutine(this.StartBlokada(1));
-                            else if (this.statHigiena == 0) {
+                            else if (statHigiena == 0) {
                                 this.StartCoroutine(this.StartBlokada(2));
                             }
                             else {
@@ -813,16 +813,16 @@ public partial class GUI_miasto_park : MonoBehaviour
                                 LocationController.minigra = true;
                                 this.timeLerp = Time.time;
                                 this.farma_numer_sceny = this.minigraNumerSceny;
-                                this.minigry2 = false;
+                                minigry2 = false;
                                 this.loading = true;
                             }
                         }
                         if (GUI.Button(new Rect((float) this.minigryMenuButtonsOffset[1].x, (float) this.minigryMenuButtonsOffset[1].y, (float) this.minigryMenuButtonsSize.x, (float) this.minigryMenuButtonsSize.y), new GUIContent(string.Empty, this.tooltipMinigryText[3]), "minigryPuzzle") && Input.GetMouseButtonUp(0)) {
-                            if (this.statGlod == 0)
+                            if (statGlod == 0)
                                 this.StartCoroutine(this.StartBlokada(0));
-                            else if (this.statEnergia == 0)
+                            else if (statEnergia == 0)
                                 this.StartCoroutine(this.StartBlokada(1));
-                            else if (this.statHigiena == 0) {
+                            else if (statHigiena == 0) {
                                 this.StartCoroutine(this.StartBlokada(2));
                             }
                             else {
@@ -835,7 +835,7 @@ public partial class GUI_miasto_park : MonoBehaviour
                                 LocationController.minigra = true;
                                 this.timeLerp = Time.time;
                                 this.farma_numer_sceny = this.minigraNumerSceny;
-                                this.minigry2 = false;
+                                minigry2 = false;
                                 this.loading = true;
                             }
                         }
@@ -843,16 +843,16 @@ public partial class GUI_miasto_park : MonoBehaviour
                         if (this.blokada)
                             GUI.Label(new Rect((float) this.blokadaOffset.x, (float) this.blokadaOffset.y, (float) this.blokadaSize.x, (float) this.blokadaSize.y), (Texture) this.blokadaTexture);
                     }
-                    if (this.lokacja == lokacje.centrumRozrywki && !this.minigry1 && (!this.minigry2 && this.minigry3) && (!this.male_menu && !this.gazeta && (!this.idzDo && !this.gratulacje) && (!this.gratulacjeDziecko && !this.statystyki && (!this.listaPrzyjaciol && !this.plecak)) && (!this.puchary && !this.praca))) {
+                    if (this.lokacja == lokacje.centrumRozrywki && !minigry1 && (!minigry2 && minigry3) && (!male_menu && !gazeta && (!idzDo && !gratulacje) && (!gratulacjeDziecko && !statystyki && (!listaPrzyjaciol && !plecak)) && (!puchary && !praca))) {
                         GUI.Label(new Rect((float) this.minigryMenuOffset.x, (float) this.minigryMenuOffset.y, (float) this.minigryMenuSize.x, (float) this.minigryMenuSize.y), (Texture) this.minigryMenuTLO);
                         if (GUI.Button(new Rect((float) this.minigryMenuPowrotOffset.x, (float) this.minigryMenuPowrotOffset.y, (float) this.minigryMenuPowrotSize.x, (float) this.minigryMenuPowrotSize.y), string.Empty, "przyciskZamknij") && Input.GetMouseButtonUp(0))
-                            this.minigry3 = false;
+                            minigry3 = false;
                         if (GUI.Button(new Rect((float) this.minigryMenuButtonsOffset[2].x, (float) this.minigryMenuButtonsOffset[2].y, (float) this.minigryMenuButtonsSize.x, (float) this.minigryMenuButtonsSize.y), new GUIContent(string.Empty, this.tooltipMinigryText[4]), "minigryWyscigi") && Input.GetMouseButtonUp(0)) {
-                            if (this.statGlod == 0)
+                            if (statGlod == 0)
                                 this.StartCoroutine(this.StartBlokada(0));
-                            else if (this.statEnergia == 0)
+                            else if (statEnergia == 0)
                                 this.StartCoroutine(this.StartBlokada(1));
-                            else if (this.statHigiena == 0) {
+                            else if (statHigiena == 0) {
                                 this.StartCoroutine(this.StartBlokada(2));
                             }
                             else {
@@ -865,7 +865,7 @@ public partial class GUI_miasto_park : MonoBehaviour
                                 LocationController.minigra = true;
                                 this.timeLerp = Time.time;
                                 this.farma_numer_sceny = this.minigraNumerSceny;
-                                this.minigry3 = false;
+                                minigry3 = false;
                                 this.loading = true;
                             }
                         }
@@ -876,7 +876,7 @@ public partial class GUI_miasto_park : MonoBehaviour
                     // Speed buttons (pause, 1x, 2x, 3x) are chained with else-if, so one click
                     // sets one speed. Space pauses. All of these work only outside the tutorial
                     // with no panel open.
-                    if (!this.gratulacje && !this.zablokujKlikanie && (!this.gratulacjeMalzenstwo && !this.gratulacjeDziecko) && (!this.gazeta && !this.idzDo && (!this.male_menu && !this.minigry1) && (!this.minigry2 && !this.minigry3 && (!this.statystyki && !this.statystyki2 && (!this.statystyki3 && !this.ustawienia) && (!this.listaPrzyjaciol && !this.male_menu && (!this.puchary && !this.praca))))) && this.tutorial == 0) {
+                    if (!gratulacje && !zablokujKlikanie && (!gratulacjeMalzenstwo && !gratulacjeDziecko) && (!gazeta && !idzDo && (!male_menu && !minigry1) && (!minigry2 && !minigry3 && (!statystyki && !statystyki2 && (!statystyki3 && !ustawienia) && (!listaPrzyjaciol && !male_menu && (!puchary && !praca))))) && tutorial == 0) {
                         if (GUI.Button(new Rect((float) this.speedButtonOffset[0].x, (float) this.speedButtonOffset[0].y, (float) this.speedButtonSize[0].x, (float) this.speedButtonSize[0].y), string.Empty))
                             Time.timeScale = 0.0f;
                         else if (GUI.Button(new Rect((float) this.speedButtonOffset[1].x, (float) this.speedButtonOffset[1].y, (float) this.speedButtonSize[1].x, (float) this.speedButtonSize[1].y), string.Empty))
@@ -890,21 +890,21 @@ public partial class GUI_miasto_park : MonoBehaviour
                     }
                     // The newspaper (button or G key) is available only when dorosly is 1 and the
                     // tutorial is over.
-                    if (this.dorosly == 1 && !this.zablokujKlikanie && (!this.gratulacje && !this.gratulacjeMalzenstwo) && (!this.gratulacjeDziecko && !this.gazeta && (!this.gazeta_page1 && !this.gazeta_page2)) && (!this.male_menu && !this.ustawienia && (!this.statystyki && !this.statystyki2 && (!this.statystyki3 && !this.listaPrzyjaciol))) && (!this.idzDo && !this.plecak && !this.puchary) && this.tutorial == 0) {
+                    if (dorosly == 1 && !zablokujKlikanie && (!gratulacje && !gratulacjeMalzenstwo) && (!gratulacjeDziecko && !gazeta && (!this.gazeta_page1 && !this.gazeta_page2)) && (!male_menu && !ustawienia && (!statystyki && !statystyki2 && (!statystyki3 && !listaPrzyjaciol))) && (!idzDo && !plecak && !puchary) && tutorial == 0) {
                         if (GUI.Button(new Rect((float) this.gazetaButtonOffset.x, (float) this.gazetaButtonOffset.y, (float) this.gazetaButtonSize.x, (float) this.gazetaButtonSize.y), string.Empty, "gazetaButton")) {
-                            this.gazeta = true;
+                            gazeta = true;
                             this.gazeta_page1 = true;
                         }
                         if (Input.GetKeyDown(KeyCode.G)) {
-                            this.gazeta = true;
+                            gazeta = true;
                             this.gazeta_page1 = true;
                         }
                     }
-                    if (this.gazeta && !this.male_menu && (!this.ustawienia && !this.statystyki && (!this.statystyki2 && !this.statystyki3)) && (!this.listaPrzyjaciol && !this.idzDo && (!this.plecak && !this.praca))) {
+                    if (gazeta && !male_menu && (!ustawienia && !statystyki && (!statystyki2 && !statystyki3)) && (!listaPrzyjaciol && !idzDo && (!plecak && !praca))) {
                         if (this.gazeta_page1) {
                             GUI.Label(new Rect((float) this.gazetaPageOffset.x, (float) this.gazetaPageOffset.y, (float) this.gazetaPageSize.x, (float) this.gazetaPageSize.y), (Texture) this.gazetaPages[0]);
-                            GUI.Label(new Rect((float) this.gazetaWydarzeniaBigOffset.x, (float) this.gazetaWydarzeniaBigOffset.y, (float) this.gazetaWydarzeniaBigSize.x, (float) this.gazetaWydarzeniaBigSize.y), this.gazetaWydarzeniaBigText[this.gazetaWydarzenia], "gazetaWydarzeniaBig");
-                            GUI.Label(new Rect((float) this.gazetaWydarzeniaSmallOffset.x, (float) this.gazetaWydarzeniaSmallOffset.y, (float) this.gazetaWydarzeniaSmallSize.x, (float) this.gazetaWydarzeniaSmallSize.y), this.gazetaWydarzeniaSmallText[this.gazetaWydarzenia], "gazetaWydarzeniaSmall");
+                            GUI.Label(new Rect((float) this.gazetaWydarzeniaBigOffset.x, (float) this.gazetaWydarzeniaBigOffset.y, (float) this.gazetaWydarzeniaBigSize.x, (float) this.gazetaWydarzeniaBigSize.y), this.gazetaWydarzeniaBigText[gazetaWydarzenia], "gazetaWydarzeniaBig");
+                            GUI.Label(new Rect((float) this.gazetaWydarzeniaSmallOffset.x, (float) this.gazetaWydarzeniaSmallOffset.y, (float) this.gazetaWydarzeniaSmallSize.x, (float) this.gazetaWydarzeniaSmallSize.y), this.gazetaWydarzeniaSmallText[gazetaWydarzenia], "gazetaWydarzeniaSmall");
                             GUI.Label(new Rect((float) this.gazetaPogodaNaDzisOffset.x, (float) this.gazetaPogodaNaDzisOffset.y, (float) this.gazetaWydarzeniaBigSize.x, (float) this.gazetaWydarzeniaBigSize.y), "WHEATHER FOR TODAY: ", "gazetaWydarzeniaBig");
                             if (CzasController.pogodaGlobal == "slonce")
                                 GUI.Label(new Rect((float) this.pogodaOffsetGazeta.x, (float) this.pogodaOffsetGazeta.y, (float) this.pogodaSizeGazeta.x, (float) this.pogodaSizeGazeta.y), (Texture) this.pogodaImagesGazeta[0]);
@@ -916,93 +916,93 @@ public partial class GUI_miasto_park : MonoBehaviour
                             // entry 0 tomorrow.
                             GUI.Label(new Rect((float) this.gazetaImieninyDzisImieOffset.x, (float) this.gazetaImieninyDzisImieOffset.y, (float) this.gazetaWydarzeniaSmallSize.x, (float) this.gazetaWydarzeniaSmallSize.y), this.imieniny[CzasController.licznikDniGlobal % 60].ToUpper(), "gazetaWydarzeniaSmall");
                             GUI.Label(new Rect((float) this.gazetaImieninyJutroImieOffset.x, (float) this.gazetaImieninyJutroImieOffset.y, (float) this.gazetaWydarzeniaSmallSize.x, (float) this.gazetaWydarzeniaSmallSize.y), this.imieniny[(CzasController.licznikDniGlobal + 1) % 60].ToUpper(), "gazetaWydarzeniaSmall");
-                            GUI.Label(new Rect((float) this.gazetaPracaBigOffset[0].x, (float) this.gazetaPracaBigOffset[0].y, (float) this.gazetaPracaBigSize.x, (float) this.gazetaPracaBigSize.y), this.gazetaPracaBigText[this.gazetaPraca1], "gazetaPracaBig");
-                            GUI.Label(new Rect((float) this.gazetaPracaSmallOffset[0].x, (float) this.gazetaPracaSmallOffset[0].y, (float) this.gazetaPracaSmallSize.x, (float) this.gazetaPracaSmallSize.y), this.gazetaPracaSmallText[this.gazetaPraca1], "gazetaPracaSmall");
+                            GUI.Label(new Rect((float) this.gazetaPracaBigOffset[0].x, (float) this.gazetaPracaBigOffset[0].y, (float) this.gazetaPracaBigSize.x, (float) this.gazetaPracaBigSize.y), this.gazetaPracaBigText[gazetaPraca1], "gazetaPracaBig");
+                            GUI.Label(new Rect((float) this.gazetaPracaSmallOffset[0].x, (float) this.gazetaPracaSmallOffset[0].y, (float) this.gazetaPracaSmallSize.x, (float) this.gazetaPracaSmallSize.y), this.gazetaPracaSmallText[gazetaPraca1], "gazetaPracaSmall");
                             if (GUI.Button(new Rect((float) this.gazetaIdzDoButtonOffset[0].x, (float) this.gazetaIdzDoButtonOffset[0].y, (float) this.gazetaIdzDoButtonSize.x, (float) this.gazetaIdzDoButtonSize.y), string.Empty, "gazetaIdzDo") && Input.GetMouseButtonUp(0)) {
                                 // Newspaper job ads 0..7 map to a job key for the city scene. Any
                                 // other index leaves LocationController.praca as it was. Accepting
                                 // saves and travels to the city.
-                                if (this.gazetaPraca1 == 0)
+                                if (gazetaPraca1 == 0)
                                     LocationController.praca = "fryzjer";
-                                else if (this.gazetaPraca1 == 1)
+                                else if (gazetaPraca1 == 1)
                                     LocationController.praca = "handlarz";
-                                else if (this.gazetaPraca1 == 2)
+                                else if (gazetaPraca1 == 2)
                                     LocationController.praca = "kelner";
-                                else if (this.gazetaPraca1 == 3)
+                                else if (gazetaPraca1 == 3)
                                     LocationController.praca = "aktor";
-                                else if (this.gazetaPraca1 == 4)
+                                else if (gazetaPraca1 == 4)
                                     LocationController.praca = "nauczyciel";
-                                else if (this.gazetaPraca1 == 5)
+                                else if (gazetaPraca1 == 5)
                                     LocationController.praca = "lekarz";
-                                else if (this.gazetaPraca1 == 6)
+                                else if (gazetaPraca1 == 6)
                                     LocationController.praca = "trener";
-                                else if (this.gazetaPraca1 == 7)
+                                else if (gazetaPraca1 == 7)
                                     LocationController.praca = "kucharz";
                                 Time.timeScale = 1f;
                                 this.ZapiszDane();
                                 LocationController.lastLocation = this.lokacja.ToString();
                                 this.timeLerp = Time.time;
                                 this.farma_numer_sceny = this.miastoNumerSceny;
-                                this.gazeta = false;
+                                gazeta = false;
                                 this.loading = true;
                             }
-                            GUI.Label(new Rect((float) this.gazetaPracaBigOffset[1].x, (float) this.gazetaPracaBigOffset[1].y, (float) this.gazetaPracaBigSize.x, (float) this.gazetaPracaBigSize.y), this.gazetaPracaBigText[this.gazetaPraca2], "gazetaPracaBig");
-                            GUI.Label(new Rect((float) this.gazetaPracaSmallOffset[1].x, (float) this.gazetaPracaSmallOffset[1].y, (float) this.gazetaPracaSmallSize.x, (float) this.gazetaPracaSmallSize.y), this.gazetaPracaSmallText[this.gazetaPraca2], "gazetaPracaSmall");
+                            GUI.Label(new Rect((float) this.gazetaPracaBigOffset[1].x, (float) this.gazetaPracaBigOffset[1].y, (float) this.gazetaPracaBigSize.x, (float) this.gazetaPracaBigSize.y), this.gazetaPracaBigText[gazetaPraca2], "gazetaPracaBig");
+                            GUI.Label(new Rect((float) this.gazetaPracaSmallOffset[1].x, (float) this.gazetaPracaSmallOffset[1].y, (float) this.gazetaPracaSmallSize.x, (float) this.gazetaPracaSmallSize.y), this.gazetaPracaSmallText[gazetaPraca2], "gazetaPracaSmall");
                             if (GUI.Button(new Rect((float) this.gazetaIdzDoButtonOffset[1].x, (float) this.gazetaIdzDoButtonOffset[1].y, (float) this.gazetaIdzDoButtonSize.x, (float) this.gazetaIdzDoButtonSize.y), string.Empty, "gazetaIdzDo") && Input.GetMouseButtonUp(0)) {
-                                if (this.gazetaPraca2 == 0)
+                                if (gazetaPraca2 == 0)
                                     LocationController.praca = "fryzjer";
-                                else if (this.gazetaPraca2 == 1)
+                                else if (gazetaPraca2 == 1)
                                     LocationController.praca = "handlarz";
-                                else if (this.gazetaPraca2 == 2)
+                                else if (gazetaPraca2 == 2)
                                     LocationController.praca = "kelner";
-                                else if (this.gazetaPraca2 == 3)
+                                else if (gazetaPraca2 == 3)
                                     LocationController.praca = "aktor";
-                                else if (this.gazetaPraca2 == 4)
+                                else if (gazetaPraca2 == 4)
                                     LocationController.praca = "nauczyciel";
-                                else if (this.gazetaPraca2 == 5)
+                                else if (gazetaPraca2 == 5)
                                     LocationController.praca = "lekarz";
-                                else if (this.gazetaPraca2 == 6)
+                                else if (gazetaPraca2 == 6)
                                     LocationController.praca = "trener";
-                                else if (this.gazetaPraca2 == 7)
+                                else if (gazetaPraca2 == 7)
                                     LocationController.praca = "kucharz";
                                 Time.timeScale = 1f;
                                 this.ZapiszDane();
                                 LocationController.lastLocation = this.lokacja.ToString();
                                 this.timeLerp = Time.time;
                                 this.farma_numer_sceny = this.miastoNumerSceny;
-                                this.gazeta = false;
+                                gazeta = false;
                                 this.loading = true;
                             }
-                            GUI.Label(new Rect((float) this.gazetaPracaBigOffset[2].x, (float) this.gazetaPracaBigOffset[2].y, (float) this.gazetaPracaBigSize.x, (float) this.gazetaPracaBigSize.y), this.gazetaPracaBigText[this.gazetaPraca3], "gazetaPracaBig");
-                            GUI.Label(new Rect((float) this.gazetaPracaSmallOffset[2].x, (float) this.gazetaPracaSmallOffset[2].y, (float) this.gazetaPracaSmallSize.x, (float) this.gazetaPracaSmallSize.y), this.gazetaPracaSmallText[this.gazetaPraca3], "gazetaPracaSmall");
+                            GUI.Label(new Rect((float) this.gazetaPracaBigOffset[2].x, (float) this.gazetaPracaBigOffset[2].y, (float) this.gazetaPracaBigSize.x, (float) this.gazetaPracaBigSize.y), this.gazetaPracaBigText[gazetaPraca3], "gazetaPracaBig");
+                            GUI.Label(new Rect((float) this.gazetaPracaSmallOffset[2].x, (float) this.gazetaPracaSmallOffset[2].y, (float) this.gazetaPracaSmallSize.x, (float) this.gazetaPracaSmallSize.y), this.gazetaPracaSmallText[gazetaPraca3], "gazetaPracaSmall");
                             if (GUI.Button(new Rect((float) this.gazetaIdzDoButtonOffset[2].x, (float) this.gazetaIdzDoButtonOffset[2].y, (float) this.gazetaIdzDoButtonSize.x, (float) this.gazetaIdzDoButtonSize.y), string.Empty, "gazetaIdzDo") && Input.GetMouseButtonUp(0)) {
-                                if (this.gazetaPraca3 == 0)
+                                if (gazetaPraca3 == 0)
                                     LocationController.praca = "fryzjer";
-                                else if (this.gazetaPraca3 == 1)
+                                else if (gazetaPraca3 == 1)
                                     LocationController.praca = "handlarz";
-                                else if (this.gazetaPraca3 == 2)
+                                else if (gazetaPraca3 == 2)
                                     LocationController.praca = "kelner";
-                                else if (this.gazetaPraca3 == 3)
+                                else if (gazetaPraca3 == 3)
                                     LocationController.praca = "aktor";
-                                else if (this.gazetaPraca3 == 4)
+                                else if (gazetaPraca3 == 4)
                                     LocationController.praca = "nauczyciel";
-                                else if (this.gazetaPraca3 == 5)
+                                else if (gazetaPraca3 == 5)
                                     LocationController.praca = "lekarz";
-                                else if (this.gazetaPraca3 == 6)
+                                else if (gazetaPraca3 == 6)
                                     LocationController.praca = "trener";
-                                else if (this.gazetaPraca3 == 7)
+                                else if (gazetaPraca3 == 7)
                                     LocationController.praca = "kucharz";
                                 Time.timeScale = 1f;
                                 this.ZapiszDane();
                                 LocationController.lastLocation = this.lokacja.ToString();
                                 this.timeLerp = Time.time;
                                 this.farma_numer_sceny = this.miastoNumerSceny;
-                                this.gazeta = false;
+                                gazeta = false;
                                 this.loading = true;
                             }
                             if (GUI.Button(new Rect((float) this.gazetaPage1PowrotOffset.x, (float) this.gazetaPage1PowrotOffset.y, (float) this.gazetaPage1PowrotSize.x, (float) this.gazetaPage1PowrotSize.y), string.Empty, "gazetaPowrot") && Input.GetMouseButtonUp(0)) {
                                 this.gazeta_page1 = false;
-                                this.gazeta = false;
+                                gazeta = false;
                             }
                             if (GUI.Button(new Rect((float) this.gazetaPage1NextOffset.x, (float) this.gazetaPage1NextOffset.y, (float) this.gazetaPage1NextSize.x, (float) this.gazetaPage1NextSize.y), string.Empty, "gazeta2") && Input.GetMouseButtonUp(0)) {
                                 this.gazeta_page1 = false;
@@ -1011,31 +1011,31 @@ public partial class GUI_miasto_park : MonoBehaviour
                         }
                         else if (this.gazeta_page2) {
                             GUI.Label(new Rect((float) this.gazetaPageOffset.x, (float) this.gazetaPageOffset.y, (float) this.gazetaPageSize.x, (float) this.gazetaPageSize.y), (Texture) this.gazetaPages[1]);
-                            GUI.Label(new Rect((float) this.gazetaWydarzeniaJutroBigOffset.x, (float) this.gazetaWydarzeniaJutroBigOffset.y, (float) this.gazetaWydarzeniaJutroBigSize.x, (float) this.gazetaWydarzeniaJutroBigSize.y), this.gazetaWydarzeniaBigText[this.gazetaWydarzeniaJutro], "gazetaWydarzeniaBig");
-                            GUI.Label(new Rect((float) this.gazetaWydarzeniaJutroSmallOffset.x, (float) this.gazetaWydarzeniaJutroSmallOffset.y, (float) this.gazetaWydarzeniaJutroSmallSize.x, (float) this.gazetaWydarzeniaJutroSmallSize.y), this.gazetaWydarzeniaJutroSmallText[this.gazetaWydarzeniaJutro], "gazetaWydarzeniaSmall");
+                            GUI.Label(new Rect((float) this.gazetaWydarzeniaJutroBigOffset.x, (float) this.gazetaWydarzeniaJutroBigOffset.y, (float) this.gazetaWydarzeniaJutroBigSize.x, (float) this.gazetaWydarzeniaJutroBigSize.y), this.gazetaWydarzeniaBigText[gazetaWydarzeniaJutro], "gazetaWydarzeniaBig");
+                            GUI.Label(new Rect((float) this.gazetaWydarzeniaJutroSmallOffset.x, (float) this.gazetaWydarzeniaJutroSmallOffset.y, (float) this.gazetaWydarzeniaJutroSmallSize.x, (float) this.gazetaWydarzeniaJutroSmallSize.y), this.gazetaWydarzeniaJutroSmallText[gazetaWydarzeniaJutro], "gazetaWydarzeniaSmall");
                             GUI.Label(new Rect((float) this.gazetaRepertuarNapisOffset.x, (float) this.gazetaRepertuarNapisOffset.y, (float) this.gazetaWydarzeniaBigSize.x, (float) this.gazetaWydarzeniaBigSize.y), "PROGRAMME", "gazetaWydarzeniaBig");
                             GUI.Label(new Rect((float) this.gazetaRepertuarTextOffset[0].x, (float) this.gazetaRepertuarTextOffset[0].y, (float) this.gazetaRepertuarTextSize.x, (float) this.gazetaRepertuarTextSize.y), this.gazetaRepertuarText[0], "gazetaLabelText");
                             GUI.Label(new Rect((float) this.gazetaRepertuarTextOffset[1].x, (float) this.gazetaRepertuarTextOffset[1].y, (float) this.gazetaRepertuarTextSize.x, (float) this.gazetaRepertuarTextSize.y), this.gazetaRepertuarText[1], "gazetaLabelText");
                             GUI.Label(new Rect((float) this.gazetaRepertuarTextOffset[2].x, (float) this.gazetaRepertuarTextOffset[2].y, (float) this.gazetaRepertuarTextSize.x, (float) this.gazetaRepertuarTextSize.y), this.gazetaRepertuarText[2], "gazetaLabelText");
                             GUI.Label(new Rect((float) this.gazetaRepertuarTextOffset[3].x, (float) this.gazetaRepertuarTextOffset[3].y, (float) this.gazetaRepertuarTextSize.x, (float) this.gazetaRepertuarTextSize.y), this.gazetaRepertuarText[3], "gazetaLabelText");
-                            GUI.Label(new Rect((float) this.gazetaKonkursyJutroBigOffset.x, (float) this.gazetaKonkursyJutroBigOffset.y, (float) this.gazetaWydarzeniaJutroBigSize.x, (float) this.gazetaWydarzeniaJutroBigSize.y), this.gazetaKonkursyBigText[this.gazetaKonkursyJutro], "gazetaWydarzeniaBig");
-                            GUI.Label(new Rect((float) this.gazetaKonkursyJutroSmallOffset.x, (float) this.gazetaKonkursyJutroSmallOffset.y, (float) this.gazetaWydarzeniaJutroSmallSize.x, (float) this.gazetaWydarzeniaJutroSmallSize.y), this.gazetaKonkursyJutroSmallText[this.gazetaKonkursyJutro], "gazetaWydarzeniaSmall");
-                            GUI.Label(new Rect((float) this.gazetaKonkursyBigOffset.x, (float) this.gazetaKonkursyBigOffset.y, (float) this.gazetaWydarzeniaBigSize.x, (float) this.gazetaWydarzeniaBigSize.y), this.gazetaKonkursyBigText[this.gazetaKonkursy], "gazetaWydarzeniaBig");
-                            GUI.Label(new Rect((float) this.gazetaKonkursySmallOffset.x, (float) this.gazetaKonkursySmallOffset.y, (float) this.gazetaWydarzeniaSmallSize.x, (float) this.gazetaWydarzeniaSmallSize.y), this.gazetaKonkursySmallText[this.gazetaKonkursy], "gazetaWydarzeniaSmall");
+                            GUI.Label(new Rect((float) this.gazetaKonkursyJutroBigOffset.x, (float) this.gazetaKonkursyJutroBigOffset.y, (float) this.gazetaWydarzeniaJutroBigSize.x, (float) this.gazetaWydarzeniaJutroBigSize.y), this.gazetaKonkursyBigText[gazetaKonkursyJutro], "gazetaWydarzeniaBig");
+                            GUI.Label(new Rect((float) this.gazetaKonkursyJutroSmallOffset.x, (float) this.gazetaKonkursyJutroSmallOffset.y, (float) this.gazetaWydarzeniaJutroSmallSize.x, (float) this.gazetaWydarzeniaJutroSmallSize.y), this.gazetaKonkursyJutroSmallText[gazetaKonkursyJutro], "gazetaWydarzeniaSmall");
+                            GUI.Label(new Rect((float) this.gazetaKonkursyBigOffset.x, (float) this.gazetaKonkursyBigOffset.y, (float) this.gazetaWydarzeniaBigSize.x, (float) this.gazetaWydarzeniaBigSize.y), this.gazetaKonkursyBigText[gazetaKonkursy], "gazetaWydarzeniaBig");
+                            GUI.Label(new Rect((float) this.gazetaKonkursySmallOffset.x, (float) this.gazetaKonkursySmallOffset.y, (float) this.gazetaWydarzeniaSmallSize.x, (float) this.gazetaWydarzeniaSmallSize.y), this.gazetaKonkursySmallText[gazetaKonkursy], "gazetaWydarzeniaSmall");
                             if (GUI.Button(new Rect((float) this.gazetaWezUdzialButtonOffset.x, (float) this.gazetaWezUdzialButtonOffset.y, (float) this.gazetaWezUdzialButtonSize.x, (float) this.gazetaWezUdzialButtonSize.y), string.Empty, "gazetaWezUdzial") && Input.GetMouseButtonUp(0)) {
                                 // A contest can be joined only while gralKonkurs is 0; otherwise a
                                 // tooltip explains why. Contest index 0..4 picks the game, and any
                                 // other index keeps the previous rodzajGry.
                                 if (this.gralKonkurs == 0) {
-                                    if (this.gazetaKonkursy == 0)
+                                    if (gazetaKonkursy == 0)
                                         LocationController.rodzajGry = gry.memory;
-                                    else if (this.gazetaKonkursy == 1)
+                                    else if (gazetaKonkursy == 1)
                                         LocationController.rodzajGry = gry.puzzle;
-                                    else if (this.gazetaKonkursy == 2)
+                                    else if (gazetaKonkursy == 2)
                                         LocationController.rodzajGry = gry.strzelnica;
-                                    else if (this.gazetaKonkursy == 3)
+                                    else if (gazetaKonkursy == 3)
                                         LocationController.rodzajGry = gry.balansowanie;
-                                    else if (this.gazetaKonkursy == 4)
+                                    else if (gazetaKonkursy == 4)
                                         LocationController.rodzajGry = gry.wyscigi;
                                     Time.timeScale = 1f;
                                     this.ZapiszDane();
@@ -1043,7 +1043,7 @@ public partial class GUI_miasto_park : MonoBehaviour
                                     LocationController.konkurs = true;
                                     this.timeLerp = Time.time;
                                     this.farma_numer_sceny = this.minigraNumerSceny;
-                                    this.gazeta = false;
+                                    gazeta = false;
                                     this.loading = true;
                                 }
                                 else {
@@ -1055,7 +1055,7 @@ public partial class GUI_miasto_park : MonoBehaviour
                             GUI.Label(new Rect((float) this.gralKonkursOffset.x, (float) this.gralKonkursOffset.y, (float) this.gralKonkursSize.x, (float) this.gralKonkursSize.y), this.gralKonkursTooltip, "gralKonkurs");
                             if (GUI.Button(new Rect((float) this.gazetaPage2PowrotOffset.x, (float) this.gazetaPage2PowrotOffset.y, (float) this.gazetaPage2PowrotSize.x, (float) this.gazetaPage2PowrotSize.y), string.Empty, "gazetaPowrot") && Input.GetMouseButtonUp(0)) {
                                 this.gazeta_page2 = false;
-                                this.gazeta = false;
+                                gazeta = false;
                             }
                             if (GUI.Button(new Rect((float) this.gazetaPage2NextOffset.x, (float) this.gazetaPage2NextOffset.y, (float) this.gazetaPage2NextSize.x, (float) this.gazetaPage2NextSize.y), string.Empty, "gazeta1") && Input.GetMouseButtonUp(0)) {
                                 this.gazeta_page2 = false;
@@ -1065,13 +1065,13 @@ public partial class GUI_miasto_park : MonoBehaviour
                     }
                     // The trophy button and the P key share the newspaper's adult and tutorial
                     // conditions.
-                    if (this.dorosly == 1 && !this.zablokujKlikanie && (!this.gratulacje && !this.gratulacjeMalzenstwo) && (!this.gratulacjeDziecko && !this.puchary && (!this.plecak && !this.male_menu) && (!this.ustawienia && !this.statystyki && (!this.statystyki2 && !this.statystyki3 && !this.listaPrzyjaciol)) && (!this.idzDo && !this.praca && this.tutorial == 0))) {
+                    if (dorosly == 1 && !zablokujKlikanie && (!gratulacje && !gratulacjeMalzenstwo) && (!gratulacjeDziecko && !puchary && (!plecak && !male_menu) && (!ustawienia && !statystyki && (!statystyki2 && !statystyki3 && !listaPrzyjaciol)) && (!idzDo && !praca && tutorial == 0))) {
                         if (GUI.Button(new Rect((float) this.pucharOffsetGUI.x, (float) this.pucharOffsetGUI.y, (float) this.pucharSizeGUI.x, (float) this.pucharSizeGUI.y), string.Empty, "pucharGUI"))
-                            this.puchary = true;
+                            puchary = true;
                         if (Input.GetKeyDown(KeyCode.P))
-                            this.puchary = true;
+                            puchary = true;
                     }
-                    if (this.puchary) {
+                    if (puchary) {
                         GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.puchary_tlo);
                         // Each trophy has three images in pucharyImages, starting at 0, 3, 6, 9
                         // and 12, chosen by its level 0..2. For example, puchar2 = 1 shows image
@@ -1100,15 +1100,15 @@ public partial class GUI_miasto_park : MonoBehaviour
                         // set.
                         GUI.Label(new Rect((float) this.pucharyOffsetTooltip.x, (float) this.pucharyOffsetTooltip.y, (float) this.pucharySizeTooltip.x, (float) this.pucharySizeTooltip.y), GUI.tooltip);
                         if (GUI.Button(new Rect((float) this.plecakPowrotOffset.x, (float) this.plecakPowrotOffset.y, (float) this.plecakPowrotSize.x, (float) this.plecakPowrotSize.y), string.Empty, "przyciskZamknij") && Input.GetMouseButtonUp(0))
-                            this.puchary = false;
+                            puchary = false;
                     }
-                    if (!this.gratulacje && !this.zablokujKlikanie && (!this.gratulacjeMalzenstwo && !this.gratulacjeDziecko) && (!this.plecak && !this.male_menu && (!this.ustawienia && !this.statystyki) && (!this.statystyki2 && !this.statystyki3 && (!this.listaPrzyjaciol && !this.idzDo) && !this.puchary && (!this.praca && this.tutorial == 0)))) {
+                    if (!gratulacje && !zablokujKlikanie && (!gratulacjeMalzenstwo && !gratulacjeDziecko) && (!plecak && !male_menu && (!ustawienia && !statystyki) && (!statystyki2 && !statystyki3 && (!listaPrzyjaciol && !idzDo) && !puchary && (!praca && tutorial == 0)))) {
                         if (GUI.Button(new Rect((float) this.plecakButtonOffset.x, (float) this.plecakButtonOffset.y, (float) this.plecakButtonSize.x, (float) this.plecakButtonSize.y), string.Empty)) {
-                            if (this.aktywnyKucyk == 0)
+                            if (aktywnyKucyk == 0)
                                 this.plecakDane = this.gameObject.GetComponent<PlecakController>().plecakItemsArray;
-                            else if (this.aktywnyKucyk == 1)
+                            else if (aktywnyKucyk == 1)
                                 this.plecakDane = this.gameObject.GetComponent<PlecakController>().plecakItemsArray2;
-                            else if (this.aktywnyKucyk == 2)
+                            else if (aktywnyKucyk == 2)
                                 this.plecakDane = this.gameObject.GetComponent<PlecakController>().plecakItemsArray3;
                             this.item = -1;
                             // The grid is 7 items wide and each row is one item height plus 10 px.
@@ -1119,14 +1119,14 @@ public partial class GUI_miasto_park : MonoBehaviour
                                 this.plecakScrollViewSize.y = this.plecakScrollViewSize.y + (float) (this.plecakItemsJasne[0].height + 10);
                             this.kucyk_GUI_kamera.enabled = false;
                             this.plecakTooltipText = string.Empty;
-                            this.plecak = true;
+                            plecak = true;
                         }
                         if (Input.GetKeyDown(KeyCode.I)) {
-                            if (this.aktywnyKucyk == 0)
+                            if (aktywnyKucyk == 0)
                                 this.plecakDane = this.gameObject.GetComponent<PlecakController>().plecakItemsArray;
-                            else if (this.aktywnyKucyk == 1)
+                            else if (aktywnyKucyk == 1)
                                 this.plecakDane = this.gameObject.GetComponent<PlecakController>().plecakItemsArray2;
-                            else if (this.aktywnyKucyk == 2)
+                            else if (aktywnyKucyk == 2)
                                 this.plecakDane = this.gameObject.GetComponent<PlecakController>().plecakItemsArray3;
                             this.item = -1;
                             this.plecakScrollViewSize.y = (float) (Extensions.get_length((Array) this.plecakDane) / 7 * this.plecakItemsJasne[0].height + 10 * (Extensions.get_length((Array) this.plecakDane) / 7));
@@ -1134,15 +1134,15 @@ public partial class GUI_miasto_park : MonoBehaviour
                                 this.plecakScrollViewSize.y = this.plecakScrollViewSize.y + (float) (this.plecakItemsJasne[0].height + 10);
                             this.kucyk_GUI_kamera.enabled = false;
                             this.plecakTooltipText = string.Empty;
-                            this.plecak = true;
+                            plecak = true;
                         }
                     }
-                    if (this.plecak) {
+                    if (plecak) {
                         GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.plecak_tlo);
                         GUI.Label(new Rect(this.kasaTotaTloRect.x, this.kasaTotaTloRect.y, this.kasaTotaTloRect.width, this.kasaTotaTloRect.height), (Texture) this.kasaTlo);
                         GUI.Label(new Rect(this.cenaNapisRect.x, this.cenaNapisRect.y, this.cenaNapisRect.width, this.cenaNapisRect.height), "Sell for:", "kasa");
                         GUI.Label(new Rect(this.kasaTotalNapisRect.x, this.kasaTotalNapisRect.y, this.kasaTotalNapisRect.width, this.kasaTotalNapisRect.height), "Money:", "kasa");
-                        GUI.Label(new Rect(this.kasaTotalTextRect.x, this.kasaTotalTextRect.y, this.kasaTotalTextRect.width, this.kasaTotalTextRect.height), this.kasa_total.ToString(), "kasa");
+                        GUI.Label(new Rect(this.kasaTotalTextRect.x, this.kasaTotalTextRect.y, this.kasaTotalTextRect.width, this.kasaTotalTextRect.height), kasa_total.ToString(), "kasa");
                         GUI.Label(new Rect(this.cenaTextRect.x, this.cenaTextRect.y, this.cenaTextRect.width, this.cenaTextRect.height), this.sprzedajZaText, "kasa");
                         GUI.Label(new Rect((float) this.plecakSprzedajOffset.x, (float) this.plecakSprzedajOffset.y, (float) this.plecakUzyjSize.x, (float) this.plecakUzyjSize.y), (Texture) this.textureSwinka);
                         this.plecakScrollViewVector = GUI.BeginScrollView(new Rect((float) this.plecakScrollViewPositionOffset.x, (float) this.plecakScrollViewPositionOffset.y, (float) this.plecakScrollViewPositionSize.x, (float) this.plecakScrollViewPositionSize.y), this.plecakScrollViewVector, new Rect((float) this.plecakScrollViewOffset.x, (float) this.plecakScrollViewOffset.y, (float) this.plecakScrollViewSize.x, (float) this.plecakScrollViewSize.y));
@@ -1203,7 +1203,7 @@ public partial class GUI_miasto_park : MonoBehaviour
                             this.plecakTooltipText = string.Empty;
                             this.item = -1;
                             this.plecakPrezent = false;
-                            this.plecak = false;
+                            plecak = false;
                         }
                         GUI.Label(new Rect((float) this.plecakTooltipOffset.x, (float) this.plecakTooltipOffset.y, (float) this.plecakTooltipSize.x, (float) this.plecakTooltipSize.y), this.plecakTooltipText, "plecakTooltip");
                         // Normal mode offers Use and Sell. Gift mode (plecakPrezent) offers only
@@ -1266,7 +1266,7 @@ public partial class GUI_miasto_park : MonoBehaviour
                                         this.StartCoroutine(this.ShowTooltipPlecak(RuntimeServices.op_Addition(RuntimeServices.op_Addition("+", (object) cena), " PONYPENNIES")));
                                     else
                                         this.StartCoroutine(this.ShowTooltipPlecak(RuntimeServices.op_Addition(RuntimeServices.op_Addition("+", (object) cena), " PONYPENNIES")));
-                                    this.kasa_total += cena;
+                                    kasa_total += cena;
                                     this.gameObject.SendMessage("RemoveItem", (object) new Vector2((float) this.item, (float) TapControlPC_Mobile.aktywnyKucyk));
                                     if (TapControlPC_Mobile.aktywnyKucyk == 0)
                                         this.plecakDane = this.gameObject.GetComponent<PlecakController>().plecakItemsArray;
@@ -1286,7 +1286,7 @@ public partial class GUI_miasto_park : MonoBehaviour
                             this.dymekTargetLink.transform.gameObject.SendMessage("SetTarget", (object) this.targetLink);
                             this.playerLink.transform.gameObject.SendMessage("SetRelacjeAnimacja", (object) "dajPrezent");
                             this.targetLink.transform.gameObject.SendMessage("SetRelacjeAnimacja", (object) "dajPrezent");
-                            this.targetLink.gameObject.GetComponent<AIFriendController>().DajPrezent(this.plecakDane[this.item], this.imieniny[CzasController.licznikDniGlobal % 60], this.aktywnyKucyk);
+                            this.targetLink.gameObject.GetComponent<AIFriendController>().DajPrezent(this.plecakDane[this.item], this.imieniny[CzasController.licznikDniGlobal % 60], aktywnyKucyk);
                             this.wTrakcie = true;
                             this.gameObject.SendMessage("RemoveItem", (object) new Vector2((float) this.item, (float) TapControlPC_Mobile.aktywnyKucyk));
                             if (TapControlPC_Mobile.aktywnyKucyk == 0)
@@ -1300,7 +1300,7 @@ public partial class GUI_miasto_park : MonoBehaviour
                                 this.plecakScrollViewSize.y = this.plecakScrollViewSize.y + (float) (this.plecakItemsJasne[0].height + 10);
                             this.item = -1;
                             this.plecakPrezent = false;
-                            this.plecak = false;
+                            plecak = false;
                         }
                         // Scroll arrows appear only beyond 21 items, which is 3 full rows of 7.
                         if (Extensions.get_length((Array) this.plecakDane) > 21) {
@@ -1312,40 +1312,40 @@ public partial class GUI_miasto_park : MonoBehaviour
                     }
                     // Opening the small menu (button or the "wyjscie" input) remembers the current
                     // speed and pauses. It cannot be opened during tutorial step 70.
-                    if (!this.gratulacje && !this.gratulacjeMalzenstwo && (!this.gratulacjeDziecko && !this.male_menu) && (!this.ustawienia && !this.statystyki && (!this.statystyki2 && !this.statystyki3) && !this.listaPrzyjaciol && (!this.plecak && !this.puchary && (!this.praca && this.tutorial != 70)))) {
+                    if (!gratulacje && !gratulacjeMalzenstwo && (!gratulacjeDziecko && !male_menu) && (!ustawienia && !statystyki && (!statystyki2 && !statystyki3) && !listaPrzyjaciol && (!plecak && !puchary && (!praca && tutorial != 70)))) {
                         if (GUI.Button(new Rect((float) this.menu_offset.x, (float) this.menu_offset.y, (float) this.menu_button_size.x, (float) this.menu_button_size.y), string.Empty)) {
                             this.ostatnieTimeScale = Time.timeScale;
                             Time.timeScale = 0.0f;
-                            this.male_menu = true;
+                            male_menu = true;
                         }
                         if (Input.GetButtonDown("wyjscie")) {
                             this.ostatnieTimeScale = Time.timeScale;
                             Time.timeScale = 0.0f;
-                            this.male_menu = true;
+                            male_menu = true;
                         }
                     }
-                    if (this.male_menu) {
+                    if (male_menu) {
                         GUI.Label(new Rect((float) this.menu_texture_offset.x, (float) this.menu_texture_offset.y, (float) this.menu_texture.width, (float) this.menu_texture.height), (Texture) this.menu_texture);
                         // "Play on" and "Save" both restore the speed saved when the menu opened.
                         // "Main menu" forces normal speed before loading.
                         if (GUI.Button(new Rect((float) this.gramdalej_offset.x, (float) this.gramdalej_offset.y, 264f, 81f), string.Empty, "gramdalej") && Input.GetMouseButtonUp(0)) {
                             Time.timeScale = this.ostatnieTimeScale;
-                            this.male_menu = false;
+                            male_menu = false;
                         }
                         if (GUI.Button(new Rect((float) this.ustawienia_offset.x, (float) this.ustawienia_offset.y, 264f, 81f), string.Empty, "ustawienia") && Input.GetMouseButtonUp(0)) {
-                            this.male_menu = false;
-                            this.ustawienia = true;
+                            male_menu = false;
+                            ustawienia = true;
                         }
                         if (GUI.Button(new Rect((float) this.zapisz_gre_offset.x, (float) this.zapisz_gre_offset.y, 264f, 81f), string.Empty, "zapiszgre") && Input.GetMouseButtonUp(0)) {
                             Time.timeScale = this.ostatnieTimeScale;
                             this.ZapiszDane();
                             this.gameObject.SendMessage("GetAI", (object) this.numerProfilu);
-                            this.male_menu = false;
+                            male_menu = false;
                         }
                         if (GUI.Button(new Rect((float) this.menu_glowne_offset.x, (float) this.menu_glowne_offset.y, 264f, 81f), string.Empty, "menuglowne")) {
                             Time.timeScale = 1f;
                             this.ZapiszDane();
-                            this.male_menu = false;
+                            male_menu = false;
                             this.timeLerp = Time.time;
                             this.farma_numer_sceny = this.menu_glowne_numer_sceny;
                             this.loading = true;
@@ -1353,22 +1353,22 @@ public partial class GUI_miasto_park : MonoBehaviour
                     }
                     // Tutorial hints are drawn at half their texture size. Step 68 shows its hint
                     // and starts SetTutorial(69), so the next hint follows.
-                    if (!this.gratulacje && this.tutorial != 0 && (!this.statystyki && !this.statystyki2 && (!this.statystyki3 && !this.male_menu)) && (!this.ustawienia && !this.puchary && !this.praca)) {
-                        if (this.tutorial == 65)
+                    if (!gratulacje && tutorial != 0 && (!statystyki && !statystyki2 && (!statystyki3 && !male_menu)) && (!ustawienia && !puchary && !praca)) {
+                        if (tutorial == 65)
                             GUI.Label(new Rect((float) this.tutorial_offset[0].x, (float) this.tutorial_offset[0].y, (float) (this.tutorial_images[0].width / 2), (float) (this.tutorial_images[0].height / 2)), (Texture) this.tutorial_images[0]);
-                        else if (this.tutorial == 68) {
+                        else if (tutorial == 68) {
                             GUI.Label(new Rect((float) this.tutorial_offset[1].x, (float) this.tutorial_offset[1].y, (float) (this.tutorial_images[1].width / 2), (float) (this.tutorial_images[1].height / 2)), (Texture) this.tutorial_images[1]);
-                            if (this.tutorial == 68)
+                            if (tutorial == 68)
                                 this.StartCoroutine(this.SetTutorial(69));
                         }
-                        else if (this.tutorial == 69)
+                        else if (tutorial == 69)
                             GUI.Label(new Rect((float) this.tutorial_offset[2].x, (float) this.tutorial_offset[2].y, (float) (this.tutorial_images[2].width / 2), (float) (this.tutorial_images[2].height / 2)), (Texture) this.tutorial_images[2]);
-                        else if (this.tutorial == 70)
+                        else if (tutorial == 70)
                             GUI.Label(new Rect((float) this.tutorial_offset[3].x, (float) this.tutorial_offset[3].y, (float) (this.tutorial_images[3].width / 2), (float) (this.tutorial_images[3].height / 2)), (Texture) this.tutorial_images[3]);
                     }
                     // Confirming the marriage screen saves, sets malzenstwo to 0 and reloads
                     // whatever scene farma_numer_sceny already holds.
-                    if (this.gratulacjeMalzenstwo) {
+                    if (gratulacjeMalzenstwo) {
                         GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.malzenstwoTlo);
                         if (GUI.Button(new Rect((float) this.gratulacjePowrotOffset.x, (float) this.gratulacjePowrotOffset.y, (float) this.gratulacjePowrotSize.x, (float) this.gratulacjePowrotSize.y), string.Empty, "znaczekPotwierdz")) {
                             Time.timeScale = 1f;
@@ -1376,12 +1376,12 @@ public partial class GUI_miasto_park : MonoBehaviour
                             this.malzenstwo = 0;
                             this.timeLerp = Time.time;
                             this.loading = true;
-                            this.gratulacjeMalzenstwo = false;
+                            gratulacjeMalzenstwo = false;
                         }
                     }
                     // The child-naming screen is the last block, so the method simply ends when it
                     // is not shown.
-                    if (!this.gratulacjeDziecko)
+                    if (!gratulacjeDziecko)
                         return;
                     GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.dzieckoTlo);
                     // Confirming needs a name longer than 2 characters. UstawDaneDziecka runs
@@ -1392,7 +1392,7 @@ public partial class GUI_miasto_park : MonoBehaviour
                         this.ZapiszDane();
                         this.timeLerp = Time.time;
                         this.loading = true;
-                        this.gratulacjeDziecko = false;
+                        gratulacjeDziecko = false;
                     }
                     if (this.plecDziecka == 0)
                         this.dzieckoLabelText = "Enter boy's name:";
