@@ -556,7 +556,7 @@ public class BudynkiGUIControllerPozaMiastem : MonoBehaviour
 					    GUI_miasto_park.biezacyKurs == "brak" &&
 					    GUI_miasto_park.kasa_total >= this.cenaKursu[2] &&
 					    GUI_miasto_park.statWiedza >= 700 &&
-					    RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", UnityRuntimeServices.GetProperty(typeof(GUI_miasto_park), "towarzyskosc"), 300)) &&
+					    RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", UnityRuntimeServices.GetProperty(typeof(GUI_miasto_park), "statTowarzyskosc"), 300)) &&
 					    GUI.Button(
 						    new Rect(this.uniwersytetZapiszSieOffset[2].x, this.uniwersytetZapiszSieOffset[2].y,
 							    this.uniwersytetZapiszSieSize.x, this.uniwersytetZapiszSieSize.y),
@@ -611,7 +611,7 @@ public class BudynkiGUIControllerPozaMiastem : MonoBehaviour
 					    GUI_miasto_park.biezacyKurs == "brak" &&
 					    GUI_miasto_park.kasa_total >= this.cenaKursu[5] &&
 					    GUI_miasto_park.statKondycja >= 700 &&
-					    RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", UnityRuntimeServices.GetProperty(typeof(GUI_miasto_park), "statTowarzyskoc"), 300)) &&
+					    RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", UnityRuntimeServices.GetProperty(typeof(GUI_miasto_park), "statTowarzyskosc"), 300)) &&
 					    GUI.Button(
 						    new Rect(this.uniwersytetZapiszSieOffset[1].x, this.uniwersytetZapiszSieOffset[1].y,
 							    this.uniwersytetZapiszSieSize.x, this.uniwersytetZapiszSieSize.y),
