@@ -380,9 +380,9 @@ public partial class GUI_miasto_park : MonoBehaviour
                     // panel open.
                     if (!gratulacje && !zablokujKlikanie && !gratulacjeMalzenstwo && !gratulacjeDziecko && (!statystyki && !statystyki2 && !statystyki3) && (!male_menu && !ustawienia && !listaPrzyjaciol && (!plecak && !puchary)) && (tutorial == 0 && !praca)) {
                         if (GUI.Button(new Rect((float) this.statystyki_button_offset.x, (float) this.statystyki_button_offset.y, (float) this.statystyki_button_size.x, (float) this.statystyki_button_size.y), string.Empty, RuntimeServices.op_Addition("statystykiButton", (object)this.wyglad)))
-                            this.StartCoroutine(this.StatystykiTrue());
+                            this.StartCoroutine(this.GetAllData());
                         if (Input.GetKeyDown(KeyCode.S))
-                            this.StartCoroutine(this.StatystykiTrue());
+                            this.StartCoroutine(this.GetAllData());
                     }
                     // The three stats pages form a ring: "next" goes 1→2→3→1 and "back" goes
                     // 1→3→2→1. Closing any page restores lastTimeScale.

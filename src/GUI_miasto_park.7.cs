@@ -805,4 +805,133 @@ public partial class GUI_miasto_park : MonoBehaviour
 			plecakScrollViewSize.y = plecakScrollViewSize.y + (plecakItemsJasne[0].height+10);
 		item = -1;
 	}
+	
+	//gazeta i repertuar
+	public void UstawFilmy(string[] filmy) {
+		gazetaRepertuarText = filmy;
+	}
+	
+	public IEnumerator ShowTooltipPlecak(string s) {
+		plecakTooltipText = s;
+		yield return new WaitForSeconds(1);
+		plecakTooltipText = string.Empty;
+	}
+	
+	/// <summary>
+	/// Stats are capped as on the farm: hunger, energy and hygiene at 100, the others at 1000. Feeding
+	/// and exercise each have a 1 in 15 chance, outside the tutorial, of a tooth ache or a cut.
+	/// </summary>
+	public void AddGlod(int g) {
+		for (int i = 0; i < g; i++) if(statGlod < 100) statGlod = statGlod + 1;
+		
+		if(tutorial == 0) {
+			int tt = Random.Range(0,15);
+			if(tt == 1) CzasController.bolZeba = 1;
+		}
+	}
+	
+	public void SubGlod(int g) {
+		for (int i = 0; i < g; i++) if(statGlod > 0) statGlod = statGlod - 1;
+	}
+	
+	public void AddEnergia(int e) {
+		for (int i = 0; i < e; i++) if(statEnergia < 100) statEnergia = statEnergia + 1;
+	}
+	
+	public void SubEnergia(int e) {
+		for (int i = 0; i < e; i++) if(statEnergia > 0) statEnergia = statEnergia - 1;
+	}
+	
+	public void AddHigiena(int h) {
+		for (int i = 0; i < h; i++) if(statHigiena < 100) statHigiena = statHigiena + 1;
+	}
+	
+	public void SubHigiena(int h) {
+		for (int i = 0; i < h; i++) if(statHigiena > 0) statHigiena = statHigiena - 1;
+	}
+	
+	public void AddUroda(int u) {
+		for (int i = 0; i < u; i++) if(statUroda < 1000) statUroda = statUroda + 1;
+	}
+	
+	public void SubUroda(int u) {
+		for (int i = 0; i < u; i++) if(statUroda > 0) statUroda = statUroda - 1;
+	}
+	
+	public void AddWiedza(int w) {
+		for (int i = 0; i < w; i++) if(statWiedza < 1000) statWiedza = statWiedza + 1;
+	}
+	
+	public void SubWiedza(int w) {
+		for (int i = 0; i < w; i++) if(statWiedza > 0) statWiedza = statWiedza - 1;
+	}
+	
+	public void AddTowarzyskosc(int t) {
+		for (int i = 0; i < t; i++) if(statTowarzyskosc < 1000) statTowarzyskosc = statTowarzyskosc + 1;
+	}
+	
+	public void SubTowarzyskosc(int t) {
+		for (int i = 0; i < t; i++) if(statTowarzyskosc > 0) statTowarzyskosc = statTowarzyskosc - 1;
+	}
+	
+	public void AddKondycja(int k) {
+		for (int i = 0; i < k; i++) if(statKondycja < 1000) statKondycja = statKondycja + 1;
+		
+		if(tutorial == 0) {
+			int tt = Random.Range(0,15);
+			if(tt == 1) CzasController.skaleczenie = 1;
+		}
+	}
+	
+	public void SubKondycja(int k) {
+		for (int i = 0; i < k; i++) if(statKondycja > 0) statKondycja = statKondycja - 1;
+	}
+	
+	/// <summary>
+	/// The player's pony plays with the ball for 4 seconds.
+	/// </summary>
+	public IEnumerator StartZabawaEvent() {
+		if(kucykLink) {
+			kucykLink.gameObject.BroadcastMessage("StartZabawaPilka");
+			yield return new WaitForSeconds(4);
+			kucykLink.gameObject.BroadcastMessage("StopZabawaPilka");
+		}
+	}
+	
+	/// <summary>
+	/// In a place the opponent of a shared minigame is the AI pony in targetLink; its hair and tail
+	/// are stored one higher than its random index, as UstawDanePartnera stores them.
+	/// </summary>
+	public void SetOponentLook() {
+		OponentLookLoader.siersc = targetLink.gameObject.GetComponent<AIKucykSierscUbranieTatuaz>().Siersc;
+		OponentLookLoader.kolorFryzury = targetLink.gameObject.GetComponent<AIShowFryzuraOgon>().kolorFryzura;
+		OponentLookLoader.kolorOgona = targetLink.gameObject.GetComponent<AIShowFryzuraOgon>().kolorOgon;
+		OponentLookLoader.ubranie = targetLink.gameObject.GetComponent<AIKucykSierscUbranieTatuaz>().Ubranie;
+		OponentLookLoader.tatuaz = targetLink.gameObject.GetComponent<AIKucykSierscUbranieTatuaz>().Tatuaz;
+		OponentLookLoader.okulary = targetLink.gameObject.GetComponentInChildren<AIKucykOkulary>().Kolor;
+		OponentLookLoader.fryzura = targetLink.gameObject.GetComponent<AIShowFryzuraOgon>().rand_fryzura + 1;
+		OponentLookLoader.ogon = targetLink.gameObject.GetComponent<AIShowFryzuraOgon>().rand_ogon + 1;
+	}
+	
+	//menu minigier, otwierane przez MinigryTriggerController
+	public void ShowMinigry1() {
+		minigry1 = true;
+	}
+	
+	public void ShowMinigry2() {
+		minigry2 = true;
+	}
+	
+	public void ShowMinigry3() {
+		minigry3 = true;
+	}
+	
+	//wywolywane przez BudynkiController przy wejsciu do budynku i wyjsciu z niego
+	public void HideGUI() {
+		hide = true;
+	}
+	
+	public void ShowGUI() {
+		hide = false;
+	}
 }

@@ -349,6 +349,17 @@ public partial class GUI_miasto_park : MonoBehaviour
     [NonSerialized]
     public static int statHigiena;
     public String statSzczescie;
+    //paski statystyk liczone w StatystykiTrue
+    int statSzczescieNum;
+    float statGlodT;
+    float statPonyPenniesT;
+    float statEnergiaT;
+    float statHigienaT;
+    float statUrodaT;
+    float statWiedzaT;
+    float statTowarzyskoscT;
+    float statKondycjaT;
+    float statSzczescieT;
     //--------------------------------------------------------------------------
     public Vector2[] speedButtonSize;
 
