@@ -2,6 +2,7 @@ using System;
 using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityScript.Lang;
+using Array = System.Array;
 
 public partial class GUI_miasto_park : MonoBehaviour
 {
