@@ -157,8 +157,7 @@ namespace Game
             for (int i = 0; i < g.przedmiotyCeny.Length; i++) g.przedmiotyCeny[i] = 10;
 
             place.Czas = Make("Czas");
-            Add<CzasController>(place.Czas);
-            Add<OwoceController>(place.Czas);
+            Add<CzasController>(place.Czas).owoceControllerLink = Add<OwoceController>(place.Czas);
             g.czasLink = place.Czas;
             return place;
         }
@@ -248,13 +247,17 @@ namespace Game
             }
         }
 
-        // Array fields that the code indexes get the length it indexes (art in them is filled in afterwards).
+        // Array fields that the code indexes get the length it indexes; texts are named like art, field[i] (art in them
+        // is filled in afterwards).
         static void Sized(object script, int length, params string[] fields)
         {
             foreach (string name in fields)
             {
                 FieldInfo field = script.GetType().GetField(name);
-                field.SetValue(script, Array.CreateInstance(field.FieldType.GetElementType(), length));
+                Array items = Array.CreateInstance(field.FieldType.GetElementType(), length);
+                if (items is string[] texts)
+                    for (int i = 0; i < length; i++) texts[i] = name + "[" + i + "]";
+                field.SetValue(script, items);
             }
         }
     }
