@@ -32,11 +32,11 @@ namespace Game
             new Scene(8, "KreatorPostaci2", SetUpKreatorPostaci2),              // creator: looks
             new Scene(9, "WyborScenariusza", SetUpWyborScenariusza),
             new Scene(10, "Farma", null),                       // farm, RodzajFarmy 0
-            new Scene(11, "Miasto", null),                      // town
-            new Scene(12, "Park", null),
-            new Scene(13, "Staw", null),                        // pond
-            new Scene(14, "Las", null),                         // forest
-            new Scene(15, "CentrumRozrywki", null),             // entertainment centre
+            new Scene(11, "Miasto", SetUpMiasto),                      // town
+            new Scene(12, "Park", SetUpPark),
+            new Scene(13, "Staw", SetUpStaw),                        // pond
+            new Scene(14, "Las", SetUpLas),                         // forest
+            new Scene(15, "CentrumRozrywki", SetUpCentrumRozrywki),             // entertainment centre
             new Scene(16, "ScenariuszeOpisy", SetUpScenariuszeOpisy),
             new Scene(17, "KreatorPostaci1Para", SetUpKreatorPostaci1Para),         // partner creator: name, sex, job
             new Scene(18, "KreatorPostaci2Para", SetUpKreatorPostaci2Para),         // partner creator: looks

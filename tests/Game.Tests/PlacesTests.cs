@@ -161,7 +161,7 @@ namespace Game.Tests
         {
             WritePlaceProfile();
             string output = Run("frames 2\nclick statystykiButton2\nwait 1\nscreen\nclick przyciskZamknij\nframes 2\n"
-                + "click gazetaButton\nframes 2\nscreen\nclick gazetaPowrot\nframes 2\nclick button #1\nframes 2\nclick zapiszgre\nframes 2\nscreen", "Staw");
+                + "click gazetaButton\nframes 2\nscreen\nclick gazetaPowrot\nframes 2\nbutton wyjscie\nframes 2\nscreen\nclick zapiszgre\nframes 2", "Staw");
 
             Assert.Contains("| statystykiNapisy | Healthy |", output);
             Assert.Contains("| gazetaPowrot |", output);
@@ -183,6 +183,7 @@ namespace Game.Tests
             Assert.Equal(1, Saved().UdzialWMinigrach);
 
             WritePlaceProfile(3);
+            LocationController.minigra = false;
             output = Run("frames 2\ntouch Wejscie_aquapark\nwait 1\nscreen", "CentrumRozrywki");
             Assert.Contains("| godzinyOtwarcia |", output);
             Assert.False(GUI_miasto_park.minigry3);
