@@ -13,8 +13,7 @@ public class StajniaSpanie : MonoBehaviour
 	public int SprawdzCzyStajniaJestPusta()
 	{
 		int id = GetComponent<MyObjectID>().id;
-		GameObject player = GameObject.Find("Player");
-		TapControlPC_Mobile tap = player ? player.GetComponent<TapControlPC_Mobile>() : null;
+		TapControlPC_Mobile tap = (TapControlPC_Mobile)FindObjectOfType(typeof(TapControlPC_Mobile));
 		if (tap != null)
 			foreach (Transform stajnia in tap.stajniaSpanie)
 				if (stajnia != null && stajnia.GetComponent<MyObjectID>().id == id)

@@ -40,7 +40,7 @@ public class TapControlPC_Mobile : MonoBehaviour
 	private Vector3 pozycjaPrzedSpaniem;
 	private bool szukajStajni = true;
 
-	private static readonly string[] tagiKucykow = new string[] { "KucykGlowny", "KucykPartner", "KucykDziecko" };
+	private Transform[] ciala;
 
 	public void Start()
 	{
@@ -115,13 +115,15 @@ public class TapControlPC_Mobile : MonoBehaviour
 		GUI_farma farma = guiLink ? guiLink.GetComponent<GUI_farma>() : null;
 		string nazwa = t.gameObject.name;
 
-		if (t.tag == "Player")
+		if (t == transform || t.root == transform)
 			return;
 
 		// Another pony: the GUI and the pony's relation trigger get it as target, and the pony
-		// walks up to it.
-		if (t.tag == "KucykGlowny" || t.tag == "KucykPartner" || t.tag == "KucykDziecko" || t.GetComponent("AIFriendController") != null)
+		// walks up to it. The target is the pony's model, under the pony named as the GUI reads it.
+		if (t.tag == "KucykGlowny" || t.tag == "KucykPartner" || t.tag == "KucykDziecko" || (t.parent != null && (t.parent.tag == "KucykPartner" || t.parent.tag == "KucykDziecko" || t.parent.tag == "KucykGlowny")) || t.GetComponent("AIFriendController") != null)
 		{
+			if (t.GetComponent("AIFriendController") == null && t.Find("KUCYK_LO") != null)
+				t = t.Find("KUCYK_LO");
 			targetLink = t;
 			buttonDown = true;
 			guiLink.SendMessage("SetTarget", t);
@@ -375,46 +377,54 @@ public class TapControlPC_Mobile : MonoBehaviour
 
 	/// <summary>
 	/// Runs as a coroutine: the pony list sets zmianaKucyka after sending the request, and the
-	/// flag is cleared here once the switch is done. The player takes the new pony's place; the
-	/// pony left behind stays where the player stood.
+	/// flag is cleared here once the switch is done. The player takes the place of the pony taken
+	/// over, whose body goes to where the player stood and stands in for the pony left.
 	/// </summary>
 	private IEnumerator ZmianaKucyka(int nowyKucyk, int poprzedniKucyk)
 	{
 		yield return null;
 		state = ControlState.WaitingForFirstTouch;
 		SetTargetNull();
+		GUI_farma farma = guiLink ? guiLink.GetComponent<GUI_farma>() : null;
+		if (ciala == null && farma != null)
+			UstawCiala(farma.kucykiLink, poprzedniKucyk);
 		aktywnyKucyk = nowyKucyk;
 
-		GUI_farma farma = guiLink ? guiLink.GetComponent<GUI_farma>() : null;
-		if (farma != null && farma.kucykiLink != null && farma.kucykiLink.Length > nowyKucyk && poprzedniKucyk >= 0 && poprzedniKucyk < farma.kucykiLink.Length)
+		if (farma != null && ciala != null)
 		{
-			Transform stary = farma.kucykiLink[poprzedniKucyk];
-			Transform nowy = farma.kucykiLink[nowyKucyk];
+			Transform cialo = ciala[nowyKucyk];
 			Vector3 pozycja = transform.position;
 			Quaternion obrot = transform.rotation;
-			if (stary.parent == transform)
-				stary.parent = null;
-			transform.position = nowy.position;
-			transform.rotation = nowy.rotation;
-			stary.position = pozycja;
-			stary.rotation = obrot;
-			nowy.parent = transform;
-			nowy.localPosition = Vector3.zero;
-			nowy.localRotation = Quaternion.identity;
-			Transform lo = stary.Find("KUCYK_LO");
-			if (lo != null)
-				lo.gameObject.tag = tagiKucykow[poprzedniKucyk];
-			lo = nowy.Find("KUCYK_LO");
-			if (lo != null)
-				lo.gameObject.tag = "Player";
+			transform.position = cialo.position;
+			transform.rotation = cialo.rotation;
+			cialo.position = pozycja;
+			cialo.rotation = obrot;
+			ciala[poprzedniKucyk] = cialo;
+			ciala[nowyKucyk] = transform;
 
 			guiLink.SendMessage("UpdateDataGUI", poprzedniKucyk);
 			if (farma.kucykGUI)
 				farma.kucykGUI.BroadcastMessage("UpdateLookGUI", SendMessageOptions.DontRequireReceiver);
+			gameObject.BroadcastMessage("UpdateLookGUI", SendMessageOptions.DontRequireReceiver);
 			foreach (Transform kucyk in farma.kucykiLink)
-				if (kucyk)
+				if (kucyk && kucyk != transform)
 					kucyk.gameObject.BroadcastMessage("UpdateLook", SendMessageOptions.DontRequireReceiver);
 		}
 		zmianaKucyka = false;
+	}
+
+	/// <summary>
+	/// Which body stands at each pony's place: the player at the active pony's, the other ponies'
+	/// bodies at the other places.
+	/// </summary>
+	private void UstawCiala(Transform[] kucyki, int aktywny)
+	{
+		if (kucyki == null || kucyki.Length < 3 || aktywny < 0 || aktywny > 2)
+			return;
+		ciala = (Transform[])kucyki.Clone();
+		int gracz = System.Array.IndexOf(ciala, transform);
+		if (gracz >= 0 && gracz != aktywny)
+			ciala[gracz] = kucyki[aktywny];
+		ciala[aktywny] = transform;
 	}
 }
