@@ -120,9 +120,9 @@ public class TapControlPC_Mobile : MonoBehaviour
 
 		// Another pony: the GUI and the pony's relation trigger get it as target, and the pony
 		// walks up to it. The target is the pony's model, under the pony named as the GUI reads it.
-		if (t.tag == "KucykGlowny" || t.tag == "KucykPartner" || t.tag == "KucykDziecko" || (t.parent != null && (t.parent.tag == "KucykPartner" || t.parent.tag == "KucykDziecko" || t.parent.tag == "KucykGlowny")) || t.GetComponent("AIFriendController") != null)
+		if (t.tag == "KucykGlowny" || t.tag == "KucykPartner" || t.tag == "KucykDziecko" || (t.parent != null && (t.parent.tag == "KucykPartner" || t.parent.tag == "KucykDziecko" || t.parent.tag == "KucykGlowny")) || t.GetComponent<AIFriendController>() != null)
 		{
-			if (t.GetComponent("AIFriendController") == null && t.Find("KUCYK_LO") != null)
+			if (t.GetComponent<AIFriendController>() == null && t.Find("KUCYK_LO") != null)
 				t = t.Find("KUCYK_LO");
 			targetLink = t;
 			buttonDown = true;
@@ -316,6 +316,15 @@ public class TapControlPC_Mobile : MonoBehaviour
 		if (guiLink.GetComponent<GUI_farma>() != null)
 		{
 			guiLink.SendMessage("ShowRelacje");
+		}
+		else if (guiLink.GetComponent<GUI_miasto_park>() != null)
+		{
+			AIFriendController friend = targetLink ? targetLink.GetComponent<AIFriendController>() : null;
+			bool przyjaciel = friend != null && ((aktywnyKucyk == 0 && friend.isFriend) || (aktywnyKucyk == 1 && friend.isFriend2) || (aktywnyKucyk == 2 && friend.isFriend3));
+			if (przyjaciel)
+				guiLink.SendMessage("ShowRelacje2");
+			else
+				guiLink.SendMessage("ShowRelacje1");
 		}
 	}
 
