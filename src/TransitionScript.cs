@@ -246,18 +246,18 @@ public class TransitionScript : MonoBehaviour {
 		float distanceOponent1;
 		float distanceOponent2 = 0;
 
-		scorePlayer = playerLink.gameObject.GetComponent<PlatformerController>().GetScore();
-		scoreOponent1 = oponent1Link.gameObject.GetComponent<OponentController>().GetScore();
+		scorePlayer = (int)playerLink.gameObject.GetComponent<PlatformerController>().GetScore();
+		scoreOponent1 = (int)oponent1Link.gameObject.GetComponent<OponentController>().GetScore();
 		
 		distancePlayer = playerLink.gameObject.GetComponent<PlatformerController>().GetDistance();
 		distanceOponent1 = oponent1Link.gameObject.GetComponent<OponentController>().GetDistance();
 
-		scorePlayer = playerLink.gameObject.GetComponent<PlatformerController>().GetScore();
-		scoreOponent1 = oponent1Link.gameObject.GetComponent<OponentController>().GetScore();
+		scorePlayer = (int)playerLink.gameObject.GetComponent<PlatformerController>().GetScore();
+		scoreOponent1 = (int)oponent1Link.gameObject.GetComponent<OponentController>().GetScore();
 	
 		// Unity's Object-to-bool conversion is false for both null and destroyed objects.
 		if(oponent2Link)
-			scoreOponent2 = oponent2Link.gameObject.GetComponent<OponentController>().GetScore();
+			scoreOponent2 = (int)oponent2Link.gameObject.GetComponent<OponentController>().GetScore();
 			
 		distancePlayer = playerLink.gameObject.GetComponent<PlatformerController>().GetDistance();
 		distanceOponent1 = oponent1Link.gameObject.GetComponent<OponentController>().GetDistance();

@@ -72,8 +72,8 @@ namespace Game
                 case "axis": InputHost.Axis(words[0], Number(words[1])); PlayOut(); break;
                 case "tap": Tap(words, 0, output); break;
                 case "rtap": Tap(words, 1, output); break;
-                case "touch": Touch(rest, true, output); break;
-                case "leave": Touch(rest, false, output); break;
+                case "touch": Touch(words, true, output); break;
+                case "leave": Touch(words, false, output); break;
                 case "screen": foreach (string shown in GuiHost.Screen()) output.WriteLine(shown); break;
                 case "quit": Host.Quit(); break;
                 default: output.WriteLine("unknown command: " + line); break;
@@ -109,11 +109,12 @@ namespace Game
             PlayOut();
         }
 
-        static void Touch(string name, bool enter, TextWriter output)
+        // The player (tagged Player), or the object named second, walks into or out of the trigger of the object named first.
+        static void Touch(string[] words, bool enter, TextWriter output)
         {
-            GameObject target = Named(name, output);
-            GameObject player = GameObject.FindGameObjectWithTag("Player");
-            if (player == null) output.WriteLine("no object tagged Player");
+            GameObject target = Named(words[0], output);
+            GameObject player = words.Length > 1 ? Named(words[1], output) : GameObject.FindGameObjectWithTag("Player");
+            if (player == null && words.Length == 1) output.WriteLine("no object tagged Player");
             if (target == null || player == null) return;
             Host.SendTrigger(target, player, enter);
         }

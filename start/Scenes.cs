@@ -45,12 +45,12 @@ namespace Game
             new Scene(21, "Memory", null),
             new Scene(22, "Puzzle", null),
             new Scene(23, "Strzelnica", null),
-            new Scene(24, "Balansowanie", null),
+            new Scene(24, "Balansowanie", SetUpBalansowanie),
             new Scene(25, "WyscigiRace", null),
             new Scene(26, "WyscigiScoreScreen", null),
             new Scene(27, "BalansowanieMultiStart", null),      // WspolneGryStartScreen, balansowanie
             new Scene(28, "WyscigiMultiStart", null),           // WspolneGryStartScreen, races
-            new Scene(29, "BalansowanieMulti", null),
+            new Scene(29, "BalansowanieMulti", SetUpBalansowanieMulti),
             new Scene(30, "WyscigiMulti", null),                // TransitionScript with wspolneWyscigi
             new Scene(31, "WyscigiMenu", null),                 // RaceTypeGUI; TransitionScript loads 31 after a lost contest race
             new Scene(32, "CutscenaWin", null),                 // TransitionScript.winNumerSceny
@@ -58,8 +58,8 @@ namespace Game
             new Scene(34, "StudioWizazu", null),
             new Scene(35, "Farma2", null),                      // farm, RodzajFarmy 1
             new Scene(36, "Farma3", null),                      // farm, RodzajFarmy 2
-            new Scene(37, "CutscenaWin2", null),
-            new Scene(38, "CutscenaLose2", null),
+            new Scene(37, "CutscenaWin2", () => SetUpCutscena(true)),
+            new Scene(38, "CutscenaLose2", () => SetUpCutscena(false)),
             new Scene(39, "FreePlay", null),
             new Scene(40, "KreatorPostaci", SetUpKreatorPostaci),   // the single-page creator
         };
