@@ -404,7 +404,7 @@ public class Budowanie : MonoBehaviour {
 			{
 				Destroy(hit.transform.gameObject);
 				// The decoration group is refreshed after removal.
-				grupa_parent[5].SendMessage("Odswierz");
+				grupa_parent[5].SendMessage("UpdateChildArray");
 				GUI_farma.kasa_total = GUI_farma.kasa_total + Ceny_dzial_6[0] / 2;
 				SprawdzRodzajStajni();
 			}
@@ -958,10 +958,10 @@ public class Budowanie : MonoBehaviour {
 					{
 						GUI_farma.dekoracje = GUI_farma.dekoracje + koszt;
 						GUI_farma.kasa_total = nowaKasa;
-						// The group is parented first and then refreshed, so Odswierz sees the new
+						// The group is parented first and then refreshed, so its ChildArray lists the new
 						// child.
 						create.parent = grupa_parent[5];
-						grupa_parent[5].SendMessage("Odswierz");
+						grupa_parent[5].SendMessage("UpdateChildArray");
 					}
 					else
 					{

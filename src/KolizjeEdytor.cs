@@ -7,12 +7,12 @@ public class KolizjeEdytor : MonoBehaviour {
 	public bool kolizja =false;
 	public bool kolizja2=false;
 	
-	void OnEnabled ()
+	void OnEnable ()
 	{
 		Budowanie.edytor_kolizja = false;
 	}
 	
-	void OnDisabled ()
+	void OnDisable ()
 	{
 		Budowanie.edytor_kolizja = false;
 	}
