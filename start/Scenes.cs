@@ -55,7 +55,7 @@ namespace Game
             new Scene(31, "WyscigiMenu", null),                 // RaceTypeGUI; TransitionScript loads 31 after a lost contest race
             new Scene(32, "CutscenaWin", null),                 // TransitionScript.winNumerSceny
             new Scene(33, "CutscenaLose", null),                // TransitionScript.loseNumerSceny
-            new Scene(34, "StudioWizazu", null),
+            new Scene(34, "StudioWizazu", SetUpStudioWizazu),
             new Scene(35, "Farma2", null),                      // farm, RodzajFarmy 1
             new Scene(36, "Farma3", null),                      // farm, RodzajFarmy 2
             new Scene(37, "CutscenaWin2", () => SetUpCutscena(true)),
