@@ -64,6 +64,7 @@ public class AISet : MonoBehaviour {
 			// records than children throws when indexed.
 			for (var b = 0; b < AICount; b++) {
 				((TextMesh)AIArray[b].gameObject.GetComponentInChildren(typeof(TextMesh))).text = aiData.AIKucyki[b].Imie;
+				((AIKucykImie)AIArray[b].gameObject.GetComponentInChildren(typeof(AIKucykImie))).kucykImie = aiData.AIKucyki[b].Imie;
 				((AIKucykImie)AIArray[b].gameObject.GetComponentInChildren(typeof(AIKucykImie))).plec = aiData.AIKucyki[b].Plec;
 				((AIKucykImie)AIArray[b].gameObject.GetComponentInChildren(typeof(AIKucykImie))).zawod = aiData.AIKucyki[b].Zawod;
 				((AIKucykImie)AIArray[b].gameObject.GetComponentInChildren(typeof(AIKucykImie))).wiekStart = aiData.AIKucyki[b].WiekStart;
