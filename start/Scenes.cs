@@ -31,7 +31,7 @@ namespace Game
             new Scene(7, "KreatorPostaci1", SetUpKreatorPostaci1),              // creator: name, sex, job
             new Scene(8, "KreatorPostaci2", SetUpKreatorPostaci2),              // creator: looks
             new Scene(9, "WyborScenariusza", SetUpWyborScenariusza),
-            new Scene(10, "Farma", null),                       // farm, RodzajFarmy 0
+            new Scene(10, "Farma", SetUpFarma),                       // farm, RodzajFarmy 0
             new Scene(11, "Miasto", SetUpMiasto),                      // town
             new Scene(12, "Park", SetUpPark),
             new Scene(13, "Staw", SetUpStaw),                        // pond
@@ -56,8 +56,8 @@ namespace Game
             new Scene(32, "CutscenaWin", null),                 // TransitionScript.winNumerSceny
             new Scene(33, "CutscenaLose", null),                // TransitionScript.loseNumerSceny
             new Scene(34, "StudioWizazu", SetUpStudioWizazu),
-            new Scene(35, "Farma2", null),                      // farm, RodzajFarmy 1
-            new Scene(36, "Farma3", null),                      // farm, RodzajFarmy 2
+            new Scene(35, "Farma2", SetUpFarma),                      // farm, RodzajFarmy 1
+            new Scene(36, "Farma3", SetUpFarma),                      // farm, RodzajFarmy 2
             new Scene(37, "CutscenaWin2", () => SetUpCutscena(true)),
             new Scene(38, "CutscenaLose2", () => SetUpCutscena(false)),
             new Scene(39, "FreePlay", null),
