@@ -50,6 +50,24 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheStudioIsEnteredFromTownAndGoesBackThere()
+        {
+            WritePony(1000, pony =>
+            {
+                pony.Scenariusz = 2; pony.Godzina = 12; pony.Glod = 100; pony.Energia = 100; pony.Higiena = 100; pony.Szczescie = "Happy";
+                pony.Zdrowie = "Healthy"; pony.StanCywilny = "Single"; pony.Aspiracje = "Money"; pony.Praca = "brak"; pony.BiezacyKurs = "brak";
+                pony.LubiRozmawiacO = "None"; pony.Dorosly = 1; pony.CzasMalzenstwaStart = -1; pony.Pogoda = "slonce"; pony.RandCzasTrwania = 1440;
+            });
+
+            string output = Run("frames 2\ntouch StudioWizazu\nwait 3\nclick button #8\nframes 1\nclick znaczekBialy2\nwait 3\nscreen", "Miasto");
+
+            string back = output.Substring(output.IndexOf("scene 34 StudioWizazu"));
+            Assert.Contains("scene 11 Miasto", back);
+            Assert.Contains("| kasa | 700 |", back);
+            Assert.Equal(2, Saved().KolorSiersci);
+        }
+
+        [Fact]
         public void LeavingWithoutPayingKeepsTheSavedLook()
         {
             WritePony(3000);
