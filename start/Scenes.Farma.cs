@@ -41,6 +41,7 @@ namespace Game
             budowanie.Ceny_dzial_5 = new[] { 1000, 1500, 2000, 2500, 3000, 3500 };
             budowanie.Ceny_dzial_6 = new[] { 10 };
             budowanie.owoceControllerLink = null; // set below, once the clock object has it
+            SetUpBudowanie(budowanie);
 
             // The farm save comes first, so that the placed objects are there before the group lists are read.
             var saveLoad = Add<GameSaveLoad>(xml);
@@ -52,8 +53,8 @@ namespace Game
             var warzywaArray = Add<ChildArray>(budowanie.grupa_parent[3].gameObject);
             var owoce = Add<OwoceController>(czas);
             owoce.farma = true;
-            owoce.childArrayLink = owoceArray;
-            owoce.childArrayLink2 = warzywaArray;
+            owoce.childArrayLink = warzywaArray;
+            owoce.childArrayLink2 = owoceArray;
             owoceArray.owoceControllerLink = owoce;
             warzywaArray.owoceControllerLink = owoce;
             budowanie.owoceControllerLink = owoce;
