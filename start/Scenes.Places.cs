@@ -1,6 +1,6 @@
 // The start's set-ups of the places: town (11), park (12), pond (13), forest (14) and entertainment centre (15).
 // Every place has the GUI object "!GUI_lokacja" (GUI_miasto_park, its lokacja says which place), the clock "Czas",
-// the player pony "Player" (tagged Player, its model "KUCYK"), the parent "AI" of the AI ponies and a main camera; the buildings are
+// the player pony "Player" (its model "KUCYK" is tagged Player: the buildings and the AI ponies' triggers know it by that), the parent "AI" of the AI ponies and a main camera; the buildings are
 // triggers with their screens (BudynkiController*, BudynkiGUIController*, ZamknieteController) on the same object.
 using System;
 using System.Reflection;
@@ -117,8 +117,8 @@ namespace Game
             aiSet.lokacja = lokacja;
             aiSet.AIParentGameObject = ai.transform;
 
-            GameObject kucyk = Make("Player", "Player");
-            Make("KUCYK").transform.parent = kucyk.transform;
+            GameObject kucyk = Make("Player");
+            Make("KUCYK", "Player").transform.parent = kucyk.transform;
             place.Player = Add<TapControlPC_Mobile>(kucyk);
 
             var g = Add<GUI_miasto_park>(gui);

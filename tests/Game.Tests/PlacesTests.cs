@@ -126,7 +126,7 @@ namespace Game.Tests
             Assert.Equal(320, GUI_miasto_park.statTowarzyskosc);
             Assert.Equal(16, CzasController.godzinaGlobal);
             Assert.Contains("| teatrButtonPusty |", output);
-            Assert.Equal(1000 - 25 - 20 - 20, GUI_miasto_park.kasa_total);
+            Assert.Equal(1000 - 25 - 20 - GameObject.Find("Teatr").GetComponent<BudynkiGUIController>().teatrRepertuarFilmyCeny[0], GUI_miasto_park.kasa_total);
         }
 
         [Fact]
