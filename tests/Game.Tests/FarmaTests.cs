@@ -9,6 +9,17 @@ namespace Game.Tests
     [Collection("Game")]
     public class FarmaTests : GameTest
     {
+        // The farm's panels are static flags (they outlive a scene, as in the game): each test starts with all closed.
+        public FarmaTests()
+        {
+            foreach (System.Type type in new[] { typeof(GUI_farma), typeof(Budowanie), typeof(TapControlPC_Mobile), typeof(LocationController) })
+                foreach (var field in type.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public))
+                    if (field.FieldType == typeof(bool)) field.SetValue(null, false);
+            GUI_farma.spanie = 0;
+            GUI_farma.spi = 0;
+            TapControlPC_Mobile.aktywnyKucyk = 0;
+        }
+
         // A profile as the new-game flow (WyborLokacji) writes it, scenario 2 (no tutorial), played now.
         Kucyk WriteFarmProfile(System.Action<Kucyk> change = null)
         {
@@ -108,6 +119,120 @@ namespace Game.Tests
             Assert.True(Host.HasQuit);
             Assert.Equal(700, Saved().Pieniadze);
             Assert.True(File.Exists(Path.Combine(DataFiles, "SaveData_profil_1.xml")));
+        }
+
+        void WriteFarmSave(params string[] objects)
+        {
+            var dane = new GameSaveLoad.ObiektyContainer { Obiekty = new List<GameSaveLoad.Obiekt>() };
+            foreach (string o in objects)
+            {
+                string[] part = o.Split(' ');
+                dane.Obiekty.Add(new GameSaveLoad.Obiekt { Grupa = int.Parse(part[0]), Nazwa = part[1], posX = 3, posZ = 4, rotY = 90, ID = 7 });
+            }
+            var serializer = new System.Xml.Serialization.XmlSerializer(typeof(GameSaveLoad.ObiektyContainer));
+            using (var stream = File.Create(Path.Combine(DataFiles, "SaveData_profil_1.xml"))) serializer.Serialize(stream, dane);
+        }
+
+        [Fact]
+        public void BackpackEatsSellsAndMovesThroughTheGranary()
+        {
+            WriteFarmProfile();
+            WriteBackpack(0, 5, 6, 7);
+            WriteFarmSave("3 4_1");
+
+            string shown = Run("frames 2\nkey I\nframes 1\nwait 1\nclick button #1\nframes 1\nclick przyciskUzyj\n" +   // eat the carrot
+                "key I\nframes 1\nwait 1\nclick button #1\nframes 1\nclick przyciskSprzedaj\nclick przyciskZamknij\n" +     // sell item 5
+                "tap 4_1(Clone)\nframes 2\nclick przyciskPrzejdzPlecak\nframes 1\nwait 1\nclick button #1\nframes 1\nclick przyciskPrzeniesMagazyn\n" +
+                "wait 1\nclick button #1\nframes 1\nclick przyciskPrzeniesMagazyn\nclick przyciskPrzejdzMagazyn\nframes 1\n" +  // both left to the granary
+                "wait 1\nclick button #1\nframes 1\nclick przyciskPrzeniesPlecak\nwait 1\nclick button #1\nframes 1\nclick przyciskSprzedaj\nscreen\n" +  // one back, one sold
+                "click przyciskZamknij\nbutton wyjscie\nclick zapiszgre", "Farma");
+
+            Assert.Equal(60, Saved().Glod);
+            Assert.Equal(2500 + 10 + 12, Saved().Pieniadze);   // half of 20 for item 5, half of 24 for item 7
+            Assert.Equal(new List<int> { 6 }, SavedItems("plecak"));
+            Assert.Empty(SavedItems("spichlerz"));
+            Assert.Contains("| przyciskPrzejdzPlecak |", shown);
+        }
+
+        [Fact]
+        public void StatisticsPagesAndTrophies()
+        {
+            WriteFarmProfile(p => { p.Wiek = 3; p.Awanse = 2; p.StanCywilny = "Married"; p.Zdrowie = "Healthy"; });
+
+            string shown = Run("frames 2\nkey S\nframes 3\nscreen\nclick przyciskDalej2\nframes 1\nscreen\nclick przyciskZamknij\nframes 1\nclick pucharGUI\nframes 1\nscreen", "Farma");
+
+            Assert.Contains("| statystykiNapisy | Married |", shown);
+            Assert.Contains("| statystykiNapisy | 2 |", shown);
+            Assert.Contains("statystyki2Tlo", shown);
+            Assert.Contains("puchary_tlo", shown);
+        }
+
+        [Fact]
+        public void NewspaperJobAdLeavesForTownAndContestForTheMinigame()
+        {
+            WriteFarmProfile();
+
+            string job = Run("frames 2\nkey G\nframes 1\nclick gazetaIdzDo #2\nwait 3", "Farma");
+            Assert.Equal("handlarz", LocationController.praca);
+            Assert.Contains("scene 11 Miasto", job);
+
+            WriteFarmProfile(p => p.GazetaKonkursy = 1);
+            string contest = Run("frames 2\nkey G\nframes 1\nclick gazeta2\nframes 1\nclick gazetaWezUdzial\nwait 3", "Farma");
+            Assert.Equal(gry.puzzle, LocationController.rodzajGry);
+            Assert.True(LocationController.konkurs);
+            Assert.Contains("scene 20 MinigryStart", contest);
+        }
+
+        [Fact]
+        public void SpeedButtonsSetTheTimeScale()
+        {
+            WriteFarmProfile();
+
+            Run("frames 2\nclick button #5", "Farma");
+            Assert.Equal(3, Time.timeScale);
+            Run("frames 2\nclick button #2", "Farma");
+            Assert.Equal(0, Time.timeScale);
+        }
+
+        [Fact]
+        public void ToysRunOnTheActivePonyAndAreUsedUp()
+        {
+            WriteFarmProfile();
+            WriteBackpack(19, 24, 28);
+
+            Run("frames 2\nkey I\nframes 1\nclick button #1\nframes 1\nclick przyciskUzyj\nwait 1\n" +
+                "key I\nframes 1\nclick button #1\nframes 1\nclick przyciskUzyj\nwait 1\n" +
+                "key I\nframes 1\nclick button #1\nframes 1\nclick przyciskUzyj\nwait 1\nbutton wyjscie\nclick zapiszgre", "Farma");
+
+            Assert.True(GameObject.Find("KUCYK/Pilka1").activeSelf);
+            Assert.True(GameObject.Find("KUCYK/Klasy").activeSelf);
+            Assert.Empty(SavedItems("plecak"));
+        }
+
+        [Fact]
+        public void PlacedObjectsAreThereAfterLeavingAndComingBack()
+        {
+            WriteFarmProfile();
+            Run("frames 2", "Farma");
+            // A stable placed as Budowanie places it: a copy of its prefab under the stables' group, with the next id.
+            var budowanie = (Budowanie)Object.FindObjectOfType(typeof(Budowanie));
+            Transform placed = (Transform)Object.Instantiate(budowanie.obiekt_buduj[4], new Vector3(3, 0, 4), Quaternion.Euler(0, 90, 0));
+            placed.parent = budowanie.grupa_parent[4];
+            placed.GetComponent<MyObjectID>().id = 7;
+
+            InputHost.Click("idzDoButton2");
+            Host.RunFrames(3);
+            InputHost.Click("idzDoPark");
+            Host.RunFrames(3);
+            Host.RunSeconds(3);
+            Assert.Equal(12, Application.loadedLevel);
+            Run("frames 2", "Farma");
+
+            GameObject stajnia = GameObject.Find("Stajnie/5_1(Clone)");
+            Assert.NotNull(stajnia);
+            Assert.Equal(7, stajnia.GetComponent<MyObjectID>().id);
+            Assert.Equal(new Vector3(3, 0, 4), stajnia.transform.position);
+            Assert.Equal(90, Mathf.Round(stajnia.transform.eulerAngles.y));
         }
     }
 }
