@@ -38,18 +38,21 @@ namespace Game
             Add<MiastoCollidery>(Make("MiastoCollidery")).colliders = new[] { tutorialCollider };
             GameObject brama = Make("Brama");
             Add<BramaController>(brama).animationLink = Add<Animation>(brama);
+            PlaceScenery(lokacje.miasto);
         }
 
         static void SetUpPark()
         {
             Place place = SetUpPlace(lokacje.park);
             Building(place, budynki.placZabaw, false);
+            PlaceScenery(lokacje.park);
         }
 
         static void SetUpStaw()
         {
             Place place = SetUpPlace(lokacje.staw);
             Building(place, budynki.kawiarnia, false);
+            PlaceScenery(lokacje.staw);
         }
 
         // The forest: fruit that shows on its day and a mushroom, both picked up with a tap.
@@ -66,6 +69,7 @@ namespace Game
             Add<MeshRenderer>(grzybek);
             Add<Collider>(grzybek);
             Add<GrzybekSpawn>(grzybek).dzienSpawnu = CzasController.dzienGlobal;
+            PlaceScenery(lokacje.las);
         }
 
         // The entertainment centre: three entrance zones that open the minigame lists in their hours.
@@ -88,6 +92,7 @@ namespace Game
                 trigger.playerController = place.Player;
                 trigger.zamknieteController = Closed(zone, "7:00 - 23:00");
             }
+            PlaceScenery(lokacje.centrumRozrywki);
         }
 
         sealed class Place

@@ -1,0 +1,98 @@
+// The scenery of the farm and the places as the start sets it up: day and night (lamps, halos, lightmaps, the sun and
+// the rain) switched by the game clock, and the walls built from their points.
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    [Collection("Game")]
+    public class SceneryTests : GameTest
+    {
+        // A grown-up pony played from slot 1, its clock at the hour and minute given, in the weather given.
+        void WriteClockProfile(int hour, int minute, string weather = "slonce")
+        {
+            Directory.CreateDirectory(DataFiles);
+            var pony = new Kucyk
+            {
+                Imie = "Iskierka", Scenariusz = 2, OstatniaLokacja = "miasto", Godzina = hour, Minuta = minute, Pieniadze = 1000,
+                Glod = 100, Energia = 100, Higiena = 100, Szczescie = "Happy", Zdrowie = "Healthy", StanCywilny = "Single",
+                Aspiracje = "Money", Praca = "brak", BiezacyKurs = "brak", LubiRozmawiacO = "None", Dorosly = 1, Dorosly3 = 1,
+                CzasMalzenstwaStart = -1, Pogoda = weather, RandCzasTrwania = 1440,
+            };
+            new GameContainer { Kucyki = new List<Kucyk> { pony } }.Save(Path.Combine(DataFiles, "profil1.xml"));
+            MENU.grany_profil = 1;
+        }
+
+        static bool Shines(string name)
+        {
+            return Host.AllObjects().First(o => o.name == name).GetComponent<Light>().enabled;
+        }
+
+        static int LightmapOf(string name)
+        {
+            return Host.AllObjects().First(o => o.name == name).GetComponent<Renderer>().lightmapIndex;
+        }
+
+        [Fact]
+        public void AtSevenPmTheTownsLampsAndHaloGoOnAndItsNightLightmapsComeBack()
+        {
+            WriteClockProfile(18, 59, "deszcz");
+
+            string output = Run("frames 2", "Miasto");
+            bool lampByDay = Shines("Latarnia0Swiatlo"), haloByDay = Shines("Halo");
+            int townByDay = LightmapOf("Miasto0");
+            Host.RunSeconds(61);
+
+            Assert.DoesNotContain("Exception", output);
+            Assert.False(lampByDay);
+            Assert.False(haloByDay);
+            Assert.Equal(-1, townByDay);
+            Assert.True(Shines("Latarnia0Swiatlo"));
+            Assert.True(Shines("Latarnia1Swiatlo"));
+            Assert.True(Shines("Halo"));
+            Assert.Equal(0, LightmapOf("Miasto0"));
+            Assert.Equal(2, LightmapOf("Otoczenie2"));
+            Assert.True(GameObject.Find("Deszcz"));
+        }
+
+        // The park keeps its bake when loaded by day; loaded by night, its lightmaps go at 7:00 with the lamps.
+        [Fact]
+        public void AtSevenAmTheParksNightLightmapsAndLampsGoOff()
+        {
+            WriteClockProfile(6, 59);
+
+            Run("frames 2", "Park");
+            bool lampByNight = Shines("Latarnia0Swiatlo");
+            int parkByNight = LightmapOf("ParkModel0");
+            Host.RunSeconds(61);
+
+            Assert.True(lampByNight);
+            Assert.Equal(0, parkByNight);
+            Assert.False(Shines("Latarnia0Swiatlo"));
+            Assert.False(Shines("Halo"));
+            Assert.Equal(-1, LightmapOf("ParkModel0"));
+            Assert.Equal(-1, LightmapOf("ParkSciana0"));
+            Assert.Equal(-1, LightmapOf("Otoczenie1"));
+            Assert.False(GameObject.Find("Deszcz"));
+        }
+
+        [Fact]
+        public void AWallsPointBuildsTheWallWhichHidesItselfInPlay()
+        {
+            WriteClockProfile(12, 0);
+
+            Run("frames 3", "Miasto");
+
+            var wall = Host.AllObjects().First(o => o.name == "Sciana").GetComponent<budowaScian>();
+            var built = (GameObject)wall.sciana;
+            Assert.Equal("Sciana ZBUDOWANA", built.name);
+            Assert.NotNull(built.GetComponent<budowaScianSchowajSciane>());
+            Assert.Equal(new Vector3(50, 5, 50), wall.verts[5]);
+            Assert.Equal(24, built.GetComponent<MeshFilter>().mesh.triangles.Length);
+            Assert.False(built);
+        }
+    }
+}
