@@ -216,6 +216,11 @@ public class MenuEsc : MonoBehaviour
 				LocationController.lastLocation = "default";
 				Application.LoadLevel(centrumRozrywkiNumerSceny);
 			}
+			else if (LocationController.lastLocation == "farma")
+			{
+				LocationController.lastLocation = "default";
+				Application.LoadLevel(10);
+			}
 		}
 		else
 		{
@@ -254,7 +259,7 @@ public class MenuEsc : MonoBehaviour
 			else if (LocationController.lastLocation == "farma")
 			{
 				LocationController.lastLocation = "default";
-				Application.LoadLevel(centrumRozrywkiNumerSceny);
+				Application.LoadLevel(10);
 			}
 		}
 	}

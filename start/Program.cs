@@ -72,6 +72,7 @@ namespace Game
                 case "axis": InputHost.Axis(words[0], Number(words[1])); PlayOut(); break;
                 case "tap": Tap(words, 0, output); break;
                 case "rtap": Tap(words, 1, output); break;
+                case "drag": Drag(words, output); break;
                 case "touch": Touch(words, true, output); break;
                 case "leave": Touch(words, false, output); break;
                 case "screen": foreach (string shown in GuiHost.Screen()) output.WriteLine(shown); break;
@@ -92,20 +93,41 @@ namespace Game
 
         static KeyCode Key(string name) { return (KeyCode)Enum.Parse(typeof(KeyCode), name, true); }
 
-        // Any live object of that name, active or not, the first found.
-        static GameObject Named(string name, TextWriter output)
+        // Any live object of that name, active or not, the first found (the k-th with k).
+        static GameObject Named(string name, TextWriter output, int k = 1)
         {
-            foreach (GameObject found in Host.AllObjects()) if (found.name == name) return found;
+            foreach (GameObject found in Host.AllObjects()) if (found.name == name && --k == 0) return found;
             output.WriteLine("no object " + name);
             return null;
         }
 
+        // "NAME" or "NAME #K" at words[at]: the object, and the index of the word after it.
+        static GameObject Named(string[] words, ref int at, TextWriter output)
+        {
+            string name = words[at++];
+            int k = 1;
+            if (at < words.Length && words[at].StartsWith("#")) k = int.Parse(words[at++].Substring(1), CultureInfo.InvariantCulture);
+            return Named(name, output, k);
+        }
+
         static void Tap(string[] words, int mouseButton, TextWriter output)
         {
-            GameObject target = Named(words[0], output);
+            int at = 0;
+            GameObject target = Named(words, ref at, output);
             if (target == null) return;
-            Vector3 point = words.Length >= 4 ? new Vector3(Number(words[1]), Number(words[2]), Number(words[3])) : target.transform.position;
+            Vector3 point = words.Length >= at + 3 ? new Vector3(Number(words[at]), Number(words[at + 1]), Number(words[at + 2])) : target.transform.position;
             InputHost.Tap(target, point, mouseButton);
+            PlayOut();
+        }
+
+        // drag OBJECT [#K] [ONTO [#K]]: press on OBJECT, drag it over the trigger ONTO, release.
+        static void Drag(string[] words, TextWriter output)
+        {
+            int at = 0;
+            GameObject target = Named(words, ref at, output);
+            GameObject onto = at < words.Length ? Named(words, ref at, output) : null;
+            if (target == null || at > 1 && onto == null) return;
+            InputHost.Drag(target, onto);
             PlayOut();
         }
 

@@ -41,15 +41,15 @@ namespace Game
             new Scene(17, "KreatorPostaci1Para", SetUpKreatorPostaci1Para),         // partner creator: name, sex, job
             new Scene(18, "KreatorPostaci2Para", SetUpKreatorPostaci2Para),         // partner creator: looks
             new Scene(19, "WyborLokacji", SetUpWyborLokacji),                // the farm's place
-            new Scene(20, "MinigryStart", null),                // MinigryStartScreenGUI
-            new Scene(21, "Memory", null),
-            new Scene(22, "Puzzle", null),
-            new Scene(23, "Strzelnica", null),
+            new Scene(20, "MinigryStart", SetUpMinigryStart),                // MinigryStartScreenGUI
+            new Scene(21, "Memory", SetUpMemory),
+            new Scene(22, "Puzzle", SetUpPuzzle),
+            new Scene(23, "Strzelnica", SetUpStrzelnica),
             new Scene(24, "Balansowanie", SetUpBalansowanie),
             new Scene(25, "WyscigiRace", null),
             new Scene(26, "WyscigiScoreScreen", null),
-            new Scene(27, "BalansowanieMultiStart", null),      // WspolneGryStartScreen, balansowanie
-            new Scene(28, "WyscigiMultiStart", null),           // WspolneGryStartScreen, races
+            new Scene(27, "BalansowanieMultiStart", () => SetUpWspolneGryStart(true)),      // WspolneGryStartScreen, balansowanie
+            new Scene(28, "WyscigiMultiStart", () => SetUpWspolneGryStart(false)),           // WspolneGryStartScreen, races
             new Scene(29, "BalansowanieMulti", SetUpBalansowanieMulti),
             new Scene(30, "WyscigiMulti", null),                // TransitionScript with wspolneWyscigi
             new Scene(31, "WyscigiMenu", null),                 // RaceTypeGUI; TransitionScript loads 31 after a lost contest race

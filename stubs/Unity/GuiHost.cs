@@ -30,6 +30,10 @@ namespace UnityEngine
         public static GameObject TapTarget;
         public static Vector3 TapPoint;
 
+        // The object the mouse was pressed on (Unity's OnMouseDown/OnMouseDrag/OnMouseUp go to it), and the trigger it is
+        // dragged over (OnTriggerStay).
+        public static GameObject MouseTarget, DragOnto;
+
         // The name of the last click that found no control in the pass before it, else null.
         public static string LastClickMiss;
 
@@ -67,6 +71,7 @@ namespace UnityEngine
             typed = null;
             sliderK = 0;
             TapTarget = null;
+            MouseTarget = DragOnto = null;
             LastClickMiss = null;
         }
 
@@ -100,12 +105,30 @@ namespace UnityEngine
                 Press(mouseButton, 0, null, 0);
                 TapTarget = target;
                 TapPoint = point;
+                if (mouseButton == 0) MouseTarget = target;
             });
             steps.Enqueue(() =>
             {
                 Release(mouseButton, 0, null, 0);
                 TapTarget = target;
                 TapPoint = point;
+            });
+        }
+
+        // Frame 1: the mouse is pressed on target; frame 2: it is held and dragged over onto (if any); frame 3: released.
+        public static void Drag(GameObject target, GameObject onto)
+        {
+            steps.Enqueue(() =>
+            {
+                mousePosition = new Vector3(Screen.width / 2f, Screen.height / 2f, 0);
+                Press(0, 0, null, 0);
+                MouseTarget = target;
+            });
+            steps.Enqueue(() => DragOnto = onto);
+            steps.Enqueue(() =>
+            {
+                DragOnto = null;
+                Release(0, 0, null, 0);
             });
         }
 

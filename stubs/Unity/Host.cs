@@ -86,6 +86,7 @@ namespace UnityEngine
         {
             inFrame = true;
             InputHost.BeginFrame();
+            SendMouseEvents();
             for (bool any = true; any; )
             {
                 any = false;
@@ -201,6 +202,26 @@ namespace UnityEngine
         {
             Collider collider = player.GetComponent<Collider>() ?? player.AddComponent<Collider>();
             Deliver(target, enter ? "OnTriggerEnter" : "OnTriggerExit", collider);
+        }
+
+        // Unity's mouse events, before Update: OnMouseDown to the object pressed on, OnMouseDrag while held (and OnTriggerStay
+        // from the trigger it is dragged over), OnMouseUp on release.
+        static void SendMouseEvents()
+        {
+            GameObject pressed = InputHost.MouseTarget;
+            if (!pressed) return;
+            if (InputHost.mouseDown[0]) Deliver(pressed, "OnMouseDown", null);
+            else if (InputHost.mouseUp[0])
+            {
+                InputHost.MouseTarget = null;
+                Deliver(pressed, "OnMouseUp", null);
+            }
+            else if (InputHost.mouseHeld[0])
+            {
+                Deliver(pressed, "OnMouseDrag", null);
+                GameObject onto = InputHost.DragOnto;
+                if (onto && pressed) Deliver(pressed, "OnTriggerStay", onto.GetComponent<Collider>() ?? onto.AddComponent<Collider>());
+            }
         }
 
         // ---- life cycle ----
