@@ -1042,6 +1042,7 @@ public class GUI_minigry_win : MonoBehaviour
 				profilData[MENU.grany_profil - 1].Kucyki[0].Higiena = CzasController.higiena;
 				profilData[MENU.grany_profil - 1].Kucyki[0].Szczescie = CzasController.szczescie;
 				profilData[MENU.grany_profil - 1].Kucyki[0].Uroda = CzasController.uroda;
+				profilData[MENU.grany_profil - 1].Kucyki[0].Wiedza = CzasController.wiedza;
 				profilData[MENU.grany_profil - 1].Kucyki[0].Towarzyskosc = CzasController.towarzyskosc;
 				profilData[MENU.grany_profil - 1].Kucyki[0].Kondycja = CzasController.kondycja;
 				
@@ -1087,6 +1088,7 @@ public class GUI_minigry_win : MonoBehaviour
 				profilData[MENU.grany_profil - 1].Kucyki[0].Higiena2 = CzasController.higiena;
 				profilData[MENU.grany_profil - 1].Kucyki[0].Szczescie2 = CzasController.szczescie;
 				profilData[MENU.grany_profil - 1].Kucyki[0].Uroda2 = CzasController.uroda;
+				profilData[MENU.grany_profil - 1].Kucyki[0].Wiedza2 = CzasController.wiedza;
 				profilData[MENU.grany_profil - 1].Kucyki[0].Towarzyskosc2 = CzasController.towarzyskosc;
 				profilData[MENU.grany_profil - 1].Kucyki[0].Kondycja2 = CzasController.kondycja;
 				
@@ -1132,6 +1134,7 @@ public class GUI_minigry_win : MonoBehaviour
 				profilData[MENU.grany_profil - 1].Kucyki[0].Higiena3 = CzasController.higiena;
 				profilData[MENU.grany_profil - 1].Kucyki[0].Szczescie3 = CzasController.szczescie;
 				profilData[MENU.grany_profil - 1].Kucyki[0].Uroda3 = CzasController.uroda;
+				profilData[MENU.grany_profil - 1].Kucyki[0].Wiedza3 = CzasController.wiedza;
 				profilData[MENU.grany_profil - 1].Kucyki[0].Towarzyskosc3 = CzasController.towarzyskosc;
 				profilData[MENU.grany_profil - 1].Kucyki[0].Kondycja3 = CzasController.kondycja;
 				

@@ -61,6 +61,25 @@ namespace Game
             zawodyObject.SetActive(false);
 
             winGUI = Make("GUI_minigry_win");
+            Add<PlecakController>(winGUI);
+            var win = Add<GUI_minigry_win>(winGUI);
+            win.minigra = minigra;
+            win.HorizontalResolution = 1024;
+            win.VerticalResolution = 768;
+            win.menuEscLink = menuObject;
+            win.przelicznik = 2;
+            win.text = new[] { "POINTS:", "COINS:", "TOTAL:", "TIME:" };
+            Sized(win, 1, "textRight", "textRightSize", "textRightOffset", "leftPucharySize");
+            Sized(win, 2, "textLeftSize", "statystykiOffset");
+            Sized(win, 3, "leftPucharyOffset");
+            Sized(win, 4, "textOffset", "textLiczbyOffset", "textLeftOffset", "pucharyText");
+            Sized(win, 5, "zabawkaMis");
+            Sized(win, 10, "zabawkaInne");
+            Sized(win, 18, "pucharyImages");
+            Sized(win, 19, "textLeft");
+
+            GameObject czas = Make("Czas");
+            Add<CzasController>(czas).owoceControllerLink = Add<OwoceController>(czas);
         }
 
         // Memory: cardGenerator deals the ten cards tagged "Cards" (children of "allCards") in pairs onto a 5x4 grid, each
@@ -203,8 +222,7 @@ namespace Game
             GameObject spawnerObject = Make("Spawner");
             var spawner = Add<targetSpawning>(spawnerObject);
             spawner.theAnimationPaths = new[] { PathPrefab("SciezkaLewa"), PathPrefab("SciezkaPrawa") };
-            spawner.theTargetsLeft = new[] { TargetPrefab("CelLewy") };
-            spawner.theTargetsRight = new[] { TargetPrefab("CelPrawy") };
+            spawner.theTargetsLeft = spawner.theTargetsRight = new[] { TargetPrefab("Cel") };
             spawner.speeds = new float[] { 1, 2 };
 
             GameObject transitionObject = Make("Transition");
