@@ -9,7 +9,7 @@ using Xunit;
 namespace Game.Tests
 {
     [Collection("Game")]
-    public class MinigamesTests : GameTest
+    public class MinigamesTests : GameTest, System.IDisposable
     {
         // The games' state is static and outlives a run, as it outlives a scene in the game: every test starts afresh,
         // in free play, come from the entertainment centre.
@@ -28,6 +28,13 @@ namespace Game.Tests
             shootTargets.canStart = false;
             shootTargets.pc = true;
             GUI_miasto_park.kasa_total = 0;
+        }
+
+        // A contest ends with the test, not with the game (the places' screens read it).
+        public new void Dispose()
+        {
+            LocationController.konkurs = false;
+            base.Dispose();
         }
 
         void WriteGameProfile(System.Action<Kucyk> change = null)
