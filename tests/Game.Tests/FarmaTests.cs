@@ -216,7 +216,7 @@ namespace Game.Tests
             Run("frames 2", "Farma");
             // A stable placed as Budowanie places it: a copy of its prefab under the stables' group, with the next id.
             var budowanie = (Budowanie)Object.FindObjectOfType(typeof(Budowanie));
-            Transform placed = (Transform)Object.Instantiate(budowanie.obiekt_buduj[4], new Vector3(3, 0, 4), Quaternion.Euler(0, 90, 0));
+            Transform placed = (Transform)Object.Instantiate(System.Array.Find(budowanie.obiekt_buduj, prefab => prefab.name == "5_1"), new Vector3(3, 0, 4), Quaternion.Euler(0, 90, 0));
             placed.parent = budowanie.grupa_parent[4];
             placed.GetComponent<MyObjectID>().id = 7;
 
@@ -233,6 +233,21 @@ namespace Game.Tests
             Assert.Equal(7, stajnia.GetComponent<MyObjectID>().id);
             Assert.Equal(new Vector3(3, 0, 4), stajnia.transform.position);
             Assert.Equal(90, Mathf.Round(stajnia.transform.eulerAngles.y));
+        }
+
+        [Fact]
+        public void DoubleClickInTheGranaryTakesTheItemToTheBackpack()
+        {
+            WriteFarmProfile();
+            WriteBackpack(0);
+            WriteFarmSave("3 4_1");
+            new PlecakContainer { Items = new List<int> { 5 } }.Save(Path.Combine(DataFiles, "profil1_spichlerz.xml"));
+
+            Run("frames 2\ntap 4_1(Clone)\nframes 2\nclick button #1\nclick button #1\nclick przyciskZamknij\nbutton wyjscie\nclick zapiszgre", "Farma");
+
+            Assert.Equal(new List<int> { 0, 5 }, SavedItems("plecak"));
+            Assert.Empty(SavedItems("spichlerz"));
+            Assert.Equal(50, Saved().Glod);   // nothing eaten from the backpack
         }
     }
 }
