@@ -84,7 +84,7 @@ public class AIAnimationController : MonoBehaviour { // nazwa klasy musi byc tak
 									anim = "social_excied";
 							dymekTargetLink.gameObject.BroadcastMessage("SetEmot", liczbaEmot);
 							
-							dymekTargetLink.gameObject.BroadcastMessage("SetRozmowa", 0);
+							dymekTargetLink.gameObject.BroadcastMessage("SetRozmowa", (object)0);
 							
 							dymekTargetLink.gameObject.BroadcastMessage("SetInne", 1);
 							animation.CrossFade(anim);
@@ -94,7 +94,7 @@ public class AIAnimationController : MonoBehaviour { // nazwa klasy musi byc tak
 						if(animation[anim].time >1.5f)
 						{
 							dymekTargetLink.gameObject.SendMessage("HideDymek");
-							dymekTargetLink.gameObject.BroadcastMessage("SetInne", 0);
+							dymekTargetLink.gameObject.BroadcastMessage("SetInne", (object)0);
 							relacjeAnimacja = "koniec";
 						}
 					}
@@ -138,7 +138,7 @@ public class AIAnimationController : MonoBehaviour { // nazwa klasy musi byc tak
 									anim = "social_excied";
 							dymekTargetLink.gameObject.BroadcastMessage("SetEmot", liczbaEmot);
 							
-							dymekTargetLink.gameObject.BroadcastMessage("SetRozmowa", 0);
+							dymekTargetLink.gameObject.BroadcastMessage("SetRozmowa", (object)0);
 							
 							dymekTargetLink.gameObject.BroadcastMessage("SetInne", 1);
 							animation.CrossFade(anim);
@@ -147,7 +147,7 @@ public class AIAnimationController : MonoBehaviour { // nazwa klasy musi byc tak
 						if(animation[anim].time >1.5f)
 						{
 							dymekTargetLink.gameObject.SendMessage("HideDymek");
-							dymekTargetLink.gameObject.BroadcastMessage("SetInne", 0);
+							dymekTargetLink.gameObject.BroadcastMessage("SetInne", (object)0);
 							relacjeAnimacja = "koniec";
 						}
 					}
@@ -175,7 +175,7 @@ public class AIAnimationController : MonoBehaviour { // nazwa klasy musi byc tak
 									anim = "social_disagree";
 							dymekTargetLink.gameObject.BroadcastMessage("SetEmot", liczbaEmot);
 							
-							dymekTargetLink.gameObject.BroadcastMessage("SetRozmowa", 0);
+							dymekTargetLink.gameObject.BroadcastMessage("SetRozmowa", (object)0);
 							
 							dymekTargetLink.gameObject.BroadcastMessage("SetInne", 1);
 							animation.CrossFade(anim);
@@ -184,7 +184,7 @@ public class AIAnimationController : MonoBehaviour { // nazwa klasy musi byc tak
 						if(animation[anim].time >1.5f)
 						{
 							dymekTargetLink.gameObject.SendMessage("HideDymek");
-							dymekTargetLink.gameObject.BroadcastMessage("SetInne", 0);
+							dymekTargetLink.gameObject.BroadcastMessage("SetInne", (object)0);
 							relacjeAnimacja = "koniec";
 						}
 					}
@@ -209,7 +209,7 @@ public class AIAnimationController : MonoBehaviour { // nazwa klasy musi byc tak
 									anim = "social_excied";
 							dymekTargetLink.gameObject.BroadcastMessage("SetEmot", liczbaEmot);
 							
-							dymekTargetLink.gameObject.BroadcastMessage("SetRozmowa", 0);
+							dymekTargetLink.gameObject.BroadcastMessage("SetRozmowa", (object)0);
 							
 							dymekTargetLink.gameObject.BroadcastMessage("SetInne", 1);
 							animation.CrossFade(anim);
@@ -218,7 +218,7 @@ public class AIAnimationController : MonoBehaviour { // nazwa klasy musi byc tak
 						if(animation[anim].time >1.5f)
 						{
 							dymekTargetLink.gameObject.SendMessage("HideDymek");
-							dymekTargetLink.gameObject.BroadcastMessage("SetInne", 0);
+							dymekTargetLink.gameObject.BroadcastMessage("SetInne", (object)0);
 							relacjeAnimacja = "koniec";
 						}
 					}
@@ -240,7 +240,7 @@ public class AIAnimationController : MonoBehaviour { // nazwa klasy musi byc tak
 									anim = "social_sad";
 							dymekTargetLink.gameObject.BroadcastMessage("SetEmot", liczbaEmot);
 							
-							dymekTargetLink.gameObject.BroadcastMessage("SetRozmowa", 0);
+							dymekTargetLink.gameObject.BroadcastMessage("SetRozmowa", (object)0);
 							
 							dymekTargetLink.gameObject.BroadcastMessage("SetInne", 1);
 							animation.CrossFade(anim);
@@ -249,7 +249,7 @@ public class AIAnimationController : MonoBehaviour { // nazwa klasy musi byc tak
 						if(animation[anim].time >1.5f)
 						{
 							dymekTargetLink.gameObject.SendMessage("HideDymek");
-							dymekTargetLink.gameObject.BroadcastMessage("SetInne", 0);
+							dymekTargetLink.gameObject.BroadcastMessage("SetInne", (object)0);
 							relacjeAnimacja = "koniec";
 						}
 					}
@@ -270,7 +270,7 @@ public class AIAnimationController : MonoBehaviour { // nazwa klasy musi byc tak
 									anim = "social_happy";
 							dymekTargetLink.gameObject.BroadcastMessage("SetEmot", liczbaEmot);
 							
-							dymekTargetLink.gameObject.BroadcastMessage("SetRozmowa", 0);
+							dymekTargetLink.gameObject.BroadcastMessage("SetRozmowa", (object)0);
 							
 							dymekTargetLink.gameObject.BroadcastMessage("SetInne", 1);
 							animation.CrossFade(anim);
@@ -279,7 +279,7 @@ public class AIAnimationController : MonoBehaviour { // nazwa klasy musi byc tak
 						if(animation[anim].time >1.5f)
 						{
 							dymekTargetLink.gameObject.SendMessage("HideDymek");
-							dymekTargetLink.gameObject.BroadcastMessage("SetInne", 0);
+							dymekTargetLink.gameObject.BroadcastMessage("SetInne", (object)0);
 							relacjeAnimacja = "koniec";
 						}
 					}
@@ -300,7 +300,7 @@ public class AIAnimationController : MonoBehaviour { // nazwa klasy musi byc tak
 									anim = "social_sad";
 							dymekTargetLink.gameObject.BroadcastMessage("SetEmot", liczbaEmot);
 							
-							dymekTargetLink.gameObject.BroadcastMessage("SetRozmowa", 0);
+							dymekTargetLink.gameObject.BroadcastMessage("SetRozmowa", (object)0);
 							
 							dymekTargetLink.gameObject.BroadcastMessage("SetInne", 1);
 							animation.CrossFade(anim);
@@ -309,7 +309,7 @@ public class AIAnimationController : MonoBehaviour { // nazwa klasy musi byc tak
 						if(animation[anim].time >1.5f)
 						{
 							dymekTargetLink.gameObject.SendMessage("HideDymek");
-							dymekTargetLink.gameObject.BroadcastMessage("SetInne", 0);
+							dymekTargetLink.gameObject.BroadcastMessage("SetInne", (object)0);
 							relacjeAnimacja = "koniec";
 						}
 					}
@@ -348,7 +348,7 @@ public class AIAnimationController : MonoBehaviour { // nazwa klasy musi byc tak
 									anim = "social_sad";
 							dymekTargetLink.gameObject.BroadcastMessage("SetEmot", liczbaEmot);
 							
-							dymekTargetLink.gameObject.BroadcastMessage("SetRozmowa", 0);
+							dymekTargetLink.gameObject.BroadcastMessage("SetRozmowa", (object)0);
 							
 							dymekTargetLink.gameObject.BroadcastMessage("SetInne", 1);
 							animation.CrossFade(anim);
@@ -357,7 +357,7 @@ public class AIAnimationController : MonoBehaviour { // nazwa klasy musi byc tak
 						if(animation[anim].time >1.5f)
 						{
 							dymekTargetLink.gameObject.SendMessage("HideDymek");
-							dymekTargetLink.gameObject.BroadcastMessage("SetInne", 0);
+							dymekTargetLink.gameObject.BroadcastMessage("SetInne", (object)0);
 							relacjeAnimacja = "koniec";
 						}
 					}
@@ -371,7 +371,7 @@ public class AIAnimationController : MonoBehaviour { // nazwa klasy musi byc tak
 					if(animation["social_happy"].time>4f)
 					{
 						dymekTargetLink.gameObject.SendMessage("HideDymek");
-						dymekTargetLink.gameObject.BroadcastMessage("SetUsmiech", 0);
+						dymekTargetLink.gameObject.BroadcastMessage("SetUsmiech", (object)0);
 						relacjeAnimacja = "koniec";
 					}
 				}
@@ -382,7 +382,7 @@ public class AIAnimationController : MonoBehaviour { // nazwa klasy musi byc tak
 					if(animation["social_happy"].time>4f)
 					{
 						dymekTargetLink.gameObject.SendMessage("HideDymek");
-						dymekTargetLink.gameObject.BroadcastMessage("SetGlaskanie", 0);
+						dymekTargetLink.gameObject.BroadcastMessage("SetGlaskanie", (object)0);
 						relacjeAnimacja = "koniec";
 					}
 				}
@@ -393,7 +393,7 @@ public class AIAnimationController : MonoBehaviour { // nazwa klasy musi byc tak
 					if(animation["social_happy"].time>4f)
 					{
 						dymekTargetLink.gameObject.SendMessage("HideDymek");
-						dymekTargetLink.gameObject.BroadcastMessage("SetPrzytulanie", 0);
+						dymekTargetLink.gameObject.BroadcastMessage("SetPrzytulanie", (object)0);
 						relacjeAnimacja = "koniec";
 					}
 				}
@@ -404,7 +404,7 @@ public class AIAnimationController : MonoBehaviour { // nazwa klasy musi byc tak
 					if(animation["social_happy"].time>4f)
 					{
 						dymekTargetLink.gameObject.SendMessage("HideDymek");
-						dymekTargetLink.gameObject.BroadcastMessage("SetPrezent", 0);
+						dymekTargetLink.gameObject.BroadcastMessage("SetPrezent", (object)0);
 						relacjeAnimacja = "koniec";
 					}
 				}

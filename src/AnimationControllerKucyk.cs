@@ -219,14 +219,14 @@ public class AnimationControllerKucyk : MonoBehaviour
                         }
 
                         this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetEmot", this.liczbaEmot);
-                        this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetRozmowa", 0);
+                        this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetRozmowa", (object)0);
                         this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetInne", 1);
                         this.animationTarget.CrossFade(this.anim);
                         this.animationTarget_GUI.CrossFade(this.anim);
                         if (!(this.animationTarget.animation[this.anim].time <= 1.5f))
                         {
                             this.dymekPlayerLink.transform.gameObject.SendMessage("HideDymek");
-                            this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetInne", 0);
+                            this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetInne", (object)0);
                             this.relacjeAnimacja = "koniec";
                         }
                     }
@@ -286,14 +286,14 @@ public class AnimationControllerKucyk : MonoBehaviour
                                 }
 
                                 this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetEmot", this.liczbaEmot);
-                                this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetRozmowa", 0);
+                                this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetRozmowa", (object)0);
                                 this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetInne", 1);
                                 this.animationTarget.CrossFade(this.anim);
                                 this.animationTarget_GUI.CrossFade(this.anim);
                                 if (!(this.animationTarget.animation[this.anim].time <= 1.5f))
                                 {
                                     this.dymekPlayerLink.transform.gameObject.SendMessage("HideDymek");
-                                    this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetInne", 0);
+                                    this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetInne", (object)0);
                                     this.relacjeAnimacja = "koniec";
                                 }
                             }
@@ -327,14 +327,14 @@ public class AnimationControllerKucyk : MonoBehaviour
                                     }
 
                                     this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetEmot", this.liczbaEmot);
-                                    this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetRozmowa", 0);
+                                    this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetRozmowa", (object)0);
                                     this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetInne", 1);
                                     this.animationTarget.CrossFade(this.anim);
                                     this.animationTarget_GUI.CrossFade(this.anim);
                                     if (!(this.animationTarget.animation[this.anim].time <= 1.5f))
                                     {
                                         this.dymekPlayerLink.transform.gameObject.SendMessage("HideDymek");
-                                        this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetInne", 0);
+                                        this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetInne", (object)0);
                                         this.relacjeAnimacja = "koniec";
                                     }
                                 }
@@ -365,14 +365,14 @@ public class AnimationControllerKucyk : MonoBehaviour
                                         }
 
                                         this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetEmot", this.liczbaEmot);
-                                        this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetRozmowa", 0);
+                                        this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetRozmowa", (object)0);
                                         this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetInne", 1);
                                         this.animationTarget.CrossFade(this.anim);
                                         this.animationTarget_GUI.CrossFade(this.anim);
                                         if (!(this.animationTarget.animation[this.anim].time <= 1.5f))
                                         {
                                             this.dymekPlayerLink.transform.gameObject.SendMessage("HideDymek");
-                                            this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetInne", 0);
+                                            this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetInne", (object)0);
                                             this.relacjeAnimacja = "koniec";
                                         }
                                     }
@@ -401,14 +401,14 @@ public class AnimationControllerKucyk : MonoBehaviour
                                             }
 
                                             this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetEmot", this.liczbaEmot);
-                                            this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetRozmowa", 0);
+                                            this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetRozmowa", (object)0);
                                             this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetInne", 1);
                                             this.animationTarget.CrossFade(this.anim);
                                             this.animationTarget_GUI.CrossFade(this.anim);
                                             if (!(this.animationTarget.animation[this.anim].time <= 1.5f))
                                             {
                                                 this.dymekPlayerLink.transform.gameObject.SendMessage("HideDymek");
-                                                this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetInne", 0);
+                                                this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetInne", (object)0);
                                                 this.relacjeAnimacja = "koniec";
                                             }
                                         }
@@ -435,14 +435,14 @@ public class AnimationControllerKucyk : MonoBehaviour
                                                 }
 
                                                 this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetEmot", this.liczbaEmot);
-                                                this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetRozmowa", 0);
+                                                this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetRozmowa", (object)0);
                                                 this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetInne", 1);
                                                 this.animationTarget.CrossFade(this.anim);
                                                 this.animationTarget_GUI.CrossFade(this.anim);
                                                 if (!(this.animationTarget.animation[this.anim].time <= 1.5f))
                                                 {
                                                     this.dymekPlayerLink.transform.gameObject.SendMessage("HideDymek");
-                                                    this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetInne", 0);
+                                                    this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetInne", (object)0);
                                                     this.relacjeAnimacja = "koniec";
                                                 }
                                             }
@@ -469,14 +469,14 @@ public class AnimationControllerKucyk : MonoBehaviour
                                                     }
 
                                                     this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetEmot", this.liczbaEmot);
-                                                    this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetRozmowa", 0);
+                                                    this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetRozmowa", (object)0);
                                                     this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetInne", 1);
                                                     this.animationTarget.CrossFade(this.anim);
                                                     this.animationTarget_GUI.CrossFade(this.anim);
                                                     if (!(this.animationTarget.animation[this.anim].time <= 1.5f))
                                                     {
                                                         this.dymekPlayerLink.transform.gameObject.SendMessage("HideDymek");
-                                                        this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetInne", 0);
+                                                        this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetInne", (object)0);
                                                         this.relacjeAnimacja = "koniec";
                                                     }
                                                 }
@@ -530,14 +530,14 @@ public class AnimationControllerKucyk : MonoBehaviour
                                                         }
 
                                                         this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetEmot", this.liczbaEmot);
-                                                        this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetRozmowa", 0);
+                                                        this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetRozmowa", (object)0);
                                                         this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetInne", 1);
                                                         this.animationTarget.CrossFade(this.anim);
                                                         this.animationTarget_GUI.CrossFade(this.anim);
                                                         if (!(this.animationTarget.animation[this.anim].time <= 1.5f))
                                                         {
                                                             this.dymekPlayerLink.transform.gameObject.SendMessage("HideDymek");
-                                                            this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetInne", 0);
+                                                            this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetInne", (object)0);
                                                             this.relacjeAnimacja = "koniec";
                                                         }
                                                     }
@@ -556,7 +556,7 @@ public class AnimationControllerKucyk : MonoBehaviour
                                                         this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetUsmiech", 1);
                                                         if (!(this.animationTarget.animation["social_happy"].time <= 4.0f))
                                                         {
-                                                            this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetUsmiech", 0);
+                                                            this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetUsmiech", (object)0);
                                                             this.dymekPlayerLink.transform.gameObject.SendMessage("HideDymek");
                                                             this.relacjeAnimacja = "koniec";
                                                         }
@@ -570,7 +570,7 @@ public class AnimationControllerKucyk : MonoBehaviour
                                                             this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetGlaskanie", 1);
                                                             if (!(this.animationTarget.animation["social_happy"].time <= 4.0f))
                                                             {
-                                                                this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetGlaskanie", 0);
+                                                                this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetGlaskanie", (object)0);
                                                                 this.dymekPlayerLink.transform.gameObject.SendMessage("HideDymek");
                                                                 this.relacjeAnimacja = "koniec";
                                                             }
@@ -584,7 +584,7 @@ public class AnimationControllerKucyk : MonoBehaviour
                                                                 this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetPrzytulanie", 1);
                                                                 if (!(this.animationTarget.animation["social_happy"].time <= 4.0f))
                                                                 {
-                                                                    this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetPrzytulanie", 0);
+                                                                    this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetPrzytulanie", (object)0);
                                                                     this.dymekPlayerLink.transform.gameObject.SendMessage("HideDymek");
                                                                     this.relacjeAnimacja = "koniec";
                                                                 }
@@ -598,7 +598,7 @@ public class AnimationControllerKucyk : MonoBehaviour
                                                                     this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetPrezent", 1);
                                                                     if (!(this.animationTarget.animation["social_happy"].time <= 4.0f))
                                                                     {
-                                                                        this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetPrezent", 0);
+                                                                        this.dymekPlayerLink.transform.gameObject.BroadcastMessage("SetPrezent", (object)0);
                                                                         this.dymekPlayerLink.transform.gameObject.SendMessage("HideDymek");
                                                                         this.relacjeAnimacja = "koniec";
                                                                     }

@@ -15,9 +15,13 @@ public class DymekController : MonoBehaviour {
 		transform.localScale = new Vector3(0.2f, 0.2f, 0.2f);
 	}
 
+	// A hidden bubble ends the talk: the place's GUI takes the next one (after its short wait).
 	public void HideDymek()
 	{
 		transform.localScale = Vector3.zero;
+		GameObject gui = GameObject.Find("!GUI_lokacja");
+		if (gui)
+			gui.SendMessage("SetRelacjeWTrakcieFalse", SendMessageOptions.DontRequireReceiver);
 	}
 
 	public void SetTarget(Transform t)

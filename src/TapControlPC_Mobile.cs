@@ -325,6 +325,12 @@ public class TapControlPC_Mobile : MonoBehaviour
 				guiLink.SendMessage("ShowRelacje2");
 			else
 				guiLink.SendMessage("ShowRelacje1");
+			// The pony met stops, turns to the player and shows its name for the talk (the GUI hides it after).
+			if (friend != null)
+			{
+				targetLink.SendMessage("StopMove", SendMessageOptions.DontRequireReceiver);
+				targetLink.BroadcastMessage("ShowImieRozmowa", SendMessageOptions.DontRequireReceiver);
+			}
 		}
 	}
 

@@ -3,7 +3,8 @@
 // label (AIKucykImie with a TextMesh), its friendship (AIFriendController), its animations (AIAnimationController) and
 // its relation trigger (RelacjeTrigger). AIKucykImie and AIFriendController start disabled: the look enables the name,
 // the name enables the friendship, and the place's GUI restores the saved ponies (SetAI) once all are enabled.
-// It also gives the speech bubbles and the friend-list pony of the place their scripts.
+// It also gives the speech bubbles, the friend-list pony and the player's talk animations (AnimationControllerKucyk)
+// of the place their scripts.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -44,6 +45,25 @@ namespace Game
             aiGet.aiData = new AIContainer { AIKucyki = new List<AIKucyk>() };
             place.Gui.GetComponent<AISet>().aiData = new AIContainer { AIKucyki = new List<AIKucyk>() };
             for (int i = 0; i < AIPonies; i++) AIPony(ai.transform, i);
+
+            // The player's side of a talk: its animations (on its model and on the HUD pony) and its bubble.
+            GameObject player = place.Player.gameObject;
+            Add<CharacterController>(player);
+            var animacje = Add<AnimationControllerKucyk>(player);
+            animacje.animationTarget = AIAnimation(player.transform.Find("KUCYK").gameObject, PlayerClips);
+            animacje.animationTarget_GUI = AIAnimation(place.KucykGui, PlayerClips);
+            animacje.dymekPlayerLink = place.Gui.dymekPlayerLink;
+            animacje.guiLink = place.Gui.transform;
+        }
+
+        static readonly string[] PlayerClips = { "walk", "walk-land", "jump", "jump-land", "LOSE", "idle", "default", "social_agree",
+            "social_happy", "social_excied", "social_sad", "social_disagree", "social_suprise", "social_bye", "social_farwell" };
+
+        static Animation AIAnimation(GameObject target, string[] clips)
+        {
+            Animation animation = Add<Animation>(target);
+            foreach (string clip in clips) animation.AddClip(new AnimationClip { name = clip, length = 2 }, clip);
+            return animation;
         }
 
         // One AI pony, standing a few steps apart from the others.
@@ -54,8 +74,7 @@ namespace Game
             pony.transform.position = new Vector3(5 + 4 * index, 0, 5);
             Add<Collider>(pony);
             Add<MeshRenderer>(pony);
-            Animation animation = Add<Animation>(pony);
-            foreach (string clip in AIClips) animation.AddClip(new AnimationClip { name = clip, length = 2 }, clip);
+            AIAnimation(pony, AIClips);
 
             var look = Add<AIKucykSierscUbranieTatuaz>(pony);
             look.KolorSiersci_tekstury = new Texture[5];
@@ -114,7 +133,7 @@ namespace Game
             return part;
         }
 
-        // A speech bubble: hidden (scale 0) until ShowDymek; EmotChange shows the talk, the reaction (20 emotes) and the rest.
+        // A speech bubble: hidden (scale 0) until ShowDymek; EmotChange shows the talk, the reactions (23 emotes) and the rest.
         static void AIDymek(GameObject dymek)
         {
             dymek.transform.localScale = Vector3.zero;
@@ -123,7 +142,7 @@ namespace Game
             var emot = Add<EmotChange>(dymek);
             emot.dymek = dymek.transform;
             emot.emotkiRozmowa = new Texture[4];
-            emot.emotkiInne = new Texture[20];
+            emot.emotkiInne = new Texture[23];
             emot.emotkiUsmiech = new Texture[4];
             emot.emotkiGlaskanie = new Texture[4];
             emot.emotkiPrzytulanie = new Texture[4];

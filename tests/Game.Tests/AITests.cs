@@ -1,0 +1,116 @@
+// The AI ponies of the places: kept between visits, met and talked to, given gifts, listed as friends, married, and
+// played with in the two-player games.
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    [Collection("Game")]
+    public class AITests : GameTest
+    {
+        public AITests()
+        {
+            foreach (FieldInfo field in typeof(GUI_miasto_park).GetFields(BindingFlags.Public | BindingFlags.Static))
+                if (field.FieldType == typeof(bool)) field.SetValue(null, false);
+            LocationController.minigra = false;
+            TapControlPC_Mobile.aktywnyKucyk = 0;
+        }
+
+        // A grown-up mare in town, played from slot 1.
+        void WriteTownProfile(System.Action<Kucyk> change = null)
+        {
+            Directory.CreateDirectory(DataFiles);
+            var pony = new Kucyk
+            {
+                Imie = "Iskierka", Plec = 1, Scenariusz = 2, OstatniaLokacja = "miasto", Godzina = 12, Pieniadze = 1000,
+                Glod = 100, Energia = 100, Higiena = 100, Szczescie = "Happy", Zdrowie = "Healthy", StanCywilny = "Single",
+                Aspiracje = "Money", Praca = "brak", BiezacyKurs = "brak", LubiRozmawiacO = "None", Dorosly = 1, Dorosly3 = 1,
+                CzasMalzenstwaStart = -1, Pogoda = "slonce", RandCzasTrwania = 1440,
+            };
+            if (change != null) change(pony);
+            new GameContainer { Kucyki = new List<Kucyk> { pony } }.Save(Path.Combine(DataFiles, "profil1.xml"));
+            MENU.grany_profil = 1;
+        }
+
+        // The town's AI ponies as a save holds them: the first as given, the others strangers.
+        void WriteTownPonies(System.Action<AIKucyk> first)
+        {
+            var ponies = new List<AIKucyk>();
+            for (int i = 0; i < Scenes.AIPonies; i++)
+            {
+                var pony = new AIKucyk
+                {
+                    Imie = "Kucyk" + i, Plec = 0, Status = "single", Aspiracje = "Money", WiekStart = 3, Grzywa = 5, Ogon = 2,
+                    KolorSiersci = 1, KolorGrzywy = 2, KolorOgona = 3, Ubranko = 4, Tatuaz = 5, Okulary = 1,
+                    UlubionyTemat1 = "pogodzie", UlubionyTemat2 = "kucykach", UlubionyTemat3 = "trendach", UlubionyTemat4 = "urodzie",
+                    UlubionyTemat5 = "zabawie", NielubianyTemat = "pracy", CzasZnajomosciStart = -1, CzasUkochanyStart = -1,
+                    StopienZnajomosci = "brak",
+                };
+                if (i == 0) first(pony);
+                ponies.Add(pony);
+            }
+            new AIContainer { AIKucyki = ponies }.Save(Path.Combine(DataFiles, "profil1_miasto_AI.xml"));
+        }
+
+        static AIFriendController Friend(int index)
+        {
+            return GameObject.Find("AIKucyk" + index).GetComponent<AIFriendController>();
+        }
+
+        const string WalkUp = "frames 3\ntap AIKucyk0\nwait 2\ntouch AIKucyk0\nframes 2\n";
+
+        [Fact]
+        public void ThePoniesOfAPlaceAreSavedOnLeavingAndRestoredOnComingBack()
+        {
+            WriteTownProfile();
+            Run("frames 3\nclick farmaButton2\nframes 2\nclick idzDoPark\nwait 3", "Miasto");
+            string file = Path.Combine(DataFiles, "profil1_miasto_AI.xml");
+            List<AIKucyk> saved = AIContainer.Load(file).AIKucyki;
+            Assert.Equal(Scenes.AIPonies, saved.Count);
+            saved[0].Imie = "Zefir";
+            saved[0].Sympatia = 600;
+            saved[0].Przyjaciel = true;
+            new AIContainer { AIKucyki = saved }.Save(file);
+
+            string output = Run("frames 5", "Miasto");
+
+            Assert.DoesNotContain("Exception", output);
+            for (int i = 0; i < Scenes.AIPonies; i++)
+            {
+                GameObject pony = GameObject.Find("AIKucyk" + i);
+                Assert.Equal(saved[i].Imie, pony.GetComponentInChildren<TextMesh>().text);
+                Assert.Equal(saved[i].Imie, pony.GetComponentInChildren<AIKucykImie>().kucykImie);
+                Assert.Equal(saved[i].KolorSiersci, pony.GetComponent<AIKucykSierscUbranieTatuaz>().Siersc);
+                Assert.Equal(saved[i].Grzywa, pony.GetComponent<AIShowFryzuraOgon>().rand_fryzura);
+                Assert.Equal(saved[i].UlubionyTemat1, Friend(i).ulubionyTemat1);
+            }
+            Assert.True(Friend(0).isFriend);
+            Assert.Equal("friend", Friend(0).stopienZnajomosci);
+        }
+
+        [Fact]
+        public void AStrangerMetIsTalkedToAndLikesItsTopicsAndNotTheOneItDislikes()
+        {
+            WriteTownProfile();
+            WriteTownPonies(pony => pony.Sympatia = 180);
+
+            string output = Run(WalkUp + "screen\nclick DYMEK_zapoznaj_sie\nframes 2\nscreen\nclick DYMEK_rozmowa_o_pogodzie\nwait 3\nscreen\n"
+                + "wait 5\nclick DYMEK_rozmowa_o_pracy\nwait 8\nscreen", "Miasto");
+
+            Assert.Contains("| DYMEK_zapoznaj_sie |", output);
+            Assert.Contains("| window | Relations |", output);
+            Assert.True(Friend(0).isFriend);
+            Assert.Equal(180 + 25 - 5, Friend(0).sympatia);
+            Assert.Equal(2, Friend(0).iloscRozmow);
+            Assert.Equal(1, Friend(0).iloscRozmowUlubione);
+            Assert.Equal("pal", Friend(0).stopienZnajomosci);
+            Assert.Equal("koniec", GameObject.Find("AIKucyk0").GetComponent<AIAnimationController>().relacjeAnimacja);
+            Assert.Equal(Vector3.zero, GameObject.Find("DymekTarget").transform.localScale);
+            Assert.DoesNotContain("Exception", output);
+            Assert.DoesNotContain("no receiver", output);
+        }
+    }
+}
