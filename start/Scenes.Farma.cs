@@ -145,6 +145,7 @@ namespace Game
                 hidden.transform.parent = obiekty.transform;
                 hidden.SetActive(false);
             }
+            FarmaScenery();
         }
 
         // A pony of the farm: its model "KUCYK_LO" (the tag is saved), the look scripts of its kind, its toys.

@@ -31,7 +31,7 @@ namespace Game
             sciezka.sparcleLink = Sparkle(koniec.transform);
             sciezka.guiLink = GameObject.Find("!GUI_lokacja");
             sciezka.kamera = Camera.main;
-            sciezka.kamien = koniec.transform;
+            sciezka.kamien = ((ObiektyFarma)Object.FindObjectOfType(typeof(ObiektyFarma))).kamien.transform;
 
             GameObject player = GameObject.FindGameObjectWithTag("Player");
             foreach (string name in new[] { "KUCYK", "KucykPartner", "KucykDziecko" })

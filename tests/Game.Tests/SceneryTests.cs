@@ -12,7 +12,7 @@ namespace Game.Tests
     public class SceneryTests : GameTest
     {
         // A grown-up pony played from slot 1, its clock at the hour and minute given, in the weather given.
-        void WriteClockProfile(int hour, int minute, string weather = "slonce")
+        void WriteClockProfile(int hour, int minute, string weather = "slonce", System.Action<Kucyk> change = null)
         {
             Directory.CreateDirectory(DataFiles);
             var pony = new Kucyk
@@ -22,6 +22,7 @@ namespace Game.Tests
                 Aspiracje = "Money", Praca = "brak", BiezacyKurs = "brak", LubiRozmawiacO = "None", Dorosly = 1, Dorosly3 = 1,
                 CzasMalzenstwaStart = -1, Pogoda = weather, RandCzasTrwania = 1440,
             };
+            if (change != null) change(pony);
             new GameContainer { Kucyki = new List<Kucyk> { pony } }.Save(Path.Combine(DataFiles, "profil1.xml"));
             MENU.grany_profil = 1;
         }
@@ -56,6 +57,38 @@ namespace Game.Tests
             Assert.Equal(0, LightmapOf("Miasto0"));
             Assert.Equal(2, LightmapOf("Otoczenie2"));
             Assert.True(GameObject.Find("Deszcz"));
+        }
+
+        [Fact]
+        public void AtSevenPmTheFarmsLampsAndHaloGoOn()
+        {
+            WriteClockProfile(18, 59);
+
+            string output = Run("frames 2", "Farma");
+            bool lampByDay = Shines("LatarniaFarma0Swiatlo");
+            Host.RunSeconds(61);
+
+            Assert.DoesNotContain("Exception", output);
+            Assert.False(lampByDay);
+            Assert.True(Shines("LatarniaFarma0Swiatlo"));
+            Assert.True(Shines("LatarniaFarma1Swiatlo"));
+            Assert.True(Shines("HaloFarma"));
+        }
+
+        // In the tutorial's first step the end of the path sparkles; walking in moves the tutorial on and the sparkle goes.
+        [Fact]
+        public void TheTutorialsPathEndSparklesUntilThePonyWalksIn()
+        {
+            WriteClockProfile(12, 0, change: pony => { pony.Scenariusz = 1; pony.Tutorial = 1; pony.OstatniaLokacja = "farma"; });
+
+            Run("frames 2", "Farma");
+            bool sparkleBefore = GameObject.Find("KoniecSciezki/Sparkle Rising");
+            Host.SendTrigger(GameObject.Find("KoniecSciezki"), GameObject.FindGameObjectWithTag("Player"), true);
+            Host.RunFrames(2);
+
+            Assert.True(sparkleBefore);
+            Assert.Equal(2, GUI_farma.tutorial);
+            Assert.False(GameObject.Find("KoniecSciezki/Sparkle Rising"));
         }
 
         // The park keeps its bake when loaded by day; loaded by night, its lightmaps go at 7:00 with the lamps.
