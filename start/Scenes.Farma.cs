@@ -12,28 +12,19 @@ namespace Game
 {
     public static partial class Scenes
     {
-        // The prefabs Budowanie builds from, by name (the tag is what Budowanie tests); kept across loads.
-        static readonly string[][] FarmaPrefabs =
-        {
-            new[] { "1_1", "Budowanie1_1" }, new[] { "2_13", "Budowanie2_11" }, new[] { "4_1", "Budowanie4_1" },
-            new[] { "4_7", "Budowanie4_6" }, new[] { "5_1", "Budowanie5_1" }, new[] { "6_1", "Budowanie6_1" },
-        };
-
         static void SetUpFarma()
         {
             GameObject guiObject = Make("!GUI_lokacja");
             GameObject czas = Make("Czas");
             GameObject xml = Make("xml");
 
-            // Budowanie's groups and prefabs (the build mode itself is set up with it; the farm save reads them).
+            // Budowanie's groups and prices; its prefabs, grid and ground come from SetUpBudowanie (start/Scenes.Build.cs).
             GameObject kamera = Make("Main Camera", "MainCamera");
             Add<Camera>(kamera);
             var budowanie = Add<Budowanie>(kamera);
             string[] grupy = { "Dekoracje", "Rosliny", "Ogrodzenia", "Wyposazenie", "Stajnie", "Chodniki" };
             budowanie.grupa_parent = new Transform[grupy.Length];
             for (int i = 0; i < grupy.Length; i++) budowanie.grupa_parent[i] = Make(grupy[i]).transform;
-            budowanie.obiekt_buduj = new Transform[FarmaPrefabs.Length];
-            for (int i = 0; i < FarmaPrefabs.Length; i++) budowanie.obiekt_buduj[i] = FarmaPrefab(FarmaPrefabs[i][0], FarmaPrefabs[i][1]);
             budowanie.Ceny_dzial_1 = new[] { 100, 200, 300, 50, 60, 70 };
             budowanie.Ceny_dzial_2 = new[] { 20, 20, 20, 20, 20, 20, 20, 20, 20, 20, 80, 90 };
             budowanie.Ceny_dzial_3 = new[] { 30, 40, 50, 60 };
@@ -254,22 +245,6 @@ namespace Game
             foreach (string field in new[] { "emotkiRozmowa", "emotkiInne", "emotkiUsmiech", "emotkiGlaskanie", "emotkiPrzytulanie" })
                 typeof(EmotChange).GetField(field).SetValue(emot, new Texture[4]);
             return dymek.transform;
-        }
-
-        // A prefab of Budowanie: tagged as the code tests, with its "editor_collider" child and, for stables, MyObjectID.
-        static Transform FarmaPrefab(string name, string tag)
-        {
-            Object made;
-            if (Shared.TryGetValue("prefab " + name, out made) && made) return ((GameObject)made).transform;
-            GameObject prefab = Host.CreatePrefab(name);
-            Shared["prefab " + name] = prefab;
-            prefab.tag = tag;
-            Add<Collider>(prefab);
-            GameObject kolider = new GameObject("editor_collider");
-            kolider.transform.parent = prefab.transform;
-            kolider.AddComponent<MeshRenderer>();
-            if (tag.StartsWith("Budowanie5_")) prefab.AddComponent<MyObjectID>();
-            return prefab.transform;
         }
 
         // Gives every empty array field of the script (texts, offsets, sizes, art) the length the code indexes.
