@@ -46,15 +46,15 @@ namespace Game
             new Scene(22, "Puzzle", SetUpPuzzle),
             new Scene(23, "Strzelnica", SetUpStrzelnica),
             new Scene(24, "Balansowanie", SetUpBalansowanie),
-            new Scene(25, "WyscigiRace", null),
-            new Scene(26, "WyscigiScoreScreen", null),
+            new Scene(25, "WyscigiRace", () => SetUpWyscigiRace(false)),
+            new Scene(26, "WyscigiScoreScreen", SetUpWyscigiScoreScreen),
             new Scene(27, "BalansowanieMultiStart", () => SetUpWspolneGryStart(true)),      // WspolneGryStartScreen, balansowanie
             new Scene(28, "WyscigiMultiStart", () => SetUpWspolneGryStart(false)),           // WspolneGryStartScreen, races
             new Scene(29, "BalansowanieMulti", SetUpBalansowanieMulti),
-            new Scene(30, "WyscigiMulti", null),                // TransitionScript with wspolneWyscigi
-            new Scene(31, "WyscigiMenu", null),                 // RaceTypeGUI; TransitionScript loads 31 after a lost contest race
-            new Scene(32, "CutscenaWin", null),                 // TransitionScript.winNumerSceny
-            new Scene(33, "CutscenaLose", null),                // TransitionScript.loseNumerSceny
+            new Scene(30, "WyscigiMulti", () => SetUpWyscigiRace(true)), // TransitionScript with wspolneWyscigi
+            new Scene(31, "WyscigiMenu", SetUpWyscigiMenu), // RaceTypeGUI; TransitionScript loads 31 after a lost contest race
+            new Scene(32, "CutscenaWin", () => SetUpCutscena(true)), // TransitionScript.winNumerSceny
+            new Scene(33, "CutscenaLose", () => SetUpCutscena(false)), // TransitionScript.loseNumerSceny
             new Scene(34, "StudioWizazu", SetUpStudioWizazu),
             new Scene(35, "Farma2", SetUpFarma),                      // farm, RodzajFarmy 1
             new Scene(36, "Farma3", SetUpFarma),                      // farm, RodzajFarmy 2
