@@ -103,6 +103,17 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheTwoPlayerStartScreenShowsItsGameAndPlayLoadsIt()
+        {
+            WriteGameProfile();
+
+            string output = Run("frames 2\nscreen\nclick graj\nframes 3", "BalansowanieMultiStart");
+
+            Assert.Contains("| tloTextures[0] |", output);
+            Assert.Contains("scene 29 BalansowanieMulti", output);
+        }
+
+        [Fact]
         public void MemoryWonInFreePlayGivesKnowledgeAndAToyAndExitSavesThemAndReturns()
         {
             WriteGameProfile();
