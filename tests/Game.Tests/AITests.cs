@@ -112,5 +112,80 @@ namespace Game.Tests
             Assert.DoesNotContain("Exception", output);
             Assert.DoesNotContain("no receiver", output);
         }
+        [Fact]
+        public void AGiftFromTheBackpackIsUsedUpAndCountsMoreOnThePonysNameDay()
+        {
+            WriteTownProfile();
+            // Day 0 is the name day of imieniny[0], which the start gives the name Daisy.
+            WriteTownPonies(pony => { pony.Imie = "Daisy"; pony.Przyjaciel = true; pony.Sympatia = 500; });
+            new PlecakContainer { Items = new List<int> { 13, 14 } }.Save(Path.Combine(DataFiles, "profil1_plecak.xml"));
+
+            string output = Run(WalkUp + "click DYMEK_daj_prezent\nframes 2\nclick button #5\nframes 2\nclick przyciskUzyj\nwait 6", "Miasto");
+
+            Assert.Equal(500 + 100, Friend(0).sympatia);
+            Assert.Equal(1, Friend(0).prezent);
+            Assert.Equal(new[] { 14 }, GameObject.Find("!GUI_lokacja").GetComponent<PlecakController>().plecakItemsArray);
+            Assert.DoesNotContain("Exception", output);
+        }
+
+        [Fact]
+        public void TheFriendListShowsTheKnownPoniesWithTheirLooks()
+        {
+            WriteTownProfile();
+            WriteTownPonies(pony => { pony.Imie = "Zefir"; pony.Przyjaciel = true; pony.KolorSiersci = 3; pony.Grzywa = 6; });
+
+            string output = Run("frames 3\nclick statystykiButton2\nframes 2\nclick statystyki_button_listaPrzyjaciol_texture\nframes 2\nscreen\nclick Zefir\nframes 2", "Miasto");
+
+            Assert.Contains("| puste | Zefir |", output);
+            Assert.DoesNotContain("| puste | Kucyk1 |", output);
+            GameObject lista = GameObject.Find("KucykListaPrzyjaciol");
+            Assert.Equal(3, lista.GetComponent<ListaPrzyjaciolKucykSierscUbranieTatuaz>().Siersc);
+            Assert.Equal(6, lista.GetComponent<ListaPrzyjaciolKucykFryzuraOgon>().rand_fryzura);
+        }
+
+        [Fact]
+        public void ABelovedPonyAcceptsAProposalAndBecomesThePartnerAndLaterAFoalIsNamed()
+        {
+            WriteTownProfile(pony => { pony.Pieniadze = 10000; pony.DziennyPrzychod = 150; pony.RodzajStajni = 3; });
+            WriteTownPonies(pony => { pony.Imie = "Zefir"; pony.Przyjaciel = true; pony.Sympatia = 950; pony.Prezent = 1; pony.Okulary = 2; });
+
+            string output = Run(WalkUp + "screen\nclick DYMEK_wyjdz_za_maz\nframes 2\nclick znaczekPotwierdz\nwait 3", "Miasto");
+
+            Assert.Contains("| DYMEK_wyjdz_za_maz |", output);
+            Kucyk saved = GameContainer.Load(Path.Combine(DataFiles, "profil1.xml")).Kucyki[0];
+            Assert.Equal("Married", saved.StanCywilny);
+            Assert.Equal("Zefir", saved.Imie2);
+            Assert.Equal(0, saved.Plec2);
+            Assert.Equal(2, saved.Okulary2);
+            Assert.Equal(5 + 1, saved.Grzywa2);
+
+            // Ten days on, with both ponies' aspirations met, the foal comes and is named.
+            saved.OstatniaLokacja = "miasto";
+            saved.LicznikDni = 10;
+            saved.Pieniadze2 = 10000;
+            saved.DziennyPrzychod2 = 200;
+            saved.DziennyPrzychod = 200;
+            new GameContainer { Kucyki = new List<Kucyk> { saved } }.Save(Path.Combine(DataFiles, "profil1.xml"));
+            output = Run("frames 3\nscreen\ntype Iskra\nframes 2\nclick znaczekPotwierdz\nwait 3", "Miasto");
+
+            Assert.Contains("| dzieckoLabel |", output);
+            Kucyk withFoal = GameContainer.Load(Path.Combine(DataFiles, "profil1.xml")).Kucyki[0];
+            Assert.Equal("Iskra", withFoal.Imie3);
+            Assert.Equal(1, withFoal.Dzieci);
+        }
+
+        [Fact]
+        public void APalIsTakenToTheTwoPlayerBalanceGameWithItsLooks()
+        {
+            WriteTownProfile();
+            WriteTownPonies(pony => { pony.Przyjaciel = true; pony.Sympatia = 300; pony.KolorSiersci = 4; pony.Ogon = 3; });
+
+            string output = Run(WalkUp + "click balansowanieNaPilce\nwait 3", "Miasto");
+
+            Assert.Equal(4, OponentLookLoader.siersc);
+            Assert.Equal(3 + 1, OponentLookLoader.ogon);
+            Assert.Equal("balansowanie", GUI_miasto_park.rodzajMinigierkiMulti);
+            Assert.Contains("scene " + Scenes.Number("BalansowanieMultiStart") + " BalansowanieMultiStart", output);
+        }
     }
 }
