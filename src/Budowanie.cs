@@ -334,6 +334,9 @@ public class Budowanie : MonoBehaviour {
 				if(pustaStajnia == 1)
 				{
 					GUI_farma.stajnia--;
+					// Destroy waits for the end of the frame: the stable leaves its group now, so
+					// that SprawdzRodzajStajni below no longer counts it.
+					hit.transform.parent = null;
 					Destroy(hit.transform.gameObject);
 					GUI_farma.kasa_total = GUI_farma.kasa_total + Ceny_dzial_5[0] / 2;
 					SprawdzRodzajStajni();
@@ -346,6 +349,9 @@ public class Budowanie : MonoBehaviour {
 				if(pustaStajnia == 1)
 				{
 					GUI_farma.stajnia--;
+					// Destroy waits for the end of the frame: the stable leaves its group now, so
+					// that SprawdzRodzajStajni below no longer counts it.
+					hit.transform.parent = null;
 					Destroy(hit.transform.gameObject);
 					GUI_farma.kasa_total = GUI_farma.kasa_total + Ceny_dzial_5[1] / 2;
 					SprawdzRodzajStajni();
@@ -358,6 +364,9 @@ public class Budowanie : MonoBehaviour {
 				if(pustaStajnia == 1)
 				{
 					GUI_farma.stajnia--;
+					// Destroy waits for the end of the frame: the stable leaves its group now, so
+					// that SprawdzRodzajStajni below no longer counts it.
+					hit.transform.parent = null;
 					Destroy(hit.transform.gameObject);
 					GUI_farma.kasa_total = GUI_farma.kasa_total + Ceny_dzial_5[2] / 2;
 					SprawdzRodzajStajni();
@@ -370,6 +379,9 @@ public class Budowanie : MonoBehaviour {
 				if(pustaStajnia == 1)
 				{
 					GUI_farma.stajnia--;
+					// Destroy waits for the end of the frame: the stable leaves its group now, so
+					// that SprawdzRodzajStajni below no longer counts it.
+					hit.transform.parent = null;
 					Destroy(hit.transform.gameObject);
 					GUI_farma.kasa_total = GUI_farma.kasa_total + Ceny_dzial_5[3] / 2;
 					SprawdzRodzajStajni();
@@ -382,6 +394,9 @@ public class Budowanie : MonoBehaviour {
 				if(pustaStajnia == 1)
 				{
 					GUI_farma.stajnia--;
+					// Destroy waits for the end of the frame: the stable leaves its group now, so
+					// that SprawdzRodzajStajni below no longer counts it.
+					hit.transform.parent = null;
 					Destroy(hit.transform.gameObject);
 					GUI_farma.kasa_total = GUI_farma.kasa_total + Ceny_dzial_5[4] / 2;
 					SprawdzRodzajStajni();
@@ -394,6 +409,9 @@ public class Budowanie : MonoBehaviour {
 				if(pustaStajnia == 1)
 				{
 					GUI_farma.stajnia--;
+					// Destroy waits for the end of the frame: the stable leaves its group now, so
+					// that SprawdzRodzajStajni below no longer counts it.
+					hit.transform.parent = null;
 					Destroy(hit.transform.gameObject);
 					GUI_farma.kasa_total = GUI_farma.kasa_total + Ceny_dzial_5[5] / 2;
 					SprawdzRodzajStajni();

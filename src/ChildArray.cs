@@ -236,7 +236,7 @@ public class ChildArray : MonoBehaviour
         if (owoc == "marchewka")
         {
             if (w0 == 1)
-                marchewka[index].gameObject.SendMessage("EnableWarzywo", 0);
+                marchewka[index].gameObject.SendMessage("EnableWarzywo", (object)0);
             if (w1 == 1)
                 marchewka[index].gameObject.SendMessage("EnableWarzywo", 1);
             if (w2 == 1)
@@ -246,7 +246,7 @@ public class ChildArray : MonoBehaviour
             if (owoc == "kapusta")
         {
             if (w0 == 1)
-                kapusta[index].gameObject.SendMessage("EnableWarzywo", 0);
+                kapusta[index].gameObject.SendMessage("EnableWarzywo", (object)0);
             if (w1 == 1)
                 kapusta[index].gameObject.SendMessage("EnableWarzywo", 1);
             if (w2 == 1)
@@ -256,7 +256,7 @@ public class ChildArray : MonoBehaviour
             if (owoc == "dynia")
         {
             if (w0 == 1)
-                dynia[index].gameObject.SendMessage("EnableWarzywo", 0);
+                dynia[index].gameObject.SendMessage("EnableWarzywo", (object)0);
             if (w1 == 1)
                 dynia[index].gameObject.SendMessage("EnableWarzywo", 1);
             if (w2 == 1)
@@ -307,7 +307,7 @@ public class ChildArray : MonoBehaviour
         // All three slots are hidden before the controller records the digging.
         if (m != -1)
         {
-            marchewka[m].gameObject.SendMessage("DisableWarzywoIndex", 0);
+            marchewka[m].gameObject.SendMessage("DisableWarzywoIndex", (object)0);
             marchewka[m].gameObject.SendMessage("DisableWarzywoIndex", 1);
             marchewka[m].gameObject.SendMessage("DisableWarzywoIndex", 2);
             owoceControllerLink.Przekop("marchewka", m);
@@ -315,7 +315,7 @@ public class ChildArray : MonoBehaviour
 
         if (k != -1)
         {
-            kapusta[k].gameObject.SendMessage("DisableWarzywoIndex", 0);
+            kapusta[k].gameObject.SendMessage("DisableWarzywoIndex", (object)0);
             kapusta[k].gameObject.SendMessage("DisableWarzywoIndex", 1);
             kapusta[k].gameObject.SendMessage("DisableWarzywoIndex", 2);
             owoceControllerLink.Przekop("kapusta", k);
@@ -323,7 +323,7 @@ public class ChildArray : MonoBehaviour
 
         if (d != -1)
         {
-            dynia[d].gameObject.SendMessage("DisableWarzywoIndex", 0);
+            dynia[d].gameObject.SendMessage("DisableWarzywoIndex", (object)0);
             dynia[d].gameObject.SendMessage("DisableWarzywoIndex", 1);
             dynia[d].gameObject.SendMessage("DisableWarzywoIndex", 2);
             owoceControllerLink.Przekop("dynia", d);

@@ -101,7 +101,7 @@ public class TapControlPC_Mobile : MonoBehaviour
 	{
 		if (block || zatrzymany || spi || zmianaKucyka)
 			return false;
-		if (GUI_farma.sklep || GUI_farma.male_menu || GUI_farma.ustawienia)
+		if (GUI_farma.sklep || GUI_farma.male_menu || GUI_farma.ustawienia || Budowanie.glue || Budowanie.burzenie)
 			return false;
 		return true;
 	}
