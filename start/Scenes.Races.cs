@@ -1,5 +1,5 @@
-// The start's set-ups of the balance ball (alone and against a pony), the races (type menu, race, scores,
-// against a pony) and the two cutscenes the two-player balance ends in.
+// The start's set-ups of the balance ball (alone and against a pony), the races (type menu, race, podium, against a
+// pony) and the cutscenes the two-player games end in.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -30,7 +30,7 @@ namespace Game
         // The pause menu of a game scene.
         static GameObject RacesMenuEsc()
         {
-            GameObject menuEsc = Make("MenuEsc");
+            GameObject menuEsc = Make("minigraMenuEsc");
             Add<MenuEsc>(menuEsc);
             Add<mouseMenu>(menuEsc);
             return menuEsc;
@@ -58,8 +58,9 @@ namespace Game
         // Balance alone: a countdown, then the ball turns faster with the time kept; the water ends the game.
         static void SetUpBalansowanie()
         {
-            RacesCzas();
-            GameObject menuEsc = RacesMenuEsc();
+            GameObject winGUI, loseGUI;
+            SetUpMinigra(minigry.balansowanieNaPilce, false, out winGUI, out loseGUI);
+            GameObject menuEsc = GameObject.Find("minigraMenuEsc");
             var kula = Add<ObjectRotatorKulaSingle>(Make("Kula"));
             AnimationSpeedStart anim;
             GameObject player = BalansowaniePony("Player", "Player", "KUCYK", out anim);
@@ -69,8 +70,8 @@ namespace Game
             var controller = Add<WankaWstankaControllerSingle>(woda);
             controller.timeGUI = RacesText("CzasGUI");
             controller.scoreGUI = RacesText("PunktyGUI");
-            controller.winGUI = Make("GUI_minigry_win");
-            controller.loseGUI = Make("GUI_minigry_lose");
+            controller.winGUI = winGUI;
+            controller.loseGUI = loseGUI;
             controller.menuEscLink = menuEsc;
             controller.objectRotatorKula = kula;
             controller.characterMotor = player.GetComponent<CharacterMotor>();
@@ -115,10 +116,12 @@ namespace Game
             controller.animPrzeciwnik = animPrzeciwnik;
         }
 
-        // The cutscenes after a two-player game: the player's pony, won or lost.
+        // The cutscenes after a two-player game: the player's pony and the win screen of a two-player game, won or lost.
         static void SetUpCutscena(bool won)
         {
-            RacesCzas();
+            GameObject winGUI, loseGUI;
+            SetUpMinigra(minigry.multi, false, out winGUI, out loseGUI);
+            winGUI.GetComponent<GUI_minigry_win>().winOrLose = won ? "win" : "lose";
             Add<AnimationSpeedStart>(RacesPonyModel("KUCYK", null)).cutscena = true;
         }
 
@@ -241,14 +244,15 @@ namespace Game
         // The podium: ScoresScript ranks the racers kept from the race, places them and sends place and points to the win screen.
         static void SetUpWyscigiScoreScreen()
         {
-            RacesCzas();
+            GameObject winGUI, loseGUI;
+            SetUpMinigra(minigry.wyscigi, false, out winGUI, out loseGUI);
             GameObject podium = Make("Podium");
             var scores = Add<ScoresScript>(podium);
             Add<ScoresScreenGUI>(podium);
             scores.firstPlace = PodiumPlace("FirstPlace", 0, 2);
             scores.secondPlace = PodiumPlace("SecondPlace", -2, 1.5f);
             scores.thirdPlace = PodiumPlace("ThirdPlace", 2, 1);
-            scores.winLink = Make("GUI_minigry_win");
+            scores.winLink = winGUI;
         }
 
         static Transform PodiumPlace(string name, float x, float y)

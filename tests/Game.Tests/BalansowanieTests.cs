@@ -25,6 +25,10 @@ namespace Game.Tests
             Assert.NotEqual(Quaternion.identity, GameObject.Find("Kula").transform.rotation);
             Assert.True(Named("WaterSplash").activeSelf);
             Assert.False(GameObject.Find("Player").GetComponent<CharacterMotor>().canControl);
+            var win = GameObject.Find("GUI_minigry_win").GetComponent<GUI_minigry_win>();
+            Assert.Equal(45, win.punktyStart);
+            Assert.Equal(9, win.czas);
+            Assert.True(win.show);
         }
 
         [Fact]
@@ -45,6 +49,8 @@ namespace Game.Tests
 
             Assert.Contains("scene 29 BalansowanieMulti", output);
             Assert.Contains("scene 38 CutscenaLose2", output);
+            Assert.Equal("lose", GameObject.Find("GUI_minigry_win").GetComponent<GUI_minigry_win>().winOrLose);
+            Assert.True(GameObject.Find("GUI_minigry_win").GetComponent<GUI_minigry_win>().show);
         }
 
         [Fact]

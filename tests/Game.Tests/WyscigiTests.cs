@@ -55,6 +55,10 @@ namespace Game.Tests
             var podium = GameObject.Find("Podium").GetComponent<ScoresScript>();
             Assert.Equal(new[] { "scoreOponent2", "scorePlayer", "scoreOponent1" }, podium.scoresArray);
             Assert.Equal(GameObject.Find("SecondPlace").transform.position.x, player.transform.position.x);
+            var win = GameObject.Find("GUI_minigry_win").GetComponent<GUI_minigry_win>();
+            Assert.Equal(72, win.punktyStart);
+            Assert.Equal("lose", win.winOrLose);
+            Assert.True(win.show);
         }
 
         [Fact]
@@ -89,9 +93,12 @@ namespace Game.Tests
         {
             CzasController.kondycja = 1000;
 
-            string output = Run("axis Horizontal 1\nwait 40", "WyscigiMulti");
+            string output = Run("frames 1\nclick graj\nframes 2\naxis Horizontal 1\nwait 40", "WyscigiMultiStart");
 
+            Assert.Contains("scene 30 WyscigiMulti", output);
             Assert.Contains("scene 32 CutscenaWin", output);
+            Assert.Equal("win", GameObject.Find("GUI_minigry_win").GetComponent<GUI_minigry_win>().winOrLose);
+            Assert.True(GameObject.Find("GUI_minigry_win").GetComponent<GUI_minigry_win>().show);
         }
 
         [Fact]
