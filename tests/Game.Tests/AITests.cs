@@ -187,5 +187,20 @@ namespace Game.Tests
             Assert.Equal("balansowanie", GUI_miasto_park.rodzajMinigierkiMulti);
             Assert.Contains("scene " + Scenes.Number("BalansowanieMultiStart") + " BalansowanieMultiStart", output);
         }
+        [Fact]
+        public void AMarriedPonyStaysAFriendAtFullSympathyAndAnInsultStopsAtZero()
+        {
+            WriteTownProfile();
+            WriteTownPonies(pony => { pony.Przyjaciel = true; pony.Sympatia = 990; pony.Status = "married"; });
+
+            Run(WalkUp + "click DYMEK_rozmowa_o_pogodzie\nwait 8\nframes 2", "Miasto");
+
+            Assert.Equal(1000, Friend(0).sympatia);
+            Assert.Equal("friend", Friend(0).stopienZnajomosci);
+            Assert.Equal(-1, Friend(0).czasUkochanyStart);
+            Friend(1).sympatia = 20;
+            Friend(1).SubSympatia(50, 0);
+            Assert.Equal(0, Friend(1).sympatia);
+        }
     }
 }
