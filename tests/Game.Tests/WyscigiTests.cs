@@ -108,5 +108,26 @@ namespace Game.Tests
 
             Assert.Contains("scene 33 CutscenaLose", output);
         }
+
+        [Fact]
+        public void OnThePodiumTiedScoresAreRankedByDistance()
+        {
+            RaceTypeGUI.myGameType = "pojedynczyWyscig";
+            Run("frames 1", "WyscigiRace");
+            var player = GameObject.Find("Player").GetComponent<PlatformerController>();
+            player.score = 10;
+            player.distance = 30;
+            GameObject.Find("Oponent1").GetComponent<OponentController>().score1 = 10;
+            GameObject.Find("Oponent1").GetComponent<OponentController>().distance = 10;
+            GameObject.Find("Oponent2").GetComponent<OponentController>().score2 = 10;
+            GameObject.Find("Oponent2").GetComponent<OponentController>().distance = 20;
+
+            Application.LoadLevel("WyscigiScoreScreen");
+            Host.RunFrames(2);
+
+            Assert.Equal(new[] { "scoreOponent1", "scoreOponent2", "scorePlayer" }, GameObject.Find("Podium").GetComponent<ScoresScript>().scoresArray);
+            Assert.Equal(GameObject.Find("FirstPlace").transform.position.x, player.transform.position.x);
+            Assert.Equal("win", GameObject.Find("GUI_minigry_win").GetComponent<GUI_minigry_win>().winOrLose);
+        }
     }
 }
