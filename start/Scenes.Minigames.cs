@@ -151,6 +151,7 @@ namespace Game
             level.colorEnd = Color.white;
             level.lerp_difficult = 0.7f;
             level.timeGUI = Add<GUIText>(Make("timeGUI"));
+            PuzzleGui(level);
             Add<LosujPuzzle>(controller);
 
             GameObject pieces = Make("puzzle");

@@ -186,6 +186,7 @@ namespace Game
             PlatformerController player = RacesPlayer();
             var runners = new List<GameObject> { player.gameObject, RacesOponent("Oponent1", "KUCYK_LO1", Lanes[1], 6.2f).gameObject };
             if (!wspolne) runners.Add(RacesOponent("Oponent2", "KUCYK_LO2", Lanes[2], 5.4f).gameObject);
+            RunnerLabels(runners);
 
             GameObject skoki = Make("Skoki");
             var zones = new List<GameObject>();

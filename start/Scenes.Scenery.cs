@@ -1,7 +1,8 @@
 // The start's scenery of the farm and the places, added by a hook at the end of their set-ups: the sun (SwiatloController,
 // with the rain it shows), the lamps and halos that the clock switches at 19:00 and 7:00, the lightmaps of town, park and
 // pond, the windmill, the sparkles, the walls built from their points (budowaScian*, pokazSciany) and the scripts that
-// turn things: the ponies' name labels towards the camera, the partner and foal towards the player, the player's bar.
+// turn things: the ponies' name labels towards the camera, the partner and foal towards the player, the player's bar;
+// and, by hooks in their set-ups, the race runners' coloured labels and the puzzle's time and score readout.
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -188,6 +189,27 @@ namespace Game
                 punkt.transform.position = punkty[i];
                 Add<budowaScianPunkt>(punkt).build = i == punkty.Length - 1;
             }
+        }
+
+        // Called by the race's set-up: each runner's label, coloured for the player or a rival.
+        static void RunnerLabels(List<GameObject> runners)
+        {
+            foreach (GameObject runner in runners)
+            {
+                GameObject label = Make("Etykieta");
+                label.transform.parent = runner.transform;
+                Add<MeshRenderer>(label);
+                Add<TextMesh>(label);
+                Add<TextColor>(label).character = runner.transform;
+            }
+        }
+
+        // Called by the puzzle's set-up: the time and score readout of levelController.
+        static void PuzzleGui(levelController level)
+        {
+            var readout = Add<gui>(level.gameObject);
+            readout.timeGUI = level.timeGUI;
+            readout.levelGUI = Add<GUIText>(Make("levelGUI"));
         }
     }
 }
