@@ -137,6 +137,7 @@ namespace Game
                 hidden.SetActive(false);
             }
             FarmaScenery();
+            SetUpFarmaTap(kucyki);
         }
 
         // A pony of the farm: its model "KUCYK_LO" (the tag is saved), the look scripts of its kind, its toys.
