@@ -94,14 +94,14 @@ public class TapControlPC_Mobile : MonoBehaviour
 
 	/// <summary>
 	/// Taps count only while the controller is not blocked or stopped, no pony switch or sleep is
-	/// under way, and no build mode or full-screen farm panel is open. A click on the GUI hits no
-	/// collider, so it walks nowhere.
+	/// under way, and, on the farm, no build mode or full-screen farm panel is open.
 	/// </summary>
 	private bool MozeSluchac()
 	{
 		if (block || zatrzymany || spi || zmianaKucyka)
 			return false;
-		if (GUI_farma.sklep || GUI_farma.male_menu || GUI_farma.ustawienia || Budowanie.glue || Budowanie.burzenie)
+		bool farma = guiLink && guiLink.GetComponent<GUI_farma>() != null;
+		if (farma && (Budowanie.glue || Budowanie.burzenie || GUI_farma.sklep || GUI_farma.male_menu || GUI_farma.ustawienia))
 			return false;
 		return true;
 	}
