@@ -377,7 +377,7 @@ public class CzasController : MonoBehaviour {
 		
 		// The contest-played state is reset to 0 at the start of every day.
 		if(guiLink){
-			guiLink.SendMessage("GralKonkurs",0);
+			guiLink.SendMessage("GralKonkurs",(object)0);
 		}	
 		else{
 			GralKonkurs(0);	

@@ -87,14 +87,14 @@ public class FarmaAnimationController : MonoBehaviour {
 					if(liczba==0) anim="social_happy";
 					else anim="social_excied";
 					dymekTargetLink.transform.gameObject.BroadcastMessage("SetEmot",liczbaEmot);
-					dymekTargetLink.transform.gameObject.BroadcastMessage("SetRozmowa",0);
+					dymekTargetLink.transform.gameObject.BroadcastMessage("SetRozmowa",(object)0);
 					dymekTargetLink.transform.gameObject.BroadcastMessage("SetInne",1);
 					// CrossFade to the clip that is already playing leaves it running, so calling
 					// it every frame does not restart it.
 					animation.CrossFade(anim);
 					if (animation[anim].time>1.5f){
 						dymekTargetLink.transform.gameObject.SendMessage("HideDymek");
-						dymekTargetLink.transform.gameObject.BroadcastMessage("SetInne",0);
+						dymekTargetLink.transform.gameObject.BroadcastMessage("SetInne",(object)0);
 						// "koniec" matches no branch, so the final else returns the animal to
 						// idle.
 						relacjeAnimacja="koniec";
@@ -132,12 +132,12 @@ public class FarmaAnimationController : MonoBehaviour {
 					if(liczba==0) anim="social_happy";
 					else anim="social_excied";
 					dymekTargetLink.transform.gameObject.BroadcastMessage("SetEmot",liczbaEmot);
-					dymekTargetLink.transform.gameObject.BroadcastMessage("SetRozmowa",0);
+					dymekTargetLink.transform.gameObject.BroadcastMessage("SetRozmowa",(object)0);
 					dymekTargetLink.transform.gameObject.BroadcastMessage("SetInne",1);
 					animation.CrossFade(anim);
 					if (animation[anim].time>1.5f){
 						dymekTargetLink.transform.gameObject.SendMessage("HideDymek");
-						dymekTargetLink.transform.gameObject.BroadcastMessage("SetInne",0);
+						dymekTargetLink.transform.gameObject.BroadcastMessage("SetInne",(object)0);
 						relacjeAnimacja="koniec";
 					}
 				}
@@ -158,12 +158,12 @@ public class FarmaAnimationController : MonoBehaviour {
 					if(liczba==0) anim="social_sad";
 					else anim="social_disagree";
 					dymekTargetLink.transform.gameObject.BroadcastMessage("SetEmot",liczbaEmot);
-					dymekTargetLink.transform.gameObject.BroadcastMessage("SetRozmowa",0);
+					dymekTargetLink.transform.gameObject.BroadcastMessage("SetRozmowa",(object)0);
 					dymekTargetLink.transform.gameObject.BroadcastMessage("SetInne",1);
 					animation.CrossFade(anim);
 					if (animation[anim].time>1.5f){
 						dymekTargetLink.transform.gameObject.SendMessage("HideDymek");
-						dymekTargetLink.transform.gameObject.BroadcastMessage("SetInne",0);
+						dymekTargetLink.transform.gameObject.BroadcastMessage("SetInne",(object)0);
 						relacjeAnimacja="koniec";
 					}
 				}
@@ -183,12 +183,12 @@ public class FarmaAnimationController : MonoBehaviour {
 					if(liczba==0) anim="social_suprise";
 					else anim="social_excied";
 					dymekTargetLink.transform.gameObject.BroadcastMessage("SetEmot",liczbaEmot);
-					dymekTargetLink.transform.gameObject.BroadcastMessage("SetRozmowa",0);
+					dymekTargetLink.transform.gameObject.BroadcastMessage("SetRozmowa",(object)0);
 					dymekTargetLink.transform.gameObject.BroadcastMessage("SetInne",1);
 					animation.CrossFade(anim);
 					if (animation[anim].time>1.5f){
 						dymekTargetLink.transform.gameObject.SendMessage("HideDymek");
-						dymekTargetLink.transform.gameObject.BroadcastMessage("SetInne",0);
+						dymekTargetLink.transform.gameObject.BroadcastMessage("SetInne",(object)0);
 						relacjeAnimacja="koniec";
 					}
 				}
@@ -207,12 +207,12 @@ public class FarmaAnimationController : MonoBehaviour {
 					}
 					if(liczba==0) anim="social_sad";
 					dymekTargetLink.transform.gameObject.BroadcastMessage("SetEmot",liczbaEmot);
-					dymekTargetLink.transform.gameObject.BroadcastMessage("SetRozmowa",0);
+					dymekTargetLink.transform.gameObject.BroadcastMessage("SetRozmowa",(object)0);
 					dymekTargetLink.transform.gameObject.BroadcastMessage("SetInne",1);
 					animation.CrossFade(anim);
 					if (animation[anim].time>1.5f){
 						dymekTargetLink.transform.gameObject.SendMessage("HideDymek");
-						dymekTargetLink.transform.gameObject.BroadcastMessage("SetInne",0);
+						dymekTargetLink.transform.gameObject.BroadcastMessage("SetInne",(object)0);
 						relacjeAnimacja="koniec";
 					}
 				}
@@ -231,12 +231,12 @@ public class FarmaAnimationController : MonoBehaviour {
 					}
 					if(liczba==0) anim="social_happy";
 					dymekTargetLink.transform.gameObject.BroadcastMessage("SetEmot",liczbaEmot);
-					dymekTargetLink.transform.gameObject.BroadcastMessage("SetRozmowa",0);
+					dymekTargetLink.transform.gameObject.BroadcastMessage("SetRozmowa",(object)0);
 					dymekTargetLink.transform.gameObject.BroadcastMessage("SetInne",1);
 					animation.CrossFade(anim);
 					if (animation[anim].time>1.5f){
 						dymekTargetLink.transform.gameObject.SendMessage("HideDymek");
-						dymekTargetLink.transform.gameObject.BroadcastMessage("SetInne",0);
+						dymekTargetLink.transform.gameObject.BroadcastMessage("SetInne",(object)0);
 						relacjeAnimacja="koniec";
 					}
 				}
@@ -255,12 +255,12 @@ public class FarmaAnimationController : MonoBehaviour {
 					}
 					if(liczba==0) anim="social_sad";
 					dymekTargetLink.transform.gameObject.BroadcastMessage("SetEmot",liczbaEmot);
-					dymekTargetLink.transform.gameObject.BroadcastMessage("SetRozmowa",0);
+					dymekTargetLink.transform.gameObject.BroadcastMessage("SetRozmowa",(object)0);
 					dymekTargetLink.transform.gameObject.BroadcastMessage("SetInne",1);
 					animation.CrossFade(anim);
 					if (animation[anim].time>1.5f){
 						dymekTargetLink.transform.gameObject.SendMessage("HideDymek");
-						dymekTargetLink.transform.gameObject.BroadcastMessage("SetInne",0);
+						dymekTargetLink.transform.gameObject.BroadcastMessage("SetInne",(object)0);
 						relacjeAnimacja="koniec";
 					}
 				}
@@ -294,12 +294,12 @@ public class FarmaAnimationController : MonoBehaviour {
 					else if(liczba==2) anim="social_suprise";
 					else anim="social_sad";
 					dymekTargetLink.transform.gameObject.BroadcastMessage("SetEmot",liczbaEmot);
-					dymekTargetLink.transform.gameObject.BroadcastMessage("SetRozmowa",0);
+					dymekTargetLink.transform.gameObject.BroadcastMessage("SetRozmowa",(object)0);
 					dymekTargetLink.transform.gameObject.BroadcastMessage("SetInne",1);
 					animation.CrossFade(anim);
 					if (animation[anim].time>1.5f){
 						dymekTargetLink.transform.gameObject.SendMessage("HideDymek");
-						dymekTargetLink.transform.gameObject.BroadcastMessage("SetInne",0);
+						dymekTargetLink.transform.gameObject.BroadcastMessage("SetInne",(object)0);
 						relacjeAnimacja="koniec";
 					}
 				}
@@ -312,7 +312,7 @@ public class FarmaAnimationController : MonoBehaviour {
 				dymekTargetLink.transform.gameObject.BroadcastMessage("SetUsmiech",1);
 				if (animation["social_happy"].time>4) {
 					dymekTargetLink.transform.gameObject.SendMessage("HideDymek");
-						dymekTargetLink.transform.gameObject.BroadcastMessage("SetUsmiech",0);
+						dymekTargetLink.transform.gameObject.BroadcastMessage("SetUsmiech",(object)0);
 						relacjeAnimacja="koniec";
 				}
 			
@@ -323,7 +323,7 @@ public class FarmaAnimationController : MonoBehaviour {
 				dymekTargetLink.transform.gameObject.BroadcastMessage("SetGlaskanie",1);
 				if (animation["social_happy"].time>4) {
 					dymekTargetLink.transform.gameObject.SendMessage("HideDymek");
-						dymekTargetLink.transform.gameObject.BroadcastMessage("SetGlaskanie",0);
+						dymekTargetLink.transform.gameObject.BroadcastMessage("SetGlaskanie",(object)0);
 						relacjeAnimacja="koniec";
 				}
 			
@@ -335,7 +335,7 @@ public class FarmaAnimationController : MonoBehaviour {
 				dymekTargetLink.transform.gameObject.BroadcastMessage("SetPrzytulanie",1);
 				if (animation["social_happy"].time>4) {
 					dymekTargetLink.transform.gameObject.SendMessage("HideDymek");
-						dymekTargetLink.transform.gameObject.BroadcastMessage("SetPrzytulanie",0);
+						dymekTargetLink.transform.gameObject.BroadcastMessage("SetPrzytulanie",(object)0);
 						relacjeAnimacja="koniec";
 				}
 			
@@ -347,7 +347,7 @@ public class FarmaAnimationController : MonoBehaviour {
 				dymekTargetLink.transform.gameObject.BroadcastMessage("SetPrezent",1);
 				if (animation["social_happy"].time>4) {
 					dymekTargetLink.transform.gameObject.SendMessage("HideDymek");
-						dymekTargetLink.transform.gameObject.BroadcastMessage("SetPrezent",0);
+						dymekTargetLink.transform.gameObject.BroadcastMessage("SetPrezent",(object)0);
 						relacjeAnimacja="koniec";
 				}
 			
