@@ -205,7 +205,7 @@ namespace UnityEngine
         }
 
         // Unity's mouse events, before Update: OnMouseDown to the object pressed on, OnMouseDrag while held (and OnTriggerStay
-        // from the trigger it is dragged over), OnMouseUp on release.
+        // from the trigger it is dragged over, when it follows the mouse), OnMouseUp on release.
         static void SendMouseEvents()
         {
             GameObject pressed = InputHost.MouseTarget;
@@ -218,9 +218,10 @@ namespace UnityEngine
             }
             else if (InputHost.mouseHeld[0])
             {
+                Vector3 before = pressed.transform.position;
                 Deliver(pressed, "OnMouseDrag", null);
                 GameObject onto = InputHost.DragOnto;
-                if (onto && pressed) Deliver(pressed, "OnTriggerStay", onto.GetComponent<Collider>() ?? onto.AddComponent<Collider>());
+                if (onto && pressed && pressed.transform.position != before) Deliver(pressed, "OnTriggerStay", onto.GetComponent<Collider>() ?? onto.AddComponent<Collider>());
             }
         }
 

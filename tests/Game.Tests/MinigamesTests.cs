@@ -64,12 +64,12 @@ namespace Game.Tests
             return input.Append("wait 2\nscreen\n").ToString();
         }
 
-        // Each of the nine pieces onto its place, then the picture fades in.
+        // Each of the nine pieces onto its place, then the picture fades in and the next one is shown.
         static string OnePicture()
         {
             var input = new StringBuilder();
             for (int i = 1; i <= 9; i++) input.Append("drag Puzzle" + i + "(Clone) colliderPuzzle" + i + "(Clone)\n");
-            return input.Append("wait 3\n").ToString();
+            return input.Append("wait 6\n").ToString();
         }
 
         [Fact]
@@ -185,11 +185,11 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void APieceLetGoAwayFromItsPlaceGoesBackAndScoresNothing()
+        public void APieceLetGoAwayFromItsPlaceOrDraggedWhileThePictureShowsGoesBackAndScoresNothing()
         {
             WriteGameProfile();
 
-            Run("frames 2\nclick OK\nwait 4\ndrag Puzzle1(Clone) colliderPuzzle2(Clone)\ndrag Puzzle3(Clone)\nframes 2", "Puzzle");
+            Run("frames 2\nclick OK\ndrag Puzzle2(Clone) colliderPuzzle2(Clone)\nwait 4\ndrag Puzzle1(Clone) colliderPuzzle2(Clone)\ndrag Puzzle3(Clone)\nframes 2", "Puzzle");
 
             Assert.Equal(9, levelController.piecesToComplete);
             Assert.Equal(0, levelController.score);
