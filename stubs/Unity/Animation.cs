@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum WrapMode { Default = 0, Once = 1, Clamp = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
+    public enum WrapMode { Default = 0, Once = 1, Loop = 2, ClampForever = 8 }
 
     public class AnimationClip : Object
     {
@@ -12,8 +12,8 @@ namespace UnityEngine
         public WrapMode wrapMode { get; set; }
     }
 
-    // A state plays from Play/CrossFade until Stop; Once (and Clamp) stops and rewinds at the end of the clip;
-    // Loop, PingPong and ClampForever go on. A state faded out by CrossFade keeps playing for the fade length.
+    // A state plays from Play/CrossFade until Stop; Once stops and rewinds at the end of the clip;
+    // Loop and ClampForever go on. A state faded out by CrossFade keeps playing for the fade length.
     public class AnimationState
     {
         float timeBase, since, fadeEnd = float.PositiveInfinity, speedValue = 1;

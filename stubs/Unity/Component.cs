@@ -24,19 +24,13 @@ namespace UnityEngine
         public Component GetComponent(Type type) { return gameObjectValue.GetComponent(type); }
         public T GetComponent<T>() { return gameObjectValue.GetComponent<T>(); }
         public Component GetComponent(string type) { return gameObjectValue.GetComponent(type); }
-        public Component GetComponentInChildren(Type type) { return gameObjectValue.GetComponentInChildren(type); }
-        public T GetComponentInChildren<T>() { return gameObjectValue.GetComponentInChildren<T>(); }
         public Component[] GetComponentsInChildren(Type type, bool includeInactive = false) { return gameObjectValue.GetComponentsInChildren(type, includeInactive); }
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return gameObjectValue.GetComponentsInChildren<T>(includeInactive); }
 
         public void SendMessage(string methodName) { gameObjectValue.SendMessage(methodName); }
         public void SendMessage(string methodName, object value) { gameObjectValue.SendMessage(methodName, value); }
         public void SendMessage(string methodName, SendMessageOptions options) { gameObjectValue.SendMessage(methodName, options); }
-        public void SendMessage(string methodName, object value, SendMessageOptions options) { gameObjectValue.SendMessage(methodName, value, options); }
-        public void BroadcastMessage(string methodName) { gameObjectValue.BroadcastMessage(methodName); }
-        public void BroadcastMessage(string methodName, object parameter) { gameObjectValue.BroadcastMessage(methodName, parameter); }
         public void BroadcastMessage(string methodName, SendMessageOptions options) { gameObjectValue.BroadcastMessage(methodName, options); }
-        public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) { gameObjectValue.BroadcastMessage(methodName, parameter, options); }
     }
 
     public class Behaviour : Component

@@ -15,7 +15,6 @@ namespace UnityEngine
         readonly Transform transformValue;
         string tagValue = "Untagged";
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;

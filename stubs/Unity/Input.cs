@@ -36,7 +36,7 @@ namespace UnityEngine
         public Vector2 position { get; }
     }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum TouchPhase { Began }
 
     // Unity's values, so that the start can name any of them (`key Escape`, `hold LeftShift`).
     public enum KeyCode

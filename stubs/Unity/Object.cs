@@ -1,4 +1,4 @@
-// Stand-in for Unity's Object (no engine here): names and ids, "destroyed == null", Instantiate (a copy of an object tree), Destroy, Find.
+// Stand-in for Unity's Object (no engine here): names, "destroyed == null", Instantiate (a copy of an object tree), Destroy, Find.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,21 +6,15 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-    public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSave = 4, NotEditable = 8, HideAndDontSave = 13 }
-
     public class Object
     {
-        static int lastId;
-        int instanceId = ++lastId;
         string objectName = "";
         internal bool destroyed;
-        public HideFlags hideFlags;
 
         // Set while Instantiate copies fields: original object -> its copy.
         internal static Dictionary<Object, Object> cloneMap;
 
         public virtual string name { get { return objectName; } set { objectName = value; } }
-        public int GetInstanceID() { return instanceId; }
         public override string ToString() { return name + " (" + GetType().FullName + ")"; }
 
         static bool IsNull(Object o) { return (object)o == null || o.destroyed; }
@@ -32,7 +26,6 @@ namespace UnityEngine
         }
         public static bool operator !=(Object a, Object b) { return !(a == b); }
 
-        public static Object Instantiate(Object original) { return Clone(original, false, Vector3.zero, Quaternion.identity); }
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Clone(original, true, position, rotation); }
         public static T Instantiate<T>(T original) where T : Object { return (T)Clone(original, false, Vector3.zero, Quaternion.identity); }
 
@@ -43,7 +36,6 @@ namespace UnityEngine
             if (source == null)
             {
                 Object copy = (Object)original.MemberwiseClone();
-                copy.instanceId = ++lastId;
                 copy.name = original.name + "(Clone)";
                 return copy;
             }

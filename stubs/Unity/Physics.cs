@@ -5,20 +5,18 @@ using System;
 namespace UnityEngine
 {
     [Flags]
-    public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4, CollidedSides = 1, CollidedAbove = 2, CollidedBelow = 4 }
+    public enum CollisionFlags { None = 0, CollidedAbove = 2 }
 
     public struct LayerMask
     {
         public int value { get; set; }
         public static implicit operator LayerMask(int value) { return new LayerMask { value = value }; }
-        public static implicit operator int(LayerMask mask) { return mask.value; }
     }
 
     public struct RaycastHit
     {
         public Vector3 point { get; set; }
         public Vector3 normal { get; set; }
-        public float distance { get; set; }
         public Collider collider { get; internal set; }
         public Transform transform { get; internal set; }
     }
@@ -36,7 +34,6 @@ namespace UnityEngine
             if (!target || !target.activeInHierarchy) return false;
             hitInfo.point = InputHost.TapPoint;
             hitInfo.normal = Vector3.up;
-            hitInfo.distance = (InputHost.TapPoint - ray.origin).magnitude;
             hitInfo.collider = target.GetComponent<Collider>();
             hitInfo.transform = target.transform;
             return true;

@@ -82,7 +82,7 @@ namespace UnityEngine
         public Mesh mesh { get; set; }
     }
 
-    public enum LightShadows { None, Hard, Soft }
+    public enum LightShadows { None, Soft = 2 }
 
     public class Light : Behaviour
     {
