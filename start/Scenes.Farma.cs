@@ -160,7 +160,7 @@ namespace Game
                 fajerwerek.transform.parent = pony.transform;
                 Add<MeshRenderer>(fajerwerek);
                 var controller = Add<FajerwerekController>(fajerwerek);
-                controller.playerLink = pony.transform;
+                controller.playerLink = GameObject.FindGameObjectWithTag("Player").transform;   // the player's KUCYK, made first
                 controller.dystans = 5;
                 controller.czasZyciaFajerwerek = 2;
                 controller.fajerwerki = Make("Wybuch" + i).transform;

@@ -197,16 +197,18 @@ namespace Game.Tests
         [Fact]
         public void ToysRunOnTheActivePonyAndAreUsedUp()
         {
-            WriteFarmProfile();
-            WriteBackpack(19, 24, 28);
+            WriteFarmProfile(p => { p.StanCywilny = "Married"; p.Imie2 = "Bursztyn"; });
+            new PlecakContainer { Items = new List<int> { 19, 28, 24 } }.Save(Path.Combine(DataFiles, "profil1_plecak2.xml"));
 
-            Run("frames 2\nkey I\nframes 1\nclick button #1\nframes 1\nclick przyciskUzyj\nwait 1\n" +
+            Run("frames 2\nclick button\nframes 1\nclick Bursztyn\nframes 3\nclick arrowExit\nframes 1\n" +   // the partner is the active pony
                 "key I\nframes 1\nclick button #1\nframes 1\nclick przyciskUzyj\nwait 1\n" +
-                "key I\nframes 1\nclick button #1\nframes 1\nclick przyciskUzyj\nwait 1\nbutton wyjscie\nclick zapiszgre", "Farma");
+                "key I\nframes 1\nclick button #1\nframes 1\nclick przyciskUzyj\nwait 1\n" +
+                "key I\nframes 1\nclick button #1\nframes 1\nclick przyciskUzyj\nwait 5\nbutton wyjscie\nclick zapiszgre", "Farma");
 
-            Assert.True(GameObject.Find("KUCYK/Pilka1").activeSelf);
-            Assert.True(GameObject.Find("KUCYK/Klasy").activeSelf);
-            Assert.Empty(SavedItems("plecak"));
+            Assert.True(GameObject.Find("KucykPartner/Pilka1").activeSelf);
+            Assert.True(GameObject.Find("KucykPartner/Klasy").activeSelf);
+            Assert.False(GameObject.Find("KUCYK").GetComponent<TapControlPC_Mobile>().block);   // the fireworks burnt out and let the player go
+            Assert.Empty(SavedItems("plecak2"));
         }
 
         [Fact]
