@@ -49,11 +49,13 @@ namespace Game.Tests
             Host.RunSeconds(0.5f);
             bool early = wall.build;
             Host.RunSeconds(1);
+            bool arrived = wall.build;
             wall.build = false;
             signal.SendSignals(sender);
             Host.RunSeconds(2);
 
             Assert.False(early);
+            Assert.True(arrived);
             Assert.False(wall.build);
         }
     }
