@@ -158,12 +158,18 @@ namespace Game.Tests
         public void StatisticsPagesAndTrophies()
         {
             WriteFarmProfile(p => { p.Wiek = 3; p.Awanse = 2; p.StanCywilny = "Married"; p.Zdrowie = "Healthy"; });
+            var friend = new AIKucyk { Imie = "Zefir", Przyjaciel = true, Status = "single", Aspiracje = "Money", StopienZnajomosci = "brak" };
+            new AIContainer { AIKucyki = new List<AIKucyk> { friend } }.Save(Path.Combine(DataFiles, "profil1_park_AI.xml"));
 
-            string shown = Run("frames 2\nkey S\nframes 3\nscreen\nclick przyciskDalej2\nframes 1\nscreen\nclick przyciskZamknij\nframes 1\nclick pucharGUI\nframes 1\nscreen", "Farma");
+            string shown = Run("frames 2\nkey S\nframes 3\nscreen\nclick przyciskDalej2\nframes 1\nscreen\nclick przyciskDalej2\nframes 1\nscreen\n" +
+                "click przyciskDalej2\nframes 1\nclick statystyki_button_listaPrzyjaciol_texture\nframes 2\nscreen\nclick przyciskZamknij\nframes 1\n" +
+                "click przyciskZamknij\nframes 1\nclick pucharGUI\nframes 1\nscreen", "Farma");
 
             Assert.Contains("| statystykiNapisy | Married |", shown);
             Assert.Contains("| statystykiNapisy | 2 |", shown);
             Assert.Contains("statystyki2Tlo", shown);
+            Assert.Contains("statystyki3Tlo", shown);
+            Assert.Contains("| puste | Zefir |", shown);
             Assert.Contains("puchary_tlo", shown);
         }
 

@@ -260,5 +260,17 @@ namespace Game.Tests
             Assert.Equal(70, Gui().statHigiena);
             Assert.True(GUI_farma.spichlerz);
         }
+
+        [Fact]
+        public void AfterASwitchTheShowerUsesTheSoapOfThePonyNowActive()
+        {
+            WriteProfile();
+            WritePlaced(3, "4_2", -8, 8, 0);
+            new PlecakContainer { Items = new List<int> { 49 } }.Save(Path.Combine(DataFiles, "profil1_plecak2.xml"));
+
+            Run("frames 2\nclick button\nframes 1\nclick Bursztyn\nframes 3\nclick arrowExit\nframes 1\ntap 4_2(Clone)\nframes 2", "Farma");
+
+            Assert.Equal(80, Gui().statHigiena);   // 70 and 10 for the partner's soap
+        }
     }
 }
