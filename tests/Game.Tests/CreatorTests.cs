@@ -117,21 +117,13 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ScenarioThreeGoesOnToThePartnerCreator()
-        {
-            Play("click Scenariusz3\nframes 3", "WyborScenariusza");
-
-            Assert.Equal(3, WyborScenariusza.wybrany_scenariusz);
-            Assert.Contains("scene 17 KreatorPostaci1Para", Play("click Graj\nframes 3", "ScenariuszeOpisy"));
-        }
-
-        [Fact]
         public void ThePartnerIsOfTheOtherSexAndKeepsNameJobAndLooks()
         {
             string output = Play(ToScenarios + "click Scenariusz3\nframes 3\nclick Graj\nframes 3\nscreen\n"
                 + "type Grom\nclick Zawod_2_Images[0]\nclick ZapiszProfil\nframes 3\n"
                 + "click lewa_kolumna_Images[2]\nclick prawa_kolumna_button_Images[10]\nframes 2", "Main Menu");
 
+            Assert.Contains("scene 17 KreatorPostaci1Para", output);
             Assert.Contains("| Plec_2_Images[1] |", output);
             Assert.Matches(@"TextField \| textfield \| (Iskierka|Stokrotka|Malinka) \|", output);
             Assert.Equal(1, KreatorPostaci1DanePara.Plec);
