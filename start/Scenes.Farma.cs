@@ -100,7 +100,7 @@ namespace Game
             gui.idzDoTooltipText = new[] { "Town", "Entertainment centre", "Park", "Pond", "Forest" };
             gui.gazetaPracaBigText = new[] { "HAIRDRESSER", "MERCHANT", "WAITER", "ACTOR", "TEACHER", "DOCTOR", "COACH", "COOK" };
             gui.gazetaKonkursyBigText = new[] { "MEMORY", "PUZZLE", "SHOOTING", "BALANCING", "RACES" };
-            gui.tekstPlec = new[] { "Mare", "Stallion" };
+            gui.tekstPlec = new[] { "Stallion", "Mare" };
             gui.tekstPraca = new[] { "Hairdresser", "Merchant", "Waiter", "Actor", "Teacher", "Doctor", "Coach", "Cook" };
             gui.przedmiotyCeny = new int[40];
             for (int i = 0; i < gui.przedmiotyCeny.Length; i++) gui.przedmiotyCeny[i] = 10 + 2 * i;

@@ -159,6 +159,8 @@ namespace Game
             Sized(g, 25, "dymkiOffset");
             Sized(g, 60, "imieniny");
             Sized(g, 65, "plecakItemsJasne", "plecakItemsCiemne", "przedmiotyCeny");
+            g.tekstPlec = new[] { "Stallion", "Mare" };
+            g.tekstPraca = new[] { "Hairdresser", "Merchant", "Waiter", "Actor", "Teacher", "Doctor", "Coach", "Cook" };
             for (int i = 0; i < g.dzienText.Length; i++) g.dzienText[i] = "Dzien " + (i + 1);
             for (int i = 0; i < g.przedmiotyCeny.Length; i++) g.przedmiotyCeny[i] = 10;
 

@@ -134,13 +134,19 @@ namespace Game.Tests
             WriteTownProfile();
             WriteTownPonies(pony => { pony.Imie = "Zefir"; pony.Przyjaciel = true; pony.KolorSiersci = 3; pony.Grzywa = 6; });
 
-            string output = Run("frames 3\nclick statystykiButton2\nframes 2\nclick statystyki_button_listaPrzyjaciol_texture\nframes 2\nscreen\nclick Zefir\nframes 2", "Miasto");
+            string output = Run("frames 3\nclick statystykiButton2\nframes 2\nclick statystyki_button_listaPrzyjaciol_texture\nframes 2\nclick Zefir\nframes 2\nscreen", "Miasto");
 
             Assert.Contains("| puste | Zefir |", output);
             Assert.DoesNotContain("| puste | Kucyk1 |", output);
+            Assert.Contains("| labelLeft | Stallion |", output);
+            Assert.DoesNotContain("Exception", output);
             GameObject lista = GameObject.Find("KucykListaPrzyjaciol");
             Assert.Equal(3, lista.GetComponent<ListaPrzyjaciolKucykSierscUbranieTatuaz>().Siersc);
             Assert.Equal(6, lista.GetComponent<ListaPrzyjaciolKucykFryzuraOgon>().rand_fryzura);
+
+            output = Run("frames 3\nkey S\nframes 2\nclick statystyki_button_listaPrzyjaciol_texture\nframes 2\nclick Zefir\nframes 2\nscreen", "Farma");
+            Assert.Contains("| puste | Zefir |", output);
+            Assert.Contains("| labelLeft | Stallion |", output);
         }
 
         [Fact]
