@@ -52,24 +52,13 @@ namespace Game.Tests
             Assert.Contains("| NazwaGracza | Iskierka |", output);
             Assert.Contains("| labelCzas | 12:00 |", output);
             Assert.Contains("scene 13 Staw", output);
+            Assert.DoesNotContain("Exception", output);
             Kucyk saved = Saved();
             Assert.Equal("park", saved.OstatniaLokacja);
             Assert.Equal(95, saved.Glod);
             Assert.Equal(95, saved.Energia);
             Assert.Equal(13, saved.Godzina);
             Assert.Contains("scene 10 Farma", Run("frames 2\nclick farmaButton2\nframes 2\nclick idzDoFarma\nwait 3", "Las"));
-        }
-
-        [Fact]
-        public void EveryPlaceIsSetUp()
-        {
-            WritePlaceProfile();
-            foreach (string place in new[] { "Miasto", "Park", "Staw", "Las", "CentrumRozrywki" })
-            {
-                string output = Run("frames 3\nscreen", place);
-                Assert.Contains("| NazwaGracza | Iskierka |", output);
-                Assert.DoesNotContain("Exception", output);
-            }
         }
 
         [Fact]
@@ -176,6 +165,7 @@ namespace Game.Tests
             string output = Run("frames 2\ntouch Wejscie_cyrk\nframes 2\nscreen\nclick minigryBalansowanie\nwait 3", "CentrumRozrywki");
 
             Assert.Contains("| minigryBalansowanie |", output);
+            Assert.DoesNotContain("Exception", output);
             Assert.Contains("scene 20 MinigryStart", output);
             Assert.Equal(gry.balansowanie, LocationController.rodzajGry);
             Assert.True(LocationController.minigra);
