@@ -316,6 +316,9 @@ public class TapControlPC_Mobile : MonoBehaviour
 		if (guiLink.GetComponent<GUI_farma>() != null)
 		{
 			guiLink.SendMessage("ShowRelacje");
+			// The farm pony walked up to stops and faces the player, whose talks it then reacts to.
+			if (targetLink)
+				targetLink.SendMessage("StopMove", transform);
 		}
 		else if (guiLink.GetComponent<GUI_miasto_park>() != null)
 		{

@@ -2,7 +2,9 @@
 // "!GUI_lokacja" holds GUI_farma with the backpack (PlecakController) and the friend list; "Czas" the clock
 // (CzasController) and the fruit and granary (OwoceController); "xml" the farm save (GameSaveLoad) of what
 // Budowanie placed under its group parents; "KUCYK" (tagged Player), "KucykPartner" and "KucykDziecko" are the
-// three ponies with their look scripts and toys (KucykAkcje); "DymekPlayer"/"DymekTarget" are the speech bubbles.
+// three ponies with their look scripts and toys (KucykAkcje) and their talk animations (the player's
+// AnimationControllerKucyk, the partner's and foal's FarmaAnimationController); "DymekPlayer"/"DymekTarget" are the
+// speech bubbles; "LocationLoad" goes back to the last place (Space) through its loading screen (LoadingScreenController).
 using System;
 using System.Reflection;
 using UnityEngine;
@@ -94,6 +96,7 @@ namespace Game
             gui.kucyk_GUI_object = kucykGUI.transform;
             gui.kucyk_GUI_kamera = Add<Camera>(kucykGUIKamera);
             gui.kucyk_listaPrzyjaciol_kamera = Add<Camera>(listaKamera);
+            FarmaAnimacje(kucyki, kucykGUI, dymekPlayer, guiObject.transform);
             gui.kucykListaPrzyjaciol = kucykLista;
             gui.CursorScale = 50;
             gui.dzienText = new[] { "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday", "Sunday" };
@@ -124,6 +127,13 @@ namespace Game
             loading.guiLink = guiObject.transform;
             loading.rodzajBramy = bramy.miasto;
 
+            // Space saves through "Czas" and, when LocationController.lastLocation names a place, goes there with the loading bar.
+            GameObject loadingScreen = Make("LoadingScreen");
+            var ekranLadowania = Add<LoadingScreenController>(loadingScreen);
+            ekranLadowania.HorizontalResolution = 1024;
+            ekranLadowania.VerticalResolution = 768;
+            Add<LocationLoad>(Make("LocationLoad")).loadingScreen = loadingScreen;
+
             // The scenario's stone and apple tree, shown once the tutorial has set them.
             GameObject obiekty = Make("ObiektyFarma");
             var obiektyFarma = Add<ObiektyFarma>(obiekty);
@@ -138,6 +148,26 @@ namespace Game
             }
             FarmaScenery();
             SetUpFarmaTap(kucyki);
+        }
+
+        // The talks' animations: the player's side (AnimationControllerKucyk on its model and the HUD pony, with its
+        // bubble) and the reactions of the partner and the foal (FarmaAnimationController on the model a tap targets).
+        static void FarmaAnimacje(Transform[] kucyki, GameObject kucykGUI, Transform dymekPlayer, Transform guiLink)
+        {
+            var animacje = Add<AnimationControllerKucyk>(kucyki[0].gameObject);
+            animacje.animationTarget = AIAnimation(kucyki[0].Find("KUCYK_LO").gameObject, PlayerClips);
+            animacje.animationTarget_GUI = AIAnimation(kucykGUI, PlayerClips);
+            animacje.dymekPlayerLink = dymekPlayer;
+            animacje.guiLink = guiLink;
+            for (int i = 1; i < kucyki.Length; i++)
+            {
+                GameObject model = kucyki[i].Find("KUCYK_LO").gameObject;
+                AIAnimation(model, AIClips);
+                var reakcje = Add<FarmaAnimationController>(model);
+                reakcje.animSpeed = "walk";
+                reakcje.speed = 1;
+                reakcje.myTransform = model.transform;
+            }
         }
 
         // A pony of the farm: its model "KUCYK_LO" (the tag is saved), the look scripts of its kind, its toys.

@@ -208,6 +208,11 @@ namespace Game
             triggers.runners = runners.ToArray();
             triggers.zones = zones.ToArray();
 
+            // The running belt under the track, scrolling from the start.
+            GameObject bieznia = Make("Bieznia");
+            Add<MeshRenderer>(bieznia);
+            Add<BiezniaController>(bieznia).wlaczona = true;
+
             GameObject timerObject = Make("Timer");
             var timer = Add<TimerScript>(timerObject);
             timer.maxTime = 20;

@@ -206,9 +206,11 @@ namespace Game.Tests
         {
             WriteProfile();
 
-            string shown = Run("frames 2\ntap KucykPartner\nwait 1\ntouch KucykPartnerTrigger\nframes 2\nscreen\nclick DYMEK_dowcip_o_policjantach\nframes 2", "Farma");
+            string shown = Run("frames 2\ntap KucykPartner\nwait 1\ntouch KucykPartnerTrigger\nframes 2\nscreen\nclick DYMEK_dowcip_o_policjantach\nwait 8", "Farma");
 
             Assert.Contains("Relations", shown);
+            Assert.DoesNotContain("no receiver", shown);
+            Assert.Equal("koniec", GameObject.Find("KucykPartner").GetComponentInChildren<FarmaAnimationController>().relacjeAnimacja);
             Assert.Equal(51, Gui().statTowarzyskosc);
             Assert.Same(Player(), GameObject.Find("DymekPlayer").GetComponent<DymekController>().target);
             Assert.Equal("KucykPartner", Gui().targetLink.parent.name);
