@@ -3,7 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// The speech bubble over a pony. ShowDymek shows it at the 0.2 scale that EmotChange animates at,
-/// HideDymek shrinks it to 0, SetTarget picks the pony it floats over.
+/// HideDymek shrinks it to 0, SetTarget picks the pony it floats over and shows it there (the talk partner's
+/// bubble gets no ShowDymek, only SetTarget before its HideDymek).
 /// </summary>
 [Serializable]
 public class DymekController : MonoBehaviour {
@@ -27,6 +28,7 @@ public class DymekController : MonoBehaviour {
 	public void SetTarget(Transform t)
 	{
 		target = t;
+		ShowDymek();
 	}
 
 	void LateUpdate()

@@ -206,7 +206,10 @@ namespace Game.Tests
         {
             WriteProfile();
 
-            string shown = Run("frames 2\ntap KucykPartner\nwait 1\ntouch KucykPartnerTrigger\nframes 2\nscreen\nclick DYMEK_dowcip_o_policjantach\nwait 8", "Farma");
+            string shown = Run("frames 2\ntap KucykPartner\nwait 1\ntouch KucykPartnerTrigger\nframes 2\nscreen\nclick DYMEK_dowcip_o_policjantach\nframes 10", "Farma");
+            Assert.Equal(new Vector3(0.2f, 0.2f, 0.2f), GameObject.Find("DymekTarget").transform.localScale);
+            Host.Log = line => shown += line + "\n";
+            Host.RunSeconds(8);
 
             Assert.Contains("Relations", shown);
             Assert.DoesNotContain("no receiver", shown);
