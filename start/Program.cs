@@ -12,7 +12,14 @@ namespace Game
     {
         public static int Main(string[] args)
         {
-            TextReader input = args.Length > 0 ? File.OpenText(args[0]) : Console.In;
+            TextReader input = args.Length > 0 && args[0] != "-" ? File.OpenText(args[0]) : Console.In;
+            // A second argument WxH tells the start another screen size than 1024x768.
+            if (args.Length > 1)
+            {
+                string[] size = args[1].Split('x');
+                Host.ScreenWidth = int.Parse(size[0]);
+                Host.ScreenHeight = int.Parse(size[1]);
+            }
             Run(input, Console.Out);
             input.Dispose();
             return 0;
