@@ -23,7 +23,7 @@ public partial class GUI_farma : MonoBehaviour
 	{
 	 	saving = true;
 	 	
-		xml.SendMessage("zapisz_xml", 0);
+		xml.SendMessage("zapisz_xml", (object)0);
 		ZapiszDane();
 	    yield return new WaitForSeconds(2.0f);
 	    

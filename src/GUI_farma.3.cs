@@ -1358,7 +1358,7 @@ public void OnGUI () {
 			{
 				Time.timeScale = ostatnieTimeScale;
 				ZapiszDane();
-				xml.SendMessage("zapisz_xml",0);
+				xml.SendMessage("zapisz_xml",(object)0);
 				male_menu = false;
 			}
 			// This is a RepeatButton, so it reacts on the press itself without waiting for a

@@ -51,13 +51,6 @@ public class GameSaveLoad : MonoBehaviour
 		return Path.Combine(Application.persistentDataPath, "_DataFiles/SaveData_profil_" + MENU.grany_profil + ".xml");
 	}
 
-	// xml.SendMessage("zapisz_xml", 0) compiles to SendMessage(name, SendMessageOptions) and comes with no
-	// value: a save that answers nothing.
-	public void zapisz_xml()
-	{
-		zapisz_xml(0);
-	}
-
 	public void zapisz_xml(int odpowiedz)
 	{
 		ObiektyContainer dane = new ObiektyContainer();
