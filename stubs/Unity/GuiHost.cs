@@ -58,19 +58,12 @@ namespace UnityEngine
         {
             mousePosition = Vector3.zero;
             Array.Clear(mouseHeld, 0, mouseHeld.Length);
-            Array.Clear(mouseDown, 0, mouseDown.Length);
-            Array.Clear(mouseUp, 0, mouseUp.Length);
             keysHeld.Clear();
-            keysDown.Clear();
-            buttonsDown.Clear();
             axes.Clear();
             steps.Clear();
-            frameEvent = EventType.Repaint;
-            frameKey = KeyCode.None;
-            clickMode = 0;
+            BeginFrame();
             typed = null;
             sliderK = 0;
-            TapTarget = null;
             MouseTarget = DragOnto = null;
             LastClickMiss = null;
         }
