@@ -51,6 +51,7 @@ public partial class GUI_farma : MonoBehaviour {
 				profilData[MENU.grany_profil-1].Kucyki[0].DziennyPrzychod= dziennyPrzychod;
 				profilData[MENU.grany_profil-1].Kucyki[0].DziennyPrzychodStart= dziennyPrzychodStart;
 				profilData[MENU.grany_profil-1].Kucyki[0].PrzepracowanyCzas = przepracowanyCzas;
+				profilData[MENU.grany_profil-1].Kucyki[0].UdzialWMinigrach = udzialWMinigrach;
 				profilData[MENU.grany_profil-1].Kucyki[0].LubiRozmawiacO= lubiRozmawiacO;
 				profilData[MENU.grany_profil-1].Kucyki[0].UlubionyKucyk= ulubionyKucyk;
 				profilData[MENU.grany_profil-1].Kucyki[0].NielubianyKucyk= nielubianyKucyk;
@@ -179,6 +180,7 @@ public partial class GUI_farma : MonoBehaviour {
 				profilData[MENU.grany_profil-1].Kucyki[0].DziennyPrzychod2 = dziennyPrzychod;
 				profilData[MENU.grany_profil-1].Kucyki[0].DziennyPrzychodStart2 = dziennyPrzychodStart;
 				profilData[MENU.grany_profil-1].Kucyki[0].PrzepracowanyCzas2 = przepracowanyCzas;
+				profilData[MENU.grany_profil-1].Kucyki[0].UdzialWMinigrach2 = udzialWMinigrach;
 				profilData[MENU.grany_profil-1].Kucyki[0].LubiRozmawiacO2 = lubiRozmawiacO;
 				profilData[MENU.grany_profil-1].Kucyki[0].UlubionyKucyk2 = ulubionyKucyk;
 				profilData[MENU.grany_profil-1].Kucyki[0].NielubianyKucyk2 = nielubianyKucyk;
@@ -283,6 +285,7 @@ public partial class GUI_farma : MonoBehaviour {
 				profilData[MENU.grany_profil-1].Kucyki[0].DziennyPrzychod3 = dziennyPrzychod;
 				profilData[MENU.grany_profil-1].Kucyki[0].DziennyPrzychodStart3 = dziennyPrzychodStart;
 				profilData[MENU.grany_profil-1].Kucyki[0].PrzepracowanyCzas3 = przepracowanyCzas;
+				profilData[MENU.grany_profil-1].Kucyki[0].UdzialWMinigrach3 = udzialWMinigrach;
 				profilData[MENU.grany_profil-1].Kucyki[0].LubiRozmawiacO3 = lubiRozmawiacO;
 				profilData[MENU.grany_profil-1].Kucyki[0].UlubionyKucyk3 = ulubionyKucyk;
 				profilData[MENU.grany_profil-1].Kucyki[0].NielubianyKucyk3 = nielubianyKucyk;

@@ -217,6 +217,10 @@ namespace Game.Tests
             Assert.Equal(51, Gui().statTowarzyskosc);
             Assert.Same(Player(), GameObject.Find("DymekPlayer").GetComponent<DymekController>().target);
             Assert.Equal("KucykPartner", Gui().targetLink.parent.name);
+
+            InputHost.Click("balansowanieNaPilce");   // the partner's two-player game counts in the farm's save
+            Host.RunFrames(3);
+            Assert.Equal(1, Saved().UdzialWMinigrach);
         }
 
         [Fact]
