@@ -46,8 +46,9 @@ public class TapControlPC_Mobile : MonoBehaviour
 	{
 		character = GetComponent<CharacterController>();
 		guiLink = GameObject.Find("!GUI_lokacja");
-		// The active pony and the sleeping places are read from the profile being played; the
-		// GUI saves them back (GUI_farma.ZapiszDane).
+		// The active pony, the sleeping places and, on the farm, where each pony stands (the player
+		// at the active pony's place) are read from the profile being played; the GUI saves them
+		// back (GUI_farma.ZapiszDane).
 		if (MENU.grany_profil != 0)
 		{
 			string plik = Path.Combine(Application.persistentDataPath, "_DataFiles/profil" + MENU.grany_profil + ".xml");
@@ -61,6 +62,18 @@ public class TapControlPC_Mobile : MonoBehaviour
 				miejsceDoSpania[0] = k.MiejsceDoSpania;
 				miejsceDoSpania[1] = k.MiejsceDoSpania2;
 				miejsceDoSpania[2] = k.MiejsceDoSpania3;
+				GUI_farma farma = guiLink ? guiLink.GetComponent<GUI_farma>() : null;
+				if (farma != null)
+					UstawCiala(farma.kucykiLink, aktywnyKucyk);
+				if (ciala != null)
+				{
+					ciala[0].position = new Vector3(k.posX, k.posY, k.posZ);
+					ciala[0].eulerAngles = new Vector3(k.rotX, k.rotY, k.rotZ);
+					ciala[1].position = new Vector3(k.posX2, k.posY2, k.posZ2);
+					ciala[1].eulerAngles = new Vector3(k.rotX2, k.rotY2, k.rotZ2);
+					ciala[2].position = new Vector3(k.posX3, k.posY3, k.posZ3);
+					ciala[2].eulerAngles = new Vector3(k.rotX3, k.rotY3, k.rotZ3);
+				}
 			}
 		}
 		zmianaKucyka = false;

@@ -93,9 +93,15 @@ namespace Game.Tests
         [Fact]
         public void ATapOnTheGroundWalksThePonyThere()
         {
-            WriteProfile();
+            WriteProfile(p => { p.posX = -6; p.rotY = 90; });
 
-            Run("frames 2\ntap Ground 4 0 3\nwait 3", "Farma");
+            Run("frames 2", "Farma");
+            Assert.Equal(new Vector3(-6, 0, 0), Player().position);   // each pony continues where the save left it
+            Assert.Equal(90, Mathf.Round(Player().eulerAngles.y));
+            Assert.Equal(new Vector3(10, 0, 0), GameObject.Find("KucykPartner").transform.position);
+            Assert.Equal(new Vector3(0, 0, 10), GameObject.Find("KucykDziecko").transform.position);
+            InputHost.Tap(GameObject.Find("Ground"), new Vector3(4, 0, 3), 0);
+            Host.RunSeconds(3);
 
             Assert.True((Player().position - new Vector3(4, Player().position.y, 3)).magnitude < 0.5f);
         }
