@@ -29,7 +29,7 @@ public class jh : MonoBehaviour
 	
 	public IEnumerator Start()
 	{
-		while(true)
+		while(com < comics.Length)
 		{
 			// Each fade lasts one second; after 0.5 s fLerp is 0.5.
 			fLerp = (Time.time - timeLerp)/1;
@@ -102,7 +102,7 @@ public class jh : MonoBehaviour
 			if(changeComic == true)
 			{
 				com += 1;
-				display = comics[com];
+				display = comics[System.Math.Min(com, comics.Length - 1)];
 				timeLerp = Time.time;
 				cA = false;
 				changeComic = false;
