@@ -19,8 +19,8 @@ public class KreatorPostaci1DanePara : MonoBehaviour
     public static bool losuj;
 
     /// <summary>
-    /// Same reset as KreatorPostaci1Dane but only for this set of statics; KreatorPostaci2
-    /// appearance is left untouched.
+    /// Same reset as KreatorPostaci1Dane, for the partner's statics and KreatorPostaci2Para's
+    /// appearance.
     /// </summary>
     public virtual void Awake()
     {
@@ -28,6 +28,12 @@ public class KreatorPostaci1DanePara : MonoBehaviour
         Zawod = 0;
         Imie = "brak";
         losuj = true;
+        KreatorPostaci2Para.KolorSiersci = 0;
+        KreatorPostaci2Para.KolorGrzywy = 0;
+        KreatorPostaci2Para.KolorOgona = 0;
+        KreatorPostaci2Para.Ubranko = 0;
+        KreatorPostaci2Para.Tatuaz = 0;
+        KreatorPostaci2Para.Okulary = 0;
     }
 
     public virtual void Main()

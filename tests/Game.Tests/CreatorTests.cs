@@ -178,6 +178,12 @@ namespace Game.Tests
             Assert.Equal(3, pony.Okulary2);
             Assert.Equal("Married", pony.StanCywilny2);
             Assert.Equal(0.14f, pony.posY2);
+
+            // A second family game in the session, no looks chosen: the partner starts from the first looks.
+            Play(ToScenarios + "click Scenariusz3\nframes 3\nclick Graj\nframes 3\nclick ZapiszProfil\nframes 3\n"
+                + "click ZapiszProfil\nframes 3\nclick lasRzekaTexture\nclick Graj\nwait 3", "Main Menu");
+            Assert.Equal(0, Profile(DataFiles, 2).KolorSiersci2);
+            Assert.Equal(0, Profile(DataFiles, 2).Okulary2);
         }
 
         [Fact]
