@@ -29,6 +29,8 @@ public class LightmapControllerPark : MonoBehaviour
 
     private bool temp;
 
+    private bool firstTime = true;
+
     public new virtual void Start()
     {
         parkLightmap = ((Renderer)(park.GetComponentInChildren(typeof(Renderer))));
@@ -48,12 +50,13 @@ public class LightmapControllerPark : MonoBehaviour
     public virtual void Update()
     {
         int godzina = timeLink.godzina;
-        // No firstTime flag here: temp starts false, so a scene loaded by day keeps its baked
-        // state. Only a night start is applied at once.
-        if (godzina >= 7 && godzina < 19 && temp == true)
+        // firstTime forces the first frame to apply its state, as in the town: a scene loaded by
+        // day drops its baked state at once.
+        if (godzina >= 7 && godzina < 19 && (temp == true || firstTime == true))
         {
             TurnLightMapsOff();
             temp = false;
+            firstTime = false;
         }
         if (godzina < 7 || godzina >= 19)
         {

@@ -17,6 +17,8 @@ public class LightmapControllerStaw : MonoBehaviour
 
     private bool temp;
 
+    private bool firstTime = true;
+
     public virtual void Start()
     {
         // Only the surroundings are toggled here. The saved indices are the original bake,
@@ -32,12 +34,12 @@ public class LightmapControllerStaw : MonoBehaviour
     public virtual void Update()
     {
         int godzina = timeLink.godzina;
-        // Same as the park: with temp starting false, daytime lightmaps are removed only after a
-        // night period has switched them on.
-        if (godzina >= 7 && godzina < 19 && temp == true)
+        // Same as the park: firstTime removes the baked lightmaps on the first frame by day.
+        if (godzina >= 7 && godzina < 19 && (temp == true || firstTime == true))
         {
             TurnLightMapsOff();
             temp = false;
+            firstTime = false;
         }
         if (godzina < 7 || godzina >= 19)
         {

@@ -91,7 +91,7 @@ namespace Game.Tests
             Assert.False(GameObject.Find("KoniecSciezki/Sparkle Rising"));
         }
 
-        // The park keeps its bake when loaded by day; loaded by night, its lightmaps go at 7:00 with the lamps.
+        // Loaded by night, the park's lightmaps go at 7:00 with the lamps; the park and the pond loaded by day drop their bake at once.
         [Fact]
         public void AtSevenAmTheParksNightLightmapsAndLampsGoOff()
         {
@@ -110,6 +110,12 @@ namespace Game.Tests
             Assert.Equal(-1, LightmapOf("ParkSciana0"));
             Assert.Equal(-1, LightmapOf("Otoczenie1"));
             Assert.False(GameObject.Find("Deszcz"));
+
+            WriteClockProfile(12, 0);
+            Run("frames 2", "Park");
+            Assert.Equal(-1, LightmapOf("ParkModel0"));
+            Run("frames 2", "Staw");
+            Assert.Equal(-1, LightmapOf("Otoczenie1"));
         }
 
         [Fact]
