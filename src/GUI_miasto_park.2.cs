@@ -1367,8 +1367,8 @@ public partial class GUI_miasto_park : MonoBehaviour
                         else if (tutorial == 70)
                             GUI.Label(new Rect((float) this.tutorial_offset[3].x, (float) this.tutorial_offset[3].y, (float) (this.tutorial_images[3].width / 2), (float) (this.tutorial_images[3].height / 2)), (Texture) this.tutorial_images[3]);
                     }
-                    // Confirming the marriage screen saves, sets malzenstwo to 0 and reloads
-                    // whatever scene farma_numer_sceny already holds.
+                    // Confirming the marriage screen saves, sets malzenstwo to 0 and loads the
+                    // profile's farm map.
                     if (gratulacjeMalzenstwo) {
                         GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.malzenstwoTlo);
                         if (GUI.Button(new Rect((float) this.gratulacjePowrotOffset.x, (float) this.gratulacjePowrotOffset.y, (float) this.gratulacjePowrotSize.x, (float) this.gratulacjePowrotSize.y), string.Empty, "znaczekPotwierdz")) {
@@ -1376,6 +1376,7 @@ public partial class GUI_miasto_park : MonoBehaviour
                             this.ZapiszDane();
                             this.malzenstwo = 0;
                             this.timeLerp = Time.time;
+                            this.farma_numer_sceny = this.farmaNumerSceny[rodzajFarmy];
                             this.loading = true;
                             gratulacjeMalzenstwo = false;
                         }
@@ -1392,6 +1393,7 @@ public partial class GUI_miasto_park : MonoBehaviour
                         this.UstawDaneDziecka();
                         this.ZapiszDane();
                         this.timeLerp = Time.time;
+                        this.farma_numer_sceny = this.farmaNumerSceny[rodzajFarmy];
                         this.loading = true;
                         gratulacjeDziecko = false;
                     }

@@ -21,6 +21,7 @@ public class GUI_minigry_lose : MonoBehaviour
 	public Vector2 sprobojPonownieSize;
 
 	public int centrumRozrywkiNumerSceny;
+	public int[] farmaNumerSceny;
 	public int memoryNumerSceny;
 	public int balansowanieNumerSceny;
 
@@ -152,7 +153,7 @@ public class GUI_minigry_lose : MonoBehaviour
 			else if (LocationController.lastLocation == "farma")
 			{
 				LocationController.lastLocation = "default";
-				Application.LoadLevel(10);
+				Application.LoadLevel(farmaNumerSceny[CzasController.rodzajFarmy]);
 			}
 		}
 		else

@@ -24,6 +24,7 @@ public class GUI_minigry_win : MonoBehaviour
 	public Vector2 wyjscieSize;
 	
 	public int centrumRozrywkiNumerSceny;
+	public int[] farmaNumerSceny;
 	
 	public int kasaOgolem = 0;
 	public int kasaGra = 0;
@@ -915,7 +916,7 @@ public class GUI_minigry_win : MonoBehaviour
 							LocationController.lastLocation = "default";
 							
 							if (zwalnianie == false)
-								StartCoroutine(ZwalnianiePamieciKonkurs(10));
+								StartCoroutine(ZwalnianiePamieciKonkurs(farmaNumerSceny[CzasController.rodzajFarmy]));
 						}
 					}
 					else

@@ -23,6 +23,7 @@ public class GUI_minigry_zawody_lose : MonoBehaviour {
 	public Vector2 sprobojPonownieSize;
 	
 	public int centrumRozrywkiNumerSceny;
+	public int[] farmaNumerSceny;
 	public int minigraNumerSceny;
 	
 	public GameObject menuEscLink;
@@ -130,7 +131,7 @@ public class GUI_minigry_zawody_lose : MonoBehaviour {
 		else if(LocationController.lastLocation == "farma")
 		{
 			LocationController.lastLocation = "default";  //NIE USUŃ!
-			Application.LoadLevel(10);
+			Application.LoadLevel(farmaNumerSceny[CzasController.rodzajFarmy]);
 		}
 		}
 		else

@@ -26,6 +26,8 @@ public class MenuEsc : MonoBehaviour
 
 	private float VerticalResolution = 768f;
 
+	public int[] farmaNumerSceny;
+
 	public int miastoNumerSceny;
 
 	public int parkNumerSceny;
@@ -176,8 +178,7 @@ public class MenuEsc : MonoBehaviour
 			else if (LocationController.lastLocation == "farma")
 			{
 				LocationController.lastLocation = "default";
-				// Farm here uses a fixed scene index rather than a field.
-				Application.LoadLevel(10);
+				Application.LoadLevel(farmaNumerSceny[CzasController.rodzajFarmy]);
 			}
 		}
 		else if (wyscigi)
@@ -219,7 +220,7 @@ public class MenuEsc : MonoBehaviour
 			else if (LocationController.lastLocation == "farma")
 			{
 				LocationController.lastLocation = "default";
-				Application.LoadLevel(10);
+				Application.LoadLevel(farmaNumerSceny[CzasController.rodzajFarmy]);
 			}
 		}
 		else
@@ -259,7 +260,7 @@ public class MenuEsc : MonoBehaviour
 			else if (LocationController.lastLocation == "farma")
 			{
 				LocationController.lastLocation = "default";
-				Application.LoadLevel(10);
+				Application.LoadLevel(farmaNumerSceny[CzasController.rodzajFarmy]);
 			}
 		}
 	}

@@ -19,6 +19,7 @@ public class MinigryStartScreenGUI : UnityEngine.MonoBehaviour
     public int strzelnicaNumerSceny;
     public int wyscigiNumerSceny;
     public int balansowanieNumerSceny;
+    public int[] farmaNumerSceny;
     public int miastoNumerSceny;
     public int parkNumerSceny;
     public int stawNumerSceny;
@@ -163,7 +164,7 @@ public class MinigryStartScreenGUI : UnityEngine.MonoBehaviour
             else if (LocationController.lastLocation == "farma")
             {
                 LocationController.lastLocation = "default";
-                UnityEngine.Application.LoadLevel(10);
+                UnityEngine.Application.LoadLevel(farmaNumerSceny[CzasController.rodzajFarmy]);
             }
         }
         else

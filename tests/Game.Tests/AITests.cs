@@ -152,12 +152,13 @@ namespace Game.Tests
         [Fact]
         public void ABelovedPonyAcceptsAProposalAndBecomesThePartnerAndLaterAFoalIsNamed()
         {
-            WriteTownProfile(pony => { pony.Pieniadze = 10000; pony.DziennyPrzychod = 150; pony.RodzajStajni = 3; });
+            WriteTownProfile(pony => { pony.Pieniadze = 10000; pony.DziennyPrzychod = 150; pony.RodzajStajni = 3; pony.RodzajFarmy = 1; });
             WriteTownPonies(pony => { pony.Imie = "Zefir"; pony.Przyjaciel = true; pony.Sympatia = 950; pony.Prezent = 1; pony.Okulary = 2; });
 
             string output = Run(WalkUp + "screen\nclick DYMEK_wyjdz_za_maz\nframes 2\nclick znaczekPotwierdz\nwait 3", "Miasto");
 
             Assert.Contains("| DYMEK_wyjdz_za_maz |", output);
+            Assert.Contains("scene 35 Farma2", output);
             Kucyk saved = GameContainer.Load(Path.Combine(DataFiles, "profil1.xml")).Kucyki[0];
             Assert.Equal("Married", saved.StanCywilny);
             Assert.Equal("Zefir", saved.Imie2);
@@ -175,6 +176,7 @@ namespace Game.Tests
             output = Run("frames 3\nscreen\ntype Iskra\nframes 2\nclick znaczekPotwierdz\nwait 3", "Miasto");
 
             Assert.Contains("| dzieckoLabel |", output);
+            Assert.Contains("scene 35 Farma2", output);
             Kucyk withFoal = GameContainer.Load(Path.Combine(DataFiles, "profil1.xml")).Kucyki[0];
             Assert.Equal("Iskra", withFoal.Imie3);
             Assert.Equal(1, withFoal.Dzieci);

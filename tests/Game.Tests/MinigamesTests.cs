@@ -88,7 +88,7 @@ namespace Game.Tests
         [Fact]
         public void InAContestPlayMarksTheContestPlayedAndBackReturnsToThePlaceItCameFrom()
         {
-            WriteGameProfile();
+            WriteGameProfile(pony => pony.RodzajFarmy = 1);
             LocationController.rodzajGry = gry.strzelnica;
             LocationController.konkurs = true;
             LocationController.lastLocation = "park";
@@ -100,6 +100,8 @@ namespace Game.Tests
             Assert.Equal(1, Saved().GralKonkurs);
             LocationController.lastLocation = "park";
             Assert.Contains("scene 12 Park", Run("frames 2\nclick powrot\nframes 3", "MinigryStart"));
+            LocationController.lastLocation = "farma";
+            Assert.Contains("scene 35 Farma2", Run("frames 2\nclick powrot\nframes 3", "MinigryStart"));
         }
 
         [Fact]
@@ -167,6 +169,10 @@ namespace Game.Tests
 
             Assert.Contains("scene 15 CentrumRozrywki", output);
             Assert.True(LocationController.minigra);
+            WriteGameProfile(pony => pony.RodzajFarmy = 2);
+            LocationController.konkurs = true;
+            LocationController.lastLocation = "farma";
+            Assert.Contains("scene 36 Farma3", Run("wait 122\nclick wyjscie\nframes 3", "Memory"));
         }
 
         [Fact]
@@ -263,14 +269,14 @@ namespace Game.Tests
         [Fact]
         public void AContestWinGivesTheTrophyOfTheTimeAndCoinsAndExitReturnsToThePlace()
         {
-            WriteGameProfile();
+            WriteGameProfile(pony => pony.RodzajFarmy = 2);
             LocationController.konkurs = true;
-            LocationController.lastLocation = "park";
+            LocationController.lastLocation = "farma";
 
             string output = Run(AllPairs() + "wait 3\nclick wyjscie\nframes 3", "Memory");
 
             Assert.Contains("| pucharyImages[0] |", output);
-            Assert.Contains("scene 12 Park", output);
+            Assert.Contains("scene 36 Farma3", output);
             Assert.Contains("| labelLeft | 27 s |", output);
             Kucyk saved = Saved();
             Assert.Equal(0, saved.Puchar1);
@@ -294,7 +300,7 @@ namespace Game.Tests
         [Fact]
         public void BackFromARaceStartedOnTheFarmReturnsToTheFarm()
         {
-            WriteGameProfile();
+            WriteGameProfile(pony => pony.RodzajFarmy = 1);
             Scenes.Install();
             Host.LoadScene(Scenes.Number("Memory"));
             var menu = GameObject.Find("minigraMenuEsc").GetComponent<MenuEsc>();
@@ -307,16 +313,16 @@ namespace Game.Tests
             InputHost.Click("powrotDuzy");
             Host.RunFrames(5);
 
-            Assert.Equal(10, Application.loadedLevel);
+            Assert.Equal(35, Application.loadedLevel);
         }
 
         [Fact]
         public void BackFromAFreeGameStartedOnTheFarmReturnsToTheFarm()
         {
-            WriteGameProfile();
+            WriteGameProfile(pony => pony.RodzajFarmy = 2);
             LocationController.lastLocation = "farma";
 
-            Assert.Contains("scene 10 Farma", Run("wait 1\nbutton Pause\nclick powrotDuzy\nframes 3", "Memory"));
+            Assert.Contains("scene 36 Farma3", Run("wait 1\nbutton Pause\nclick powrotDuzy\nframes 3", "Memory"));
         }
     }
 }
