@@ -239,6 +239,7 @@ public class BudynkiController : MonoBehaviour
 		if (other.gameObject.name == "KUCYK")
 		{
 			wszedl = false;
+			LocationController.studioWizazu = false;
 		}
 	}
 

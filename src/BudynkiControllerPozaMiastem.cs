@@ -274,6 +274,7 @@ public class BudynkiControllerPozaMiastem : UnityEngine.MonoBehaviour
         if (other.gameObject.name == "KUCYK")
         {
             this.wszedl = false;
+            LocationController.studioWizazu = false;
         }
         return;
     }

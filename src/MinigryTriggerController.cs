@@ -70,7 +70,10 @@ public class MinigryTriggerController : MonoBehaviour
 	void OnTriggerExit(Collider other)
 	{
 		if(other.gameObject.name == "KUCYK")
+		{
 			wszedl = false;
+			LocationController.minigra = false;
+		}
 	}
 	
 	public IEnumerator Show2()

@@ -171,6 +171,8 @@ namespace Game.Tests
             Assert.True(LocationController.minigra);
             Assert.Equal("centrumRozrywki", LocationController.lastLocation);
             Assert.Equal(1, Saved().UdzialWMinigrach);
+            // Back from the game at the door: the entrance opens once the pony has left it.
+            Assert.Contains("| minigryBalansowanie |", Run("frames 2\ntouch Wejscie_cyrk\nleave Wejscie_cyrk\ntouch Wejscie_cyrk\nframes 2\nscreen", "CentrumRozrywki"));
 
             WritePlaceProfile(3);
             LocationController.minigra = false;

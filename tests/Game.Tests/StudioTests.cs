@@ -59,10 +59,11 @@ namespace Game.Tests
                 pony.LubiRozmawiacO = "None"; pony.Dorosly = 1; pony.CzasMalzenstwaStart = -1; pony.Pogoda = "slonce"; pony.RandCzasTrwania = 1440;
             });
 
-            string output = Run("frames 2\ntouch StudioWizazu\nwait 3\nclick button #8\nframes 1\nclick znaczekBialy2\nwait 3\nscreen", "Miasto");
+            string output = Run("frames 2\ntouch StudioWizazu\nwait 3\nclick button #8\nframes 1\nclick znaczekBialy2\nwait 3\nscreen\nleave StudioWizazu\ntouch StudioWizazu\nwait 3", "Miasto");
 
             string back = output.Substring(output.IndexOf("scene 34 StudioWizazu"));
             Assert.Contains("scene 11 Miasto", back);
+            Assert.Contains("scene 34 StudioWizazu", back.Substring(back.IndexOf("scene 11 Miasto")));
             Assert.Contains("| kasa | 700 |", back);
             Assert.Equal(2, Saved().KolorSiersci);
         }
