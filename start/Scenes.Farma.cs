@@ -180,6 +180,14 @@ namespace Game
             model.transform.parent = pony.transform;
             Add<MeshRenderer>(model);
             FarmaLook(model, kind);
+            Zabawki(pony, GameObject.FindGameObjectWithTag("Player").transform);   // the player's KUCYK, made first
+            return pony.transform;
+        }
+
+        // A pony's toys from the backpack (KucykAkcje): the fireworks, which let the player go when burnt out, the balls and
+        // the hopscotch; and the ball of the ball game with a pony ("Pilka", PilkaAnimacja), hidden until it is played.
+        static void Zabawki(GameObject pony, Transform player)
+        {
             var akcje = Add<KucykAkcje>(pony);
             akcje.waitTime = 0.5f;
             akcje.fajerwerki = new Transform[5];
@@ -190,7 +198,7 @@ namespace Game
                 fajerwerek.transform.parent = pony.transform;
                 Add<MeshRenderer>(fajerwerek);
                 var controller = Add<FajerwerekController>(fajerwerek);
-                controller.playerLink = GameObject.FindGameObjectWithTag("Player").transform;   // the player's KUCYK, made first
+                controller.playerLink = player;
                 controller.dystans = 5;
                 controller.czasZyciaFajerwerek = 2;
                 controller.fajerwerki = Make("Wybuch" + i).transform;
@@ -212,7 +220,11 @@ namespace Game
             klasy.transform.parent = pony.transform;
             klasy.SetActive(false);
             akcje.klasy = klasy.transform;
-            return pony.transform;
+            GameObject pilkaZabawa = Make("Pilka");
+            pilkaZabawa.transform.parent = pony.transform;
+            Add<MeshRenderer>(pilkaZabawa).enabled = false;
+            AIAnimation(pilkaZabawa, new[] { "pilkaOdbijanie" });
+            Add<PilkaAnimacja>(pilkaZabawa);
         }
 
         // The look scripts of one pony (kind 0 main, 1 partner, 2 foal) on its model's parts.

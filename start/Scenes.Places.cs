@@ -1,6 +1,7 @@
 // The start's set-ups of the places: town (11), park (12), pond (13), forest (14) and entertainment centre (15).
 // Every place has the GUI object "!GUI_lokacja" (GUI_miasto_park, its lokacja says which place), the clock "Czas",
-// the player pony "Player" (its model "KUCYK" is tagged Player: the buildings and the AI ponies' triggers know it by that), the parent "AI" of the AI ponies and a main camera; the buildings are
+// the player pony "Player" (its model "KUCYK" is tagged Player: the buildings and the AI ponies' triggers know it by that; its toys and
+// ball as the farm's ponies have them, Scenes.Farma.cs), the parent "AI" of the AI ponies and a main camera; the buildings are
 // triggers with their screens (BudynkiController*, BudynkiGUIController*, ZamknieteController) on the same object.
 using System;
 using System.Reflection;
@@ -125,6 +126,7 @@ namespace Game
             GameObject kucyk = Make("Player");
             Make("KUCYK", "Player").transform.parent = kucyk.transform;
             place.Player = Add<TapControlPC_Mobile>(kucyk);
+            Zabawki(kucyk, kucyk.transform);
 
             var g = Add<GUI_miasto_park>(gui);
             place.Gui = g;

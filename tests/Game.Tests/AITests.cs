@@ -186,12 +186,13 @@ namespace Game.Tests
             WriteTownProfile();
             WriteTownPonies(pony => { pony.Przyjaciel = true; pony.Sympatia = 300; pony.KolorSiersci = 4; pony.Ogon = 3; });
 
-            string output = Run(WalkUp + "click balansowanieNaPilce\nwait 3", "Miasto");
+            string output = Run(WalkUp + "click zabawaPilka\nwait 5\nclick balansowanieNaPilce\nwait 3", "Miasto");   // a ball game first: the player has its ball
 
             Assert.Equal(4, OponentLookLoader.siersc);
             Assert.Equal(3 + 1, OponentLookLoader.ogon);
             Assert.Equal("balansowanie", GUI_miasto_park.rodzajMinigierkiMulti);
             Assert.Contains("scene " + Scenes.Number("BalansowanieMultiStart") + " BalansowanieMultiStart", output);
+            Assert.DoesNotContain("no receiver", output);
         }
         [Fact]
         public void AMarriedPonyStaysAFriendAtFullSympathyAndAnInsultStopsAtZero()
