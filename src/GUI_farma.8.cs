@@ -775,6 +775,8 @@ public void StartLoading(int numerSceny)
 		playerLink.gameObject.GetComponent<TapControlPC_Mobile>().block = true;
 		// The ball number is 0-4, made from item ids 18-22.
 		kucykiLink[TapControlPC_Mobile.aktywnyKucyk].gameObject.SendMessage("WlaczPilke",wybranyPuchar - 18);
+		KucykAkcje akcje = kucykiLink[TapControlPC_Mobile.aktywnyKucyk].GetComponent<KucykAkcje>();
+		StartCoroutine(ZabawkaEvent(akcje, akcje.pilki[wybranyPuchar - 18]));
 	}
 
 	public void PlecakKlasy(int myItem) // (link = resetStan)
@@ -798,6 +800,20 @@ public void StartLoading(int numerSceny)
 		plecak = false; 
 		playerLink.gameObject.GetComponent<TapControlPC_Mobile>().block = true;
 		kucykiLink[TapControlPC_Mobile.aktywnyKucyk].gameObject.SendMessage("WlaczKlasy");
+		playerLink.gameObject.SendMessage("PlayKlasy");
+		KucykAkcje akcje = kucykiLink[TapControlPC_Mobile.aktywnyKucyk].GetComponent<KucykAkcje>();
+		StartCoroutine(ZabawkaEvent(akcje, akcje.klasy));
+	}
+
+	/// <summary>
+	/// The ball or the hopscotch from the backpack is played with for 4 seconds once it shows, then put away,
+	/// and the player walks again, as after the fireworks.
+	/// </summary>
+	public IEnumerator ZabawkaEvent(KucykAkcje akcje, Transform zabawka)
+	{
+		yield return new WaitForSeconds(akcje.waitTime + 4);
+		zabawka.gameObject.active = false;
+		playerLink.gameObject.GetComponent<TapControlPC_Mobile>().block = false;
 	}
 
 

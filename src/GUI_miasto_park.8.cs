@@ -68,6 +68,8 @@ public partial class GUI_miasto_park : MonoBehaviour
         plecak =  false;
         playerLink.gameObject.GetComponent<TapControlPC_Mobile>().block =  true;
         kucykLink.gameObject.SendMessage("WlaczPilke",  (idItema - 18));
+        KucykAkcje akcje =  kucykLink.GetComponent<KucykAkcje>();
+        StartCoroutine(ZabawkaEvent(akcje,  akcje.pilki[idItema - 18]));
     }
     
     /// <summary>
@@ -94,6 +96,19 @@ public partial class GUI_miasto_park : MonoBehaviour
         plecak =  false;
         playerLink.gameObject.GetComponent<TapControlPC_Mobile>().block =  true;
         kucykLink.gameObject.SendMessage("WlaczKlasy");
+        playerLink.gameObject.SendMessage("PlayKlasy");
+        KucykAkcje akcje =  kucykLink.GetComponent<KucykAkcje>();
+        StartCoroutine(ZabawkaEvent(akcje,  akcje.klasy));
+    }
+    
+    /// <summary>
+    /// The ball or the hopscotch from the backpack is played with for 4 seconds once it shows, then put away,
+    /// and the player walks again, as after the fireworks.
+    /// </summary>
+    public virtual IEnumerator ZabawkaEvent(KucykAkcje akcje, Transform zabawka){
+        yield return new WaitForSeconds(akcje.waitTime + 4);
+        zabawka.gameObject.active =  false;
+        playerLink.gameObject.GetComponent<TapControlPC_Mobile>().block =  false;
     }
     
     

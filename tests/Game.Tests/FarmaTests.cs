@@ -12,7 +12,7 @@ namespace Game.Tests
         // The farm's panels are static flags (they outlive a scene, as in the game): each test starts with all closed.
         public FarmaTests()
         {
-            foreach (System.Type type in new[] { typeof(GUI_farma), typeof(Budowanie), typeof(TapControlPC_Mobile), typeof(LocationController) })
+            foreach (System.Type type in new[] { typeof(GUI_farma), typeof(GUI_miasto_park), typeof(Budowanie), typeof(TapControlPC_Mobile), typeof(LocationController) })
                 foreach (var field in type.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public))
                     if (field.FieldType == typeof(bool)) field.SetValue(null, false);
             GUI_farma.spanie = 0;
@@ -218,17 +218,35 @@ namespace Game.Tests
         public void ToysRunOnTheActivePonyAndAreUsedUp()
         {
             WriteFarmProfile(p => { p.StanCywilny = "Married"; p.Imie2 = "Bursztyn"; });
-            new PlecakContainer { Items = new List<int> { 19, 28, 24 } }.Save(Path.Combine(DataFiles, "profil1_plecak2.xml"));
+            new PlecakContainer { Items = new List<int> { 24, 19, 28 } }.Save(Path.Combine(DataFiles, "profil1_plecak2.xml"));
 
             Run("frames 2\nclick button\nframes 1\nclick Bursztyn\nframes 3\nclick arrowExit\nframes 1\n" +   // the partner is the active pony
+                "key I\nframes 1\nclick button #1\nframes 1\nclick przyciskUzyj\nwait 5\ntap Ground 4 0 3\nwait 3\n" +
                 "key I\nframes 1\nclick button #1\nframes 1\nclick przyciskUzyj\nwait 1\n" +
-                "key I\nframes 1\nclick button #1\nframes 1\nclick przyciskUzyj\nwait 1\n" +
-                "key I\nframes 1\nclick button #1\nframes 1\nclick przyciskUzyj\nwait 5\nbutton wyjscie\nclick zapiszgre", "Farma");
+                "key I\nframes 1\nclick button #1\nframes 1\nclick przyciskUzyj\nwait 1\nbutton wyjscie\nclick zapiszgre", "Farma");
 
-            Assert.True(GameObject.Find("KucykPartner/Pilka1").activeSelf);
-            Assert.True(GameObject.Find("KucykPartner/Klasy").activeSelf);
-            Assert.False(GameObject.Find("KUCYK").GetComponent<TapControlPC_Mobile>().block);   // the fireworks burnt out and let the player go
+            Transform player = GameObject.Find("KUCYK").transform;
+            Assert.True((player.position - new Vector3(4, player.position.y, 3)).magnitude < 0.5f);   // the fireworks burnt out and let the player go
             Assert.Empty(SavedItems("plecak2"));
+            ToysPlayedOut(GameObject.Find("KucykPartner"), player.GetComponent<TapControlPC_Mobile>());
+
+            // In a place the player's own ball and hopscotch end the same way.
+            WriteFarmProfile();
+            WriteBackpack(19, 28);
+            Run("frames 3\nkey I\nframes 1\nclick button #5\nframes 1\nclick przyciskUzyj\nwait 1\n" +
+                "key I\nframes 1\nclick button #5\nframes 1\nclick przyciskUzyj\nwait 1", "Miasto");
+            ToysPlayedOut(GameObject.Find("Player"), GameObject.Find("Player").GetComponent<TapControlPC_Mobile>());
+        }
+
+        // The ball (item 19) and the hopscotch show while played (the player plays the hopscotch), then are put away and
+        // let the player walk again.
+        static void ToysPlayedOut(GameObject pony, TapControlPC_Mobile player)
+        {
+            var akcje = pony.GetComponent<KucykAkcje>();
+            Assert.True(akcje.pilki[1].gameObject.activeSelf && akcje.klasy.gameObject.activeSelf && player.block);
+            Assert.True(player.GetComponent<AnimationControllerKucyk>().klasy);
+            Host.RunSeconds(5);
+            Assert.False(akcje.pilki[1].gameObject.activeSelf || akcje.klasy.gameObject.activeSelf || player.block);
         }
 
         [Fact]
