@@ -4,7 +4,7 @@
 // Budowanie placed under its group parents; "KUCYK" (tagged Player), "KucykPartner" and "KucykDziecko" are the
 // three ponies with their look scripts and toys (KucykAkcje) and their talk animations (the player's
 // AnimationControllerKucyk, the partner's and foal's FarmaAnimationController); "DymekPlayer"/"DymekTarget" are the
-// speech bubbles; "LocationLoad" goes back to the last place (Space) through its loading screen (LoadingScreenController).
+// speech bubbles.
 using System;
 using System.Reflection;
 using UnityEngine;
@@ -126,13 +126,6 @@ namespace Game
             loading.numerSceny = Number("Miasto");
             loading.guiLink = guiObject.transform;
             loading.rodzajBramy = bramy.miasto;
-
-            // Space saves through "Czas" and, when LocationController.lastLocation names a place, goes there with the loading bar.
-            GameObject loadingScreen = Make("LoadingScreen");
-            var ekranLadowania = Add<LoadingScreenController>(loadingScreen);
-            ekranLadowania.HorizontalResolution = 1024;
-            ekranLadowania.VerticalResolution = 768;
-            Add<LocationLoad>(Make("LocationLoad")).loadingScreen = loadingScreen;
 
             // The scenario's stone and apple tree, shown once the tutorial has set them.
             GameObject obiekty = Make("ObiektyFarma");

@@ -116,13 +116,22 @@ namespace Game
             controller.animPrzeciwnik = animPrzeciwnik;
         }
 
-        // The cutscenes after a two-player game: the player's pony and the win screen of a two-player game, won or lost.
+        // The cutscenes after a two-player game: the player's pony, the win screen of a two-player game, won or lost, and LocationLoad.
         static void SetUpCutscena(bool won)
         {
             GameObject winGUI, loseGUI;
             SetUpMinigra(minigry.multi, false, out winGUI, out loseGUI);
             winGUI.GetComponent<GUI_minigry_win>().winOrLose = won ? "win" : "lose";
             Add<AnimationSpeedStart>(RacesPonyModel("KUCYK", null)).cutscena = true;
+
+            // Space saves through the win screen and goes back to the place the game was started from (or the farm) with the loading bar.
+            GameObject loadingScreen = Make("LoadingScreen");
+            var ekranLadowania = Add<LoadingScreenController>(loadingScreen);
+            ekranLadowania.HorizontalResolution = 1024;
+            ekranLadowania.VerticalResolution = 768;
+            var locationLoad = Add<LocationLoad>(Make("LocationLoad"));
+            locationLoad.loadingScreen = loadingScreen;
+            locationLoad.minigraWin = winGUI;
         }
 
         // The clock every game scene saves through.

@@ -66,5 +66,19 @@ namespace Game.Tests
             Host.RunSeconds(3);
             Assert.Equal(Scenes.Number("CutscenaWin2"), Application.loadedLevel);
         }
+
+        [Fact]
+        public void InTheCutsceneSpaceSavesTheWonGameAndGoesBackToThePlaceThroughTheLoadingScreen()
+        {
+            WriteProfile(1, "Iskierka", "park");
+            MENU.grany_profil = 1;
+            LocationController.lastLocation = "park";
+
+            string shown = Run("frames 2\nkey Space\nwait 1\nscreen\nwait 3", "CutscenaWin2");
+
+            Assert.Contains("| loadingPoint |", shown);
+            Assert.Contains("scene 12 Park", shown);
+            Assert.Equal(1, GameContainer.Load(System.IO.Path.Combine(DataFiles, "profil1.xml")).Kucyki[0].ZwyciestwaWMinigrach);
+        }
     }
 }

@@ -89,20 +89,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void SpaceGoesBackToTheLastPlaceThroughTheLoadingScreen()
-        {
-            WriteFarmProfile();
-            LocationController.lastLocation = "park";
-
-            // Space also pauses the farm (GUI_farma), which holds the loading bar until a speed button runs the time again.
-            string shown = Run("frames 2\nkey Space\nframes 2\nclick button #3\nwait 1\nscreen\nwait 3", "Farma");
-
-            Assert.Contains("| loadingPoint |", shown);
-            Assert.Contains("scene 12 Park", shown);
-            Assert.Equal("default", LocationController.lastLocation);
-        }
-
-        [Fact]
         public void PauseMenuContinuesSetsSavesAndLeaves()
         {
             WriteFarmProfile();
