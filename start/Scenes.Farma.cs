@@ -105,8 +105,7 @@ namespace Game
             gui.gazetaKonkursyBigText = new[] { "MEMORY", "PUZZLE", "SHOOTING", "BALANCING", "RACES" };
             gui.tekstPlec = new[] { "Stallion", "Mare" };
             gui.tekstPraca = new[] { "Hairdresser", "Merchant", "Waiter", "Actor", "Teacher", "Doctor", "Coach", "Cook" };
-            gui.przedmiotyCeny = new int[40];
-            for (int i = 0; i < gui.przedmiotyCeny.Length; i++) gui.przedmiotyCeny[i] = 10 + 2 * i;
+            gui.przedmiotyCeny = PrzedmiotyCeny;
             gui.imieniny = new string[60];
             for (int i = 0; i < gui.imieniny.Length; i++) gui.imieniny[i] = "Imieniny" + i;
             gui.doubleClickTime = 0.5f;

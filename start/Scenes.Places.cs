@@ -3,6 +3,7 @@
 // the player pony "Player" (its model "KUCYK" is tagged Player: the buildings and the AI ponies' triggers know it by that), the parent "AI" of the AI ponies and a main camera; the buildings are
 // triggers with their screens (BudynkiController*, BudynkiGUIController*, ZamknieteController) on the same object.
 using System;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 
@@ -90,7 +91,7 @@ namespace Game
                 trigger.minigraTrigger = rodzaj;
                 trigger.guiLink = place.Gui.transform;
                 trigger.playerController = place.Player;
-                trigger.zamknieteController = Closed(zone, "7:00 - 23:00");
+                trigger.zamknieteController = Closed(zone, rodzaj == minigryTrigger.aquapark ? "7:00 - 20:00" : "7:00 - 23:00");
             }
             PlaceScenery(lokacje.centrumRozrywki);
         }
@@ -158,11 +159,11 @@ namespace Game
             Sized(g, 15, "pucharyImages");
             Sized(g, 25, "dymkiOffset");
             Sized(g, 60, "imieniny");
-            Sized(g, 65, "plecakItemsJasne", "plecakItemsCiemne", "przedmiotyCeny");
+            Sized(g, 65, "plecakItemsJasne", "plecakItemsCiemne");
+            g.przedmiotyCeny = PrzedmiotyCeny;
             g.tekstPlec = new[] { "Stallion", "Mare" };
             g.tekstPraca = new[] { "Hairdresser", "Merchant", "Waiter", "Actor", "Teacher", "Doctor", "Coach", "Cook" };
             for (int i = 0; i < g.dzienText.Length; i++) g.dzienText[i] = "Dzien " + (i + 1);
-            for (int i = 0; i < g.przedmiotyCeny.Length; i++) g.przedmiotyCeny[i] = 10;
 
             place.Czas = Make("Czas");
             Add<CzasController>(place.Czas).owoceControllerLink = Add<OwoceController>(place.Czas);
@@ -240,6 +241,9 @@ namespace Game
             zamkniete.enabled = false;
             return zamkniete;
         }
+
+        // What the items (their ids, 0-64) are worth in the places and on the farm; they sell for half.
+        static readonly int[] PrzedmiotyCeny = Enumerable.Range(0, 65).Select(i => 10 + 2 * i).ToArray();
 
         static string Hours(budynki budynek)
         {

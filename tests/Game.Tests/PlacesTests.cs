@@ -137,12 +137,12 @@ namespace Game.Tests
         public void TheShopSellsAnItemIntoTheBackpack()
         {
             WritePlaceProfile();
-            string output = Run("frames 2\ntouch Sklep\nwait 1\nclick sklepJedzenie\nframes 2\nclick button #1\nframes 2\nclick znaczekZielony\nframes 2\n"
-                + "click przyciskZamknij\nframes 2\nkey I\nframes 2\nscreen", "Miasto");
+            string output = Run("frames 2\ntouch Sklep\nwait 1\nclick sklepJedzenie\nframes 2\nclick button #2\nframes 2\nclick znaczekZielony\nframes 2\n"
+                + "click przyciskZamknij\nframes 2\nkey I\nframes 2\nwait 1\nclick button #5\nframes 2\nscreen", "Miasto");
 
-            Assert.Equal(995, GUI_miasto_park.kasa_total);
-            Assert.Contains("Sell for:", output);
-            Assert.Equal(new[] { 0 }, GameObject.Find("!GUI_lokacja").GetComponent<PlecakController>().plecakItemsArray);
+            Assert.Equal(990, GUI_miasto_park.kasa_total);
+            Assert.Contains("| kasa | 6 |", output);   // half of item 1's 12, as on the farm
+            Assert.Equal(new[] { 1 }, GameObject.Find("!GUI_lokacja").GetComponent<PlecakController>().plecakItemsArray);
         }
 
         [Fact]
@@ -175,7 +175,7 @@ namespace Game.Tests
             WritePlaceProfile(3);
             LocationController.minigra = false;
             output = Run("frames 2\ntouch Wejscie_aquapark\nwait 1\nscreen", "CentrumRozrywki");
-            Assert.Contains("| godzinyOtwarcia |", output);
+            Assert.Contains("| godzinyOtwarcia | 7:00 - 20:00 |", output);
             Assert.False(GUI_miasto_park.minigry3);
         }
 
