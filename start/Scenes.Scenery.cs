@@ -95,8 +95,8 @@ namespace Game
             GameObject player = GameObject.FindGameObjectWithTag("Player");
             Pasek(player);
             Add<FollowTransform>(Make("KameraCel")).targetTransform = player.transform;
-            // The animation readout of the player's animation (it removes itself outside the editor).
-            if (player.GetComponent<AnimationControllerKucyk>()) Add<AnimationDebug>(player);
+            // The animation readout beside the player's AnimationControllerKucyk, on the tagged model's parent (it removes itself outside the editor).
+            Add<AnimationDebug>(player.transform.parent.gameObject);
         }
 
         // The sun: its light follows the hour and the weather; the rain shows while it rains.

@@ -42,7 +42,7 @@ namespace Game.Tests
         {
             WriteClockProfile(18, 59, "deszcz");
 
-            string output = Run("frames 2", "Miasto");
+            string output = Run("frames 1\nscreen\nframes 1", "Miasto");
             bool lampByDay = Shines("Latarnia0Swiatlo"), haloByDay = Shines("Halo");
             int townByDay = LightmapOf("Miasto0");
             Host.RunSeconds(61);
@@ -57,6 +57,9 @@ namespace Game.Tests
             Assert.Equal(0, LightmapOf("Miasto0"));
             Assert.Equal(2, LightmapOf("Otoczenie2"));
             Assert.True(GameObject.Find("Deszcz"));
+            // The player's animation readout (AnimationDebug) draws its first frame, then removes itself outside the editor.
+            Assert.Contains("Animation: idle", output);
+            Assert.Null(GameObject.Find("Player").GetComponent<AnimationDebug>());
         }
 
         [Fact]
