@@ -4,6 +4,8 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 
 namespace Game
@@ -58,7 +60,8 @@ namespace Game
             int space = line.IndexOf(' ');
             string verb = space < 0 ? line : line.Substring(0, space);
             string rest = space < 0 ? string.Empty : line.Substring(space + 1).Trim();
-            string[] words = rest.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            // Words at the spaces; a name in double quotes ("Sparkle Rising") is one word.
+            string[] words = Regex.Matches(rest, "\"[^\"]*\"|\\S+").Select(word => word.Value.Trim('"')).ToArray();
             switch (verb)
             {
                 case "frames": Host.RunFrames(int.Parse(rest, CultureInfo.InvariantCulture)); break;

@@ -195,9 +195,10 @@ namespace Game.Tests
         {
             WritePlaceProfile(12, pony => { pony.Glod = 0; pony.NieJe = 6; });
             string output = Run("wait 61\nframes 2\nclick statystykiButton2\nwait 1\nscreen\nclick przyciskZamknij\nframes 2\n"
-                + "touch Apteka\nwait 1\nclick aptekaLekarstwo1\nwait 3", "Miasto");
+                + "touch Apteka\ntouch \"Sparkle Rising\"\nwait 1\nclick aptekaLekarstwo1\nwait 3", "Miasto");
 
             Assert.Contains("| statystykiNapisy | Stomach ache |", output);
+            Assert.True(GameObject.Find("Apteka/AptekaOtwarte/Sparkle Rising").GetComponent<SparkleRisingShowHide>().kolor.a > 0);   // its ring shown
             Assert.Equal("Healthy", GameObject.Find("!GUI_lokacja").GetComponent<GUI_miasto_park>().zdrowie);
         }
 
