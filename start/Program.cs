@@ -144,9 +144,10 @@ namespace Game
         // The player (tagged Player), or the object named second, walks into or out of the trigger of the object named first.
         static void Touch(string[] words, bool enter, TextWriter output)
         {
-            GameObject target = Named(words[0], output);
-            GameObject player = words.Length > 1 ? Named(words[1], output) : GameObject.FindGameObjectWithTag("Player");
-            if (player == null && words.Length == 1) output.WriteLine("no object tagged Player");
+            int at = 0;
+            GameObject target = Named(words, ref at, output);
+            GameObject player = at < words.Length ? Named(words, ref at, output) : GameObject.FindGameObjectWithTag("Player");
+            if (player == null && at == words.Length) output.WriteLine("no object tagged Player");
             if (target == null || player == null) return;
             Host.SendTrigger(target, player, enter);
         }
