@@ -116,11 +116,13 @@ namespace Game
             controller.animPrzeciwnik = animPrzeciwnik;
         }
 
-        // The cutscenes after a two-player game: the player's pony, the win screen of a two-player game, won or lost, and LocationLoad.
+        // The cutscenes after a two-player game: the player's pony, the win screen of a two-player game, won or lost, and LocationLoad;
+        // racers kept from a two-player race go, as in the race menu.
         static void SetUpCutscena(bool won)
         {
             GameObject winGUI, loseGUI;
             SetUpMinigra(minigry.multi, false, out winGUI, out loseGUI);
+            Add<DestroyObjectsScript>(Make("DestroyObjects"));
             winGUI.GetComponent<GUI_minigry_win>().winOrLose = won ? "win" : "lose";
             Add<AnimationSpeedStart>(RacesPonyModel("KUCYK", null)).cutscena = true;
 

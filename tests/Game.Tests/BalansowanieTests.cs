@@ -79,6 +79,16 @@ namespace Game.Tests
             Assert.Contains("| loadingPoint |", shown);
             Assert.Contains("scene 12 Park", shown);
             Assert.Equal(1, GameContainer.Load(System.IO.Path.Combine(DataFiles, "profil1.xml")).Kucyki[0].ZwyciestwaWMinigrach);
+
+            // A two-player race won after a single race (whose type is left set): its kept racers go in the cutscene.
+            RaceTypeGUI.myGameType = "pojedynczyWyscig";
+            CzasController.kondycja = 1000;
+            LocationController.lastLocation = "centrumRozrywki";
+            shown = Run("axis Horizontal 1\nwait 40\naxis Horizontal 0\nkey Space\nwait 4", "WyscigiMulti");
+
+            Assert.Contains("scene 15 CentrumRozrywki", shown);
+            Assert.Single(GameObject.FindGameObjectsWithTag("Player"));
+            RaceTypeGUI.myGameType = string.Empty;
         }
     }
 }
