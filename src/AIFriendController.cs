@@ -144,9 +144,9 @@ public class AIFriendController : MonoBehaviour
 		
 		if(stopienZnajomosci == "beloved" || stopienZnajomosci == "beloved")
 		{
-			// The start is set to day 0, not the current day, so czasUkochany equals the global
-			// day count from then on.
-			if(czasUkochanyStart == -1) czasUkochanyStart = 0;
+			// The start is set to the current day, so czasUkochany counts the days since
+			// becoming beloved.
+			if(czasUkochanyStart == -1) czasUkochanyStart = CzasController.licznikDniGlobal;
 		}
 		else
 		{
