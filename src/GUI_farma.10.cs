@@ -25,7 +25,9 @@ public partial class GUI_farma : MonoBehaviour
 	 	
 		xml.SendMessage("zapisz_xml", (object)0);
 		ZapiszDane();
-	    yield return new WaitForSeconds(2.0f);
+	    float koniecCzekania = Time.realtimeSinceStartup + 2.0f;
+	    while (Time.realtimeSinceStartup < koniecCzekania)
+	    	yield return null;
 	    
 	    allowQuitting = true;
 	    
