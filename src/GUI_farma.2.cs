@@ -177,9 +177,9 @@ public partial class GUI_farma : MonoBehaviour {
 				stanCywilny = profilData[MENU.grany_profil-1].Kucyki[0].StanCywilny2;
 				aspiracje = profilData[MENU.grany_profil-1].Kucyki[0].Aspiracje2;
 				zdrowie = profilData[MENU.grany_profil-1].Kucyki[0].Zdrowie2;
-				// This branch reads the unsuffixed Dzieci field, the same one pony 0 uses. Pony 2
+				// This branch reads its own Dzieci2 field. Pony 0 reads Dzieci and pony 2
 				// reads Dzieci3.
-				dzieci = profilData[MENU.grany_profil-1].Kucyki[0].Dzieci;
+				dzieci = profilData[MENU.grany_profil-1].Kucyki[0].Dzieci2;
 				awanse = profilData[MENU.grany_profil-1].Kucyki[0].Awanse2;
 				dziennyPrzychod = profilData[MENU.grany_profil-1].Kucyki[0].DziennyPrzychod2;
 				dziennyPrzychodStart = profilData[MENU.grany_profil-1].Kucyki[0].DziennyPrzychodStart2;
