@@ -173,9 +173,8 @@ public partial class GUI_farma : MonoBehaviour {
 				profilData[MENU.grany_profil-1].Kucyki[0].StanCywilny2 = stanCywilny;
 				profilData[MENU.grany_profil-1].Kucyki[0].Aspiracje2 = aspiracje;
 				profilData[MENU.grany_profil-1].Kucyki[0].Zdrowie2 = zdrowie;
-				// This branch writes the unsuffixed Dzieci field, the same one character 0 writes,
-				// not a "2" variant.
-				profilData[MENU.grany_profil-1].Kucyki[0].Dzieci = dzieci;
+				// This branch writes the "2" variant of Dzieci, not the field character 0 writes.
+				profilData[MENU.grany_profil-1].Kucyki[0].Dzieci2 = dzieci;
 				profilData[MENU.grany_profil-1].Kucyki[0].Awanse2 = awanse;
 				profilData[MENU.grany_profil-1].Kucyki[0].DziennyPrzychod2 = dziennyPrzychod;
 				profilData[MENU.grany_profil-1].Kucyki[0].DziennyPrzychodStart2 = dziennyPrzychodStart;
