@@ -88,7 +88,7 @@ public partial class GUI_farma : MonoBehaviour
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].WiekStart2 = this.wiekStart;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].Wiek2 = this.wiek;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].Zdrowie2 = this.zdrowie;
-                this.profilData[MENU.grany_profil - 1].Kucyki[0].Dzieci = this.dzieci;
+                this.profilData[MENU.grany_profil - 1].Kucyki[0].Dzieci2 = this.dzieci;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].Uroda2 = this.statUroda;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].Wiedza2 = this.statWiedza;
                 this.profilData[MENU.grany_profil - 1].Kucyki[0].Towarzyskosc2 = this.statTowarzyskosc;
@@ -264,7 +264,7 @@ public partial class GUI_farma : MonoBehaviour
                 this.stanCywilny = this.profilData[MENU.grany_profil - 1].Kucyki[0].StanCywilny2;
                 this.aspiracje = this.profilData[MENU.grany_profil - 1].Kucyki[0].Aspiracje2;
                 this.zdrowie = this.profilData[MENU.grany_profil - 1].Kucyki[0].Zdrowie2;
-                this.dzieci = this.profilData[MENU.grany_profil - 1].Kucyki[0].Dzieci;
+                this.dzieci = this.profilData[MENU.grany_profil - 1].Kucyki[0].Dzieci2;
                 this.awanse = this.profilData[MENU.grany_profil - 1].Kucyki[0].Awanse2;
                 this.dziennyPrzychod = this.profilData[MENU.grany_profil - 1].Kucyki[0].DziennyPrzychod2;
                 this.dziennyPrzychodStart = this.profilData[MENU.grany_profil - 1].Kucyki[0].DziennyPrzychodStart2;
