@@ -363,6 +363,7 @@ public partial class GUI_farma : MonoBehaviour
 /// </summary>
 public IEnumerator StatystykiTrue()
 {
+	bool strona1Otwarta = false;
 	do
 	{
 			if(!gazeta)
@@ -599,8 +600,9 @@ Thanks to Oakley player becomes the winner! As judges said player resemble
 famous princess Cadenza. Player gets golden trophy. ";
   	}
 
-	if(gazeta_page1)
+	if(gazeta_page1 && !strona1Otwarta)
 		audio.PlayOneShot(gazetaSound,SoundManager.volume); // odtwarzamy dzwiek gazety podczas otwierania
+	strona1Otwarta = gazeta_page1;
 
 
 		// Moves statPosition.x from 0 to 10 in steps, about 0.01 s per frame; i never reaches 70,
