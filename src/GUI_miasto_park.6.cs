@@ -183,8 +183,8 @@ public partial class GUI_miasto_park : MonoBehaviour {
 				profilData[MENU.grany_profil-1].Kucyki[0].StanCywilny2 = stanCywilny;
 				profilData[MENU.grany_profil-1].Kucyki[0].Aspiracje2 = aspiracje;
 				profilData[MENU.grany_profil-1].Kucyki[0].Zdrowie2 = zdrowie;
-				// This branch writes the unsuffixed Dzieci field.
-				profilData[MENU.grany_profil-1].Kucyki[0].Dzieci = dzieci;
+				// This branch writes the suffixed Dzieci2 field.
+				profilData[MENU.grany_profil-1].Kucyki[0].Dzieci2 = dzieci;
 				profilData[MENU.grany_profil-1].Kucyki[0].Awanse2 = awanse;
 				profilData[MENU.grany_profil-1].Kucyki[0].DziennyPrzychod2 = dziennyPrzychod;
 				profilData[MENU.grany_profil-1].Kucyki[0].DziennyPrzychodStart2 = dziennyPrzychodStart;
@@ -550,7 +550,7 @@ public partial class GUI_miasto_park : MonoBehaviour {
 				stanCywilny = profilData[MENU.grany_profil-1].Kucyki[0].StanCywilny2;
 				aspiracje = profilData[MENU.grany_profil-1].Kucyki[0].Aspiracje2;
 				zdrowie = profilData[MENU.grany_profil-1].Kucyki[0].Zdrowie2;
-				dzieci = profilData[MENU.grany_profil-1].Kucyki[0].Dzieci;
+				dzieci = profilData[MENU.grany_profil-1].Kucyki[0].Dzieci2;
 				awanse = profilData[MENU.grany_profil-1].Kucyki[0].Awanse2;
 				dziennyPrzychod = profilData[MENU.grany_profil-1].Kucyki[0].DziennyPrzychod2;
 				dziennyPrzychodStart = profilData[MENU.grany_profil-1].Kucyki[0].DziennyPrzychodStart2;
