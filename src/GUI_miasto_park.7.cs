@@ -259,6 +259,9 @@ public partial class GUI_miasto_park : MonoBehaviour
 		int tmp_t2StatDzieckoPlec;
 		tmp_t2StatDzieckoPlec = plecDziecka;
 		
+		if(MENU.grany_profil == 0)
+			return;
+		
 		// Random.Range with int bounds excludes the upper bound, so each trait comes 50/50 from
 		// record slot 1 or slot 2. Slot 2 must already hold the partner before a child is made.
 		int p_sierscArray = Random.Range(0,2);
