@@ -831,7 +831,7 @@ public class GUI_minigry_win : MonoBehaviour
 				// The click counts only when the button reports a press and the left mouse button
 				// is released in the same event. This keeps the exit handler from running twice.
 				if (GUI.Button(new Rect(wyjscieOffset.x, wyjscieOffset.y, wyjscieSize.x, wyjscieSize.y), "", "wyjscie")
-					&& Input.GetMouseButtonUp(0))
+					&& Input.GetMouseButtonUp(0) && !zwalnianie)
 				{					
 					//wyłącz gui
 					start = false;
