@@ -119,6 +119,8 @@ public class KreatorPostaci : MonoBehaviour
             Ubranko = PlayerPrefs.GetInt("Ubranko");
             Tatuaz = PlayerPrefs.GetInt("Tatuaz");
             Okulary = PlayerPrefs.GetInt("Okulary");
+            PlecTemp = Plec;
+            ImieLosuj = !String.IsNullOrEmpty(Imie);
         }
         ScaleGUI();
     }
