@@ -61,6 +61,7 @@ public class KreatorPostaci2 : MonoBehaviour {
 	private float currentRatio;
 	private float scaleRatio;
 	private float guiOffsetX;
+	private float guiOffsetY;
 //END SKALOWANIE
 	
 	public virtual void  Awake (){
@@ -76,7 +77,7 @@ public class KreatorPostaci2 : MonoBehaviour {
 	public virtual void  OnGUI (){
 		GUI.skin=guiSkin;
 //SKALOWANIE
-		GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX,0,0), Quaternion.identity, new Vector3(screenWidth/HorisontalResolution, screenHeight/VerticalResolution, 1));
+		GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX,guiOffsetY,0), Quaternion.identity, new Vector3(screenWidth/HorisontalResolution, screenHeight/VerticalResolution, 1));
 //END SKALOWANIE
 		Rect ptDummyWindow = new Rect(Event.current.mousePosition.x+1, Event.current.mousePosition.y+1, CursorScale, CursorScale);
 		// The cursor is a window placed one pixel right of and below the mouse, so the pointer tip
@@ -277,15 +278,22 @@ public class KreatorPostaci2 : MonoBehaviour {
      currentRatio=screenWidth/screenHeight;
  
        //check for possible pillarboxing or letterboxing and calculate scaling ratio
-      if(currentRatio< 1.33f ||(currentRatio>1.34f))
+      if(currentRatio>1.34f)
        {   
          // Worked example at 1920x1080: ratio 1.7778, scaleRatio 1.3333/1.7778 = 0.75, width
          // becomes 1440, guiOffsetX = (1920-1440)/2 = 240, giving equal bars on both sides.
          scaleRatio=targetRatio/currentRatio;
          screenWidth*= scaleRatio;
-         // guiOffsetX is only assigned inside this branch, so after a switch back to a near 4:3
+         // guiOffsetX is only assigned inside these branches, so after a switch back to a near 4:3
          // screen it keeps the last computed value.
          guiOffsetX=(Screen.width-screenWidth)/2;
+         guiOffsetY=0;
+        }
+      else if(currentRatio< 1.33f)
+       {
+         screenHeight*= currentRatio/targetRatio;
+         guiOffsetY=(Screen.height-screenHeight)/2;
+         guiOffsetX=0;
         }
 		
 	}
