@@ -473,7 +473,8 @@ public class KreatorPostaci2Para : MonoBehaviour
 	scaleRatio = targetRatio / currentRatio;  // calculate transform ratio according to current screen size
 	// The band from 1.33 to 1.34 counts as 4:3, so a size like 1024x768 (1.3333) keeps its full
 	// width and needs no rounding-exact comparison. Inside the band screenWidth stays Screen.width
-	// and guiOffsetX keeps whatever value it last had.
+	// and guiOffsetX is 0.
+	guiOffsetX = 0;
 	if(currentRatio < 1.33f || !(currentRatio <= 1.34f))
 	{
 		screenWidth *= scaleRatio;  // apply transform
