@@ -461,6 +461,7 @@ public class ListaProfili:MonoBehaviour
 			screenWidth *= scaleRatio;
 			guiOffsetX = (Screen.width - screenWidth) / 2;
 		}
+		else guiOffsetX = 0;
 		
 	}
 	
