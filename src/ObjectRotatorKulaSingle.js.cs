@@ -8,6 +8,7 @@ public class ObjectRotatorKulaSingle : MonoBehaviour
     private int predkosc_obrotu_start = 0;
     private int czas = 0;
     private int dir = 3;
+    private int znak_obrotu = 1;
 
     public virtual void Start ()
     {
@@ -23,7 +24,7 @@ public class ObjectRotatorKulaSingle : MonoBehaviour
         czas = WankaWstankaControllerSingle.czas;
         // Integer division: speed rises by 1 for every 2 units of czas. Example: czas 30 gives 20
         // + 15 = 35.
-        predkosc_obrotu = predkosc_obrotu_start + czas / 2;
+        predkosc_obrotu = znak_obrotu * (predkosc_obrotu_start + czas / 2);
         if (dir == 0)
         {
             transform.Rotate(predkosc_obrotu * Time.deltaTime, 0, 0, Space.Self);
@@ -42,6 +43,7 @@ public class ObjectRotatorKulaSingle : MonoBehaviour
         if (znak > 0)
         {
             predkosc_obrotu = -predkosc_obrotu;
+            znak_obrotu = -znak_obrotu;
         }
         yield return new WaitForSeconds(Random.Range(3, 5));
         powtorz();
