@@ -90,9 +90,9 @@ public class OponentController : MonoBehaviour
 
 	public void ApplyJumping () { //aktualizacja skoków
 
-		// This runs on every frame the flag is set, with no grounded or repeat-time test here. The
+		// This runs on every grounded frame the flag is set, with no repeat-time test here. The
 		// flag stays up until OponentJump clears it on trigger exit.
-		if (oponentJump) //gracz chce skoczyć
+		if (oponentJump && controller.isGrounded) //gracz chce skoczyć
 		{
 			// For example, height 1 and gravity 20 give sqrt(40), about 6.32 upward.
 			movement.verticalSpeed = CalculateJumpVerticalSpeed (jump.height); //aktualizacja prędkości skoku w pionie
