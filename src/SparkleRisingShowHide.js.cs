@@ -50,6 +50,7 @@ public class SparkleRisingShowHide : MonoBehaviour
     public virtual void Deactivate ()
     {
         // Leaving resets alpha to 0, so the next entry fades in from scratch.
+        StopAllCoroutines();
         kolor.a = 0;
         kolko.renderer.material.SetColor("_TintColor", kolor);
         particles.active = false;

@@ -76,6 +76,7 @@ namespace UnityEngine
         }
 
         public void StopCoroutine(string methodName) { Host.StopCoroutines(this, methodName); }
+        public void StopAllCoroutines() { Host.StopCoroutines(this, null); }
 
         public static void print(object message) { Debug.Log(message); }
     }
