@@ -38,6 +38,7 @@ public class WyborScenariusza : MonoBehaviour {
 	private float currentRatio;
 	private float scaleRatio;
 	private float guiOffsetX;
+	private float guiOffsetY;
 
 	public void  Awake (){
 		Screen.showCursor = false;
@@ -54,7 +55,7 @@ public class WyborScenariusza : MonoBehaviour {
 		GUI.skin = guiSkin;
 		// Maps the HorisontalResolution by VerticalResolution design layout onto the possibly
 		// narrowed screen; both must be non-zero.
-		GUI.matrix = Matrix4x4.TRS (new Vector3 (guiOffsetX, 0, 0), Quaternion.identity, 
+		GUI.matrix = Matrix4x4.TRS (new Vector3 (guiOffsetX, guiOffsetY, 0), Quaternion.identity, 
 		                            new Vector3 (screenWidth / HorisontalResolution, screenHeight / VerticalResolution, 1));
 
 		GUI.Window(500,new Rect(Event.current.mousePosition.x+1, Event.current.mousePosition.y+1, CursorScale, CursorScale),WindowLoop,"",GroundStyle);
@@ -159,12 +160,14 @@ public class WyborScenariusza : MonoBehaviour {
 
 		currentRatio = screenWidth / screenHeight;
 		scaleRatio = targetRatio / currentRatio;
-		// Outside the 4:3 band the width is narrowed to 4:3 and centred; for example, 1920x1080
-		// gives ratio 1.78, width 1440 and offset 240.
+		// Outside the 4:3 band the width, or on a narrower screen the height, is cut to 4:3 and
+		// centred; for example, 1920x1080 gives ratio 1.78, width 1440 and offset 240.
 		if (currentRatio < 1.33f || !(currentRatio <= 1.34f))
 		{
-			screenWidth *= scaleRatio;
+			screenWidth *= Mathf.Min (scaleRatio, 1.0f);
+			screenHeight /= Mathf.Max (scaleRatio, 1.0f);
 			guiOffsetX = (Screen.width - screenWidth) / 2;
+			guiOffsetY = (Screen.height - screenHeight) / 2;
 		}
 	}
 }
