@@ -92,9 +92,9 @@ public class budowaScian : MonoBehaviour { // nazwa klasy musi byc taka jak nazw
 			if (punkty[i].gameObject.name==name+" ZBUDOWANA")
 			{
 				DestroyImmediate(punkty[i].gameObject);			
-				// The slot at i stays filled with the destroyed child, so the built wall must be
-				// the last child for the point list to stay correct.
+				// The index is stepped back so the next child fills the slot at i.
 				child_counter--;
+				i--;
 			}
 		}
 	}
