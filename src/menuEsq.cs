@@ -47,6 +47,7 @@ public class menuEsq : MonoBehaviour
         if (Event.current.type == (EventType.KeyUp) && Event.current.keyCode == ( KeyCode.Escape) && !paused) {
             displayMenu = !displayMenu;
             if (!displayMenu) {
+                mouseMenu.enableMouse = false;
                 pauseMemoGame =  false;
                 paused =  false;
                 Time.timeScale = 1;
@@ -62,8 +63,8 @@ public class menuEsq : MonoBehaviour
             // Time is held at 0 on every GUI pass while the menu is open, so it is restored before
             // closing or leaving.
             Time.timeScale = 0;
-            GUI.DrawTexture(new Rect(Screen.width / 2 - backgroundMenu.width / 2, Screen.height / 2 - backgroundMenu.height / 2, backgroundMenu.width * proportion, backgroundMenu.height * proportion), backgroundMenu);
-            if (GUI.Button(new Rect(Screen.width / 2 - 130, 600, 330, 200), new GUIContent(String.Empty, "Powrot"), "previous")) {
+            GUI.DrawTexture(new Rect(nativeHorizontalResolution / 2 - backgroundMenu.width * proportion / 2, nativeVerticalResolution / 2 - backgroundMenu.height * proportion / 2, backgroundMenu.width * proportion, backgroundMenu.height * proportion), backgroundMenu);
+            if (GUI.Button(new Rect(nativeHorizontalResolution / 2 - 130, 600, 330, 200), new GUIContent(String.Empty, "Powrot"), "previous")) {
                 Time.timeScale = 1;
                 mouseMenu.enableMouse = false;
                 paused =  false;
@@ -72,7 +73,7 @@ public class menuEsq : MonoBehaviour
             }
             // Time is restored before loading scene 0, because timeScale carries over between
             // scenes.
-            if (GUI.Button(new Rect((Screen.width / 2) + 330, 600, 330, 200), new GUIContent(String.Empty, "Koniec"), "koniec")) {
+            if (GUI.Button(new Rect((nativeHorizontalResolution / 2) + 330, 600, 330, 200), new GUIContent(String.Empty, "Koniec"), "koniec")) {
                 displayMenu = false;
                 Time.timeScale = 1;
                 paused =  false;
