@@ -1845,6 +1845,7 @@ public class BudynkiGUIController : MonoBehaviour
         // 0.75, the drawn width is 1440, and guiOffsetX = (1920 - 1440) / 2 = 240.
         if (currentRatio >= 1.33f && currentRatio <= 1.34f)
         {
+            guiOffsetX = 0;
         }
         else
         {

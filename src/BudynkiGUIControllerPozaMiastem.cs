@@ -2102,11 +2102,12 @@ public class BudynkiGUIControllerPozaMiastem : MonoBehaviour
 		this.currentRatio = (float) screenWidth / (float) screenHeight;
 		this.scaleRatio = this.targetRatio / this.currentRatio;
 		// The test is true for any ratio outside the band, above or below it. Inside the band the
-		// full screen width is used and guiOffsetX keeps its previous value.
+		// full screen width is used and guiOffsetX is 0.
 		if (this.currentRatio < 1.33f || !(this.currentRatio <= 1.34f))
 		{
 			screenWidth = screenWidth*scaleRatio;
 			this.guiOffsetX = ((float)(int) Screen.width - this.screenWidth) / (float)2;
 		}
+		else this.guiOffsetX = 0;
 	}
 }

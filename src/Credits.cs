@@ -91,6 +91,7 @@ public class Credits : UnityEngine.MonoBehaviour
             screenWidth = screenWidth * scaleRatio;
             guiOffsetX = (UnityEngine.Screen.width - screenWidth) / 2;
         }
+        else guiOffsetX = 0;
     }
     public virtual void Main()
     {

@@ -466,5 +466,6 @@ public partial class GUI_miasto_park : MonoBehaviour
             // Calculate X axis GUI offset
             guiOffsetX = (Screen.width - screenWidth) / 2;
         }
+        else guiOffsetX = 0;
     }
 }

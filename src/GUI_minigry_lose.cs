@@ -178,5 +178,6 @@ public class GUI_minigry_lose : MonoBehaviour
 			screenWidth *= scaleRatio;
 			guiOffsetX = (Screen.width - screenWidth)/2.0f;
 		}
+		else guiOffsetX = 0;
 	}
 }

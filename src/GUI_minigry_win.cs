@@ -1330,5 +1330,6 @@ public class GUI_minigry_win : MonoBehaviour
 			
 			guiOffsetX = (Screen.width - screenWidth) / 2;
 		}
+		else guiOffsetX = 0;
 	}
 }

@@ -161,8 +161,9 @@ public class GUI_minigry_zawody_lose : MonoBehaviour {
         screenHeight = Screen.height;
         currentRatio = screenWidth / screenHeight;
         scaleRatio = targetRatio / currentRatio;  
-        // Screens already near 4:3 keep the full width and the offset they had before.
+        // Screens already near 4:3 keep the full width with no offset.
         if (currentRatio >= 1.33f && currentRatio <= 1.34f) {
+            guiOffsetX = 0;
         }
         else {
             screenWidth *= scaleRatio;

@@ -236,6 +236,7 @@ public class KreatorPostaci : MonoBehaviour
             screenWidth *= scaleRatio;
             guiOffsetX = (Screen.width - screenWidth) / 2.0f;	
         }
+        else guiOffsetX = 0;
     }
 
     public virtual void Main ()

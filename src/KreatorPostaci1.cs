@@ -222,6 +222,7 @@ public class KreatorPostaci1 : MonoBehaviour
             screenWidth *= scaleRatio;
             guiOffsetX = (Screen.width - screenWidth) / 2.0f;
         }
+        else guiOffsetX = 0;
     }
 
     public virtual void Main ()

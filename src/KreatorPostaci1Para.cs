@@ -209,6 +209,7 @@ public class KreatorPostaci1Para : MonoBehaviour
 
         if ((currentRatio >= 1.33f) && (currentRatio <= 1.34f))
         {
+            guiOffsetX = 0;
         }
         else
         {

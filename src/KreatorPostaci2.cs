@@ -284,8 +284,6 @@ public class KreatorPostaci2 : MonoBehaviour {
          // becomes 1440, guiOffsetX = (1920-1440)/2 = 240, giving equal bars on both sides.
          scaleRatio=targetRatio/currentRatio;
          screenWidth*= scaleRatio;
-         // guiOffsetX is only assigned inside these branches, so after a switch back to a near 4:3
-         // screen it keeps the last computed value.
          guiOffsetX=(Screen.width-screenWidth)/2;
          guiOffsetY=0;
         }
@@ -295,6 +293,7 @@ public class KreatorPostaci2 : MonoBehaviour {
          guiOffsetY=(Screen.height-screenHeight)/2;
          guiOffsetX=0;
         }
+      else guiOffsetX = guiOffsetY = 0;
 		
 	}
 }

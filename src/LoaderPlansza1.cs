@@ -141,6 +141,7 @@ public class LoaderPlansza1 : UnityEngine.MonoBehaviour
             screenWidth = screenWidth * scaleRatio;
             guiOffsetX = (UnityEngine.Screen.width - screenWidth) / 2;
         }
+        else guiOffsetX = 0;
     }
     public virtual IEnumerator Main()
     {

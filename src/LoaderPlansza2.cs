@@ -120,6 +120,7 @@ public class LoaderPlansza2 : UnityEngine.MonoBehaviour
             screenWidth = screenWidth * scaleRatio;
             guiOffsetX = (UnityEngine.Screen.width - screenWidth) / 2;
         }
+        else guiOffsetX = 0;
     }
     public virtual IEnumerator Main()
     {

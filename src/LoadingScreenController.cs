@@ -184,6 +184,7 @@ public class LoadingScreenController : MonoBehaviour
             screenWidth *= scaleRatio;
             guiOffsetX = (Screen.width - screenWidth) / 2f;
         }
+        else guiOffsetX = 0;
     }
 
     public virtual void Main()

@@ -555,6 +555,7 @@ public class MENU : MonoBehaviour
             screenWidth *= scaleRatio;
             guiOffsetX = (Screen.width - screenWidth) / 2;
         }
+        else guiOffsetX = 0;
     }
 
     public virtual void Main()

@@ -281,5 +281,6 @@ public class MenuEsc : MonoBehaviour
 			screenWidth *= scaleRatio;
 			guiOffsetX = ((float)Screen.width - screenWidth) / 2f;
 		}
+		else guiOffsetX = 0;
 	}
 }

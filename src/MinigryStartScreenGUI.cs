@@ -229,12 +229,12 @@ public class MinigryStartScreenGUI : UnityEngine.MonoBehaviour
         screenHeight = UnityEngine.Screen.height;
         currentRatio = screenWidth / screenHeight;
         scaleRatio = targetRatio / currentRatio;
-        // Same pillarbox rule as mouseMenu. Near 4:3 the offset is not updated and keeps its last
-        // value.
+        // Same pillarbox rule as mouseMenu. Near 4:3 the offset is 0.
         if (currentRatio < 1.33f || !(currentRatio <= 1.34f))
         {
             screenWidth *= scaleRatio;
             guiOffsetX = (UnityEngine.Screen.width - screenWidth) / 2;
         }
+        else guiOffsetX = 0;
     }
 }

@@ -102,6 +102,7 @@ public class RaceGUI : MonoBehaviour
         // Only the width is corrected, giving a centred 4:3 area with the full screen height.
         if (currentRatio >= 1.33f && currentRatio <= 1.34f)
         {
+            guiOffsetX = 0;
         }
         else
         {

@@ -125,6 +125,7 @@ public class RaceTypeGUI : MonoBehaviour
         scaleRatio = targetRatio / currentRatio;
         if (currentRatio >= 1.33f && currentRatio <= 1.34f)
         {
+            guiOffsetX = 0;
         }
         else
         {

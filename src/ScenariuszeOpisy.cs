@@ -139,9 +139,10 @@ public class ScenariuszeOpisy : MonoBehaviour
         currentRatio = screenWidth/screenHeight;
         scaleRatio = targetRatio/currentRatio;
         // Aspect ratios from 1.33 to 1.34 count as 4:3 and keep full width with no offset;
-        // ScaleGUI returns before touching guiOffsetX.
+        // ScaleGUI returns after clearing guiOffsetX.
         if (!(currentRatio < 1.33f || !(currentRatio <= 1.34f)))
         {
+            guiOffsetX = 0;
             return;
         }
         // On 1920x1080 the ratio is about 1.778, so the width becomes 1440 and the offset is 240.

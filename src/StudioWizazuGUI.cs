@@ -776,6 +776,7 @@ public class StudioWizazuGUI : MonoBehaviour {
             screenWidth *= scaleRatio;
             guiOffsetX = (Screen.width - screenWidth) / 2;
         }
+        else guiOffsetX = 0;
     }
 
 }

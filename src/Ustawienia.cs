@@ -151,5 +151,6 @@ public class Ustawienia : MonoBehaviour
 			screenWidth *= scaleRatio;
 			guiOffsetX = ((float)Screen.width - screenWidth) / 2f;
 		}
+		else guiOffsetX = 0;
 	}
 }

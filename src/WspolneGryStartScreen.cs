@@ -105,10 +105,11 @@ public class WspolneGryStartScreen : MonoBehaviour
         // Example: on a 1920x1080 screen the ratio is 1.78, scaleRatio is about 0.75, the width
         // becomes 1440 and the offset is 240.
         scaleRatio = targetRatio / currentRatio;
-        // Near 4:3 the width and offset are left as they are, so an offset from an earlier wider
-        // screen stays in place.
+        // Near 4:3 the width is left as it is and the offset is 0, so an offset from an earlier
+        // wider screen does not stay in place.
         if (currentRatio >= 1.33f && currentRatio <= 1.34f)
         {
+            guiOffsetX = 0;
         }
         else
         {

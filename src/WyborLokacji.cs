@@ -838,6 +838,7 @@ using UnityScript.Lang;
                 screenWidth *= scaleRatio;
                 guiOffsetX = (Screen.width - screenWidth) / 2f;
             }
+            else guiOffsetX = 0;
 
         }
     }

@@ -61,6 +61,7 @@ public class ZamknieteController : MonoBehaviour
             screenWidth = screenWidth * scaleRatio;
             guiOffsetX = (Screen.width - screenWidth) / 2f;
         }
+        else guiOffsetX = 0;
     }
 
     public virtual void Main ()

@@ -208,6 +208,7 @@ public class locationPieces : MonoBehaviour
             screenWidth *= scaleRatio;
             guiOffsetX = (Screen.width - screenWidth) / 2.0f;
         }
+        else guiOffsetX = 0;
 
     }
 }

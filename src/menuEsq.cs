@@ -135,5 +135,6 @@ public class menuEsq : MonoBehaviour
             // Calculate X axis GUI offset
             guiOffsetX = (Screen.width - screenWidth) / 2;
         }
+        else guiOffsetX = 0;
     }
 }

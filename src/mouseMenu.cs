@@ -91,5 +91,6 @@ public class mouseMenu : UnityEngine.MonoBehaviour
             screenWidth *= scaleRatio;
             guiOffsetX = (UnityEngine.Screen.width - screenWidth) / 2;
         }
+        else guiOffsetX = 0;
     }
 }
