@@ -1021,7 +1021,9 @@ public class CzasController : MonoBehaviour {
         saving = true;
         ZapiszDane();
         // Waits 2 seconds of real time after the synchronous save before quitting for good.
-        yield return new WaitForSeconds(2.0f);
+        float koniecCzekania = Time.realtimeSinceStartup + 2.0f;
+        while (Time.realtimeSinceStartup < koniecCzekania)
+            yield return null;
 
         allowQuitting = true;
         Application.Quit();

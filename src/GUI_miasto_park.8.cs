@@ -136,7 +136,9 @@ public partial class GUI_miasto_park : MonoBehaviour
 	    //Save our cached data
 	    ZapiszDane();
 		// This gives the save two seconds before the real quit is allowed.
-		yield return  new  WaitForSeconds(2.0f);
+		float koniecCzekania = Time.realtimeSinceStartup + 2.0f;
+		while (Time.realtimeSinceStartup < koniecCzekania)
+			yield return null;
 		allowQuitting =  true;
 		Application.Quit ();
 	}
