@@ -183,6 +183,39 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AFoalComingWhileThePartnerIsPlayedIsSavedForBothPonies()
+        {
+            WriteTownProfile(pony =>
+            {
+                pony.AktywnyKucyk = 1; pony.StanCywilny = "Married"; pony.Imie2 = "Zefir"; pony.StanCywilny2 = "Married";
+                pony.Aspiracje2 = "Money"; pony.Dorosly2 = 1; pony.Szczescie2 = "Happy"; pony.Zdrowie2 = "Healthy";
+                pony.Pieniadze = 10000; pony.Pieniadze2 = 10000; pony.DziennyPrzychod = 200; pony.DziennyPrzychod2 = 200;
+                pony.RodzajStajni = 3; pony.CzasMalzenstwaStart = 0; pony.LicznikDni = 10;
+            });
+
+            string output = Run("frames 3\nscreen\ntype Iskra\nframes 2\nclick znaczekPotwierdz\nwait 3", "Miasto");
+
+            Assert.Contains("| dzieckoLabel |", output);
+            Kucyk withFoal = GameContainer.Load(Path.Combine(DataFiles, "profil1.xml")).Kucyki[0];
+            Assert.Equal("Iskra", withFoal.Imie3);
+            Assert.Equal(1, withFoal.Dzieci);
+            Assert.Equal(1, withFoal.Dzieci2);
+        }
+
+        [Fact]
+        public void APonyBecomingBelovedCountsItsDaysFromThatDay()
+        {
+            WriteTownProfile(pony => pony.LicznikDni = 7);
+            WriteTownPonies(pony => { pony.Przyjaciel = true; pony.Sympatia = 950; });
+
+            Run(WalkUp, "Miasto");
+
+            Assert.Equal("beloved", Friend(0).stopienZnajomosci);
+            Assert.Equal(7, Friend(0).czasUkochanyStart);
+            Assert.Equal(0, Friend(0).czasUkochany);
+        }
+
+        [Fact]
         public void APalIsTakenToTheTwoPlayerBalanceGameWithItsLooks()
         {
             WriteTownProfile();

@@ -107,12 +107,14 @@ namespace Game.Tests
             Assert.Contains("scene 3 Main Menu", left);
         }
 
-        [Fact]
-        public void QuittingTheWindowSavesFirst()
+        [Theory]
+        [InlineData("")]
+        [InlineData("key Space\nframes 1\n")]     // the game paused: time stands still
+        public void QuittingTheWindowSavesFirst(string before)
         {
             WriteFarmProfile(p => p.Pieniadze = 700);
 
-            string shown = Run("frames 2\nquit\nframes 5", "Farma");
+            string shown = Run("frames 2\n" + before + "quit\nframes 5", "Farma");
 
             Assert.False(Host.HasQuit);
             Host.RunSeconds(3);
