@@ -185,6 +185,7 @@ public class BudynkiGUIController : MonoBehaviour
     private float currentRatio;
     private float scaleRatio;
     private float guiOffsetX;
+    private float guiOffsetY;
 
     public virtual void Awake()
     {
@@ -196,7 +197,7 @@ public class BudynkiGUIController : MonoBehaviour
         // All layout below is written in fixed virtual coordinates and then scaled into the
         // screen. Full-screen labels use 1024x768, so HorizontalResolution and VerticalResolution
         // are expected to match that. guiOffsetX adds side bars on non-4:3 screens.
-        GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, 0, 0), Quaternion.identity, new Vector3(screenWidth / HorizontalResolution, screenHeight / VerticalResolution, 1));
+        GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, guiOffsetY, 0), Quaternion.identity, new Vector3(screenWidth / HorizontalResolution, screenHeight / VerticalResolution, 1));
         GUI.skin = guiSkin;
         // In scenario 1, each building first shows a welcome board until its close button sets
         // that building's plansza flag to 1. Only one branch can match per frame, and the normal
@@ -1845,12 +1846,14 @@ public class BudynkiGUIController : MonoBehaviour
         // 0.75, the drawn width is 1440, and guiOffsetX = (1920 - 1440) / 2 = 240.
         if (currentRatio >= 1.33f && currentRatio <= 1.34f)
         {
-            guiOffsetX = 0;
+            guiOffsetX = guiOffsetY = 0;
         }
         else
         {
-            screenWidth = screenWidth * scaleRatio;
+            screenWidth = screenWidth * Mathf.Min(scaleRatio, 1.0f);
+            screenHeight = screenHeight / Mathf.Max(scaleRatio, 1.0f);
             guiOffsetX = (Screen.width - screenWidth) / 2f;
+            guiOffsetY = (Screen.height - screenHeight) / 2f;
         }
     }
 

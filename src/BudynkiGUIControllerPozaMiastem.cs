@@ -149,6 +149,7 @@ public class BudynkiGUIControllerPozaMiastem : MonoBehaviour
 	private float currentRatio;
 	private float scaleRatio;
 	private float guiOffsetX;
+	private float guiOffsetY;
 
 	/// <summary>
 	/// Start state: the shop's top menu is open, no show and no job are picked, and the clock is
@@ -179,7 +180,7 @@ public class BudynkiGUIControllerPozaMiastem : MonoBehaviour
 		// space by guiOffsetX and scales it by the measured screen size over
 		// HorizontalResolution/VerticalResolution. ScaleGUI must have run first, which Awake and
 		// Update ensure.
-		GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, 0f, 0f),
+		GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, guiOffsetY, 0f),
 			Quaternion.identity, new Vector3(screenWidth / HorizontalResolution, screenHeight / VerticalResolution,
 				1f));
 		GUI.skin = this.guiSkin;
@@ -2093,7 +2094,7 @@ public class BudynkiGUIControllerPozaMiastem : MonoBehaviour
 	/// outside 1.33 to 1.34, the drawing width is scaled to the ratio the height allows, and the
 	/// spare width is split into a left offset. Example: 1920x1080 has a ratio of 1.778, so
 	/// scaleRatio is 0.75, the width becomes 1440 and guiOffsetX is 240. On a narrower screen such
-	/// as 1280x1024 (ratio 1.25), the width grows to about 1365 and the offset becomes about -43.
+	/// as 1280x1024 (ratio 1.25), the height shrinks to 960 and the top offset is 32.
 	/// </summary>
 	public virtual void ScaleGUI()
 	{
@@ -2105,9 +2106,11 @@ public class BudynkiGUIControllerPozaMiastem : MonoBehaviour
 		// full screen width is used and guiOffsetX is 0.
 		if (this.currentRatio < 1.33f || !(this.currentRatio <= 1.34f))
 		{
-			screenWidth = screenWidth*scaleRatio;
+			screenWidth = screenWidth*Mathf.Min(scaleRatio, 1.0f);
+			screenHeight = screenHeight/Mathf.Max(scaleRatio, 1.0f);
 			this.guiOffsetX = ((float)(int) Screen.width - this.screenWidth) / (float)2;
+			this.guiOffsetY = ((float)(int) Screen.height - this.screenHeight) / (float)2;
 		}
-		else this.guiOffsetX = 0;
+		else this.guiOffsetX = this.guiOffsetY = 0;
 	}
 }

@@ -21,6 +21,7 @@ public class Credits : UnityEngine.MonoBehaviour
     private float currentRatio;
     private float scaleRatio;
     private float guiOffsetX;
+    private float guiOffsetY;
     public Credits()
     {
         CursorScale = 50;
@@ -36,7 +37,7 @@ public class Credits : UnityEngine.MonoBehaviour
     public virtual void OnGUI()
     {
         UnityEngine.GUI.skin = guiSkin;
-        UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.TRS(new UnityEngine.Vector3(guiOffsetX, 0, 0), UnityEngine.Quaternion.identity, new UnityEngine.Vector3(screenWidth / HorisontalResolution, screenHeight / VerticalResolution, 1));
+        UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.TRS(new UnityEngine.Vector3(guiOffsetX, guiOffsetY, 0), UnityEngine.Quaternion.identity, new UnityEngine.Vector3(screenWidth / HorisontalResolution, screenHeight / VerticalResolution, 1));
         // The cursor window sits 1 unit below and right of the pointer so it does not cover what
         // is being clicked.
         UnityEngine.GUI.Window(500, new UnityEngine.Rect(UnityEngine.Event.current.mousePosition.x + 1, UnityEngine.Event.current.mousePosition.y + 1, CursorScale, CursorScale), WindowLoop, string.Empty, GroundStyle);
@@ -88,10 +89,12 @@ public class Credits : UnityEngine.MonoBehaviour
         // gives 1440 wide and offset 240.
         if (!(currentRatio >= 1.33f && currentRatio <= 1.34f))
         {
-            screenWidth = screenWidth * scaleRatio;
+            screenWidth = screenWidth * UnityEngine.Mathf.Min(scaleRatio, 1.0f);
+            screenHeight = screenHeight / UnityEngine.Mathf.Max(scaleRatio, 1.0f);
             guiOffsetX = (UnityEngine.Screen.width - screenWidth) / 2;
+            guiOffsetY = (UnityEngine.Screen.height - screenHeight) / 2;
         }
-        else guiOffsetX = 0;
+        else guiOffsetX = guiOffsetY = 0;
     }
     public virtual void Main()
     {

@@ -53,11 +53,13 @@ public partial class GUI_farma : MonoBehaviour
 		if(currentRatio >= 1.33f && currentRatio <= 1.34f)
 			return;          
 		
-		screenWidth = screenWidth * scaleRatio;
+		screenWidth = screenWidth * Mathf.Min(scaleRatio, 1.0f);
+		screenHeight = screenHeight / Mathf.Max(scaleRatio, 1.0f);
 		
 		// Example: on 1920x1080 with targetRatio 1.333, scaleRatio is 0.75, width becomes 1440 and
 		// the offset is 240.
 		guiOffsetX = (Screen.width - screenWidth) / 2;
+		guiOffsetY = (Screen.height - screenHeight) / 2;
 	}
 
 	

@@ -8,7 +8,7 @@ public void OnGUI () {
 	// real screen and shifts them by guiOffsetX. For example, with screenWidth 2048 over
 	// HorizontalResolution 1024 and screenHeight 1536 over VerticalResolution 768, every rect is
 	// drawn at twice its size.
-	GUI.matrix = Matrix4x4.TRS( new Vector3(guiOffsetX,0,0), Quaternion.identity, new Vector3(screenWidth / HorizontalResolution, screenHeight / VerticalResolution, 1) );
+	GUI.matrix = Matrix4x4.TRS( new Vector3(guiOffsetX,guiOffsetY,0), Quaternion.identity, new Vector3(screenWidth / HorizontalResolution, screenHeight / VerticalResolution, 1) );
 	// While loading is set, only the loading screen in the else branch is drawn and no other
 	// panel, button or shortcut key is handled.
 	if(!loading)

@@ -1037,6 +1037,7 @@ public partial class GUI_farma : MonoBehaviour {
     private float scaleRatio;
  
     private float guiOffsetX;
+    private float guiOffsetY;
 	
 	////////////
 	//skrypt 2//

@@ -18,7 +18,7 @@ public partial class GUI_miasto_park : MonoBehaviour
         // to the real screen and shifts it right by guiOffsetX. For example, screenWidth 2048 over
         // HorizontalResolution 1024 gives a 2x horizontal scale, and all rectangles below scale
         // with it.
-        GUI.matrix = Matrix4x4.TRS(new Vector3(this.guiOffsetX, 0.0f, 0.0f), Quaternion.identity, new Vector3(this.screenWidth / this.HorizontalResolution, this.screenHeight / this.VerticalResolution, 1.0f));
+        GUI.matrix = Matrix4x4.TRS(new Vector3(this.guiOffsetX, this.guiOffsetY, 0.0f), Quaternion.identity, new Vector3(this.screenWidth / this.HorizontalResolution, this.screenHeight / this.VerticalResolution, 1.0f));
 
         // The cursor is its own window, id 500, drawn one pixel right of and below the pointer.
         // The window is CursorScale square and uses WindowLoop as its body.

@@ -464,10 +464,12 @@ public partial class GUI_miasto_park : MonoBehaviour
         // Skip scaling on 4:3 monitors for more crispy GUI rendering
         if (currentRatio < 1.33f || currentRatio > 1.34f) {
             // Calculate offset for use with translation matrix based on scaleRatio
-            screenWidth *= scaleRatio;
+            screenWidth *= Mathf.Min(scaleRatio, 1.0f);
+            screenHeight /= Mathf.Max(scaleRatio, 1.0f);
             // Calculate X axis GUI offset
             guiOffsetX = (Screen.width - screenWidth) / 2;
+            guiOffsetY = (Screen.height - screenHeight) / 2;
         }
-        else guiOffsetX = 0;
+        else guiOffsetX = guiOffsetY = 0;
     }
 }

@@ -843,6 +843,7 @@ public partial class GUI_miasto_park : MonoBehaviour
     float currentRatio;
     float scaleRatio;
     float guiOffsetX;
+    float guiOffsetY;
     //--------------------------------------------------------------------------
     bool allowQuitting = false;
     bool saving = false;

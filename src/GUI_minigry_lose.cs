@@ -36,6 +36,7 @@ public class GUI_minigry_lose : MonoBehaviour
 	private float currentRatio;
 	private float scaleRatio;
 	private float guiOffsetX;
+	private float guiOffsetY;
 
 	public virtual void Awake()
 	{
@@ -48,7 +49,7 @@ public class GUI_minigry_lose : MonoBehaviour
 	{
 		// Layout values are in HorizontalResolution x VerticalResolution design units, and this
 		// matrix stretches them onto the screen area.
-		GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, 0, 0),
+		GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, guiOffsetY, 0),
 			Quaternion.identity,
 			new Vector3(screenWidth/HorizontalResolution, screenHeight/VerticalResolution, 1));
 
@@ -175,9 +176,11 @@ public class GUI_minigry_lose : MonoBehaviour
 		// with an offset of 240.
 		if (currentRatio < 1.33f || !(currentRatio <= 1.34f))
 		{
-			screenWidth *= scaleRatio;
+			screenWidth *= Mathf.Min(scaleRatio, 1.0f);
+			screenHeight /= Mathf.Max(scaleRatio, 1.0f);
 			guiOffsetX = (Screen.width - screenWidth)/2.0f;
+			guiOffsetY = (Screen.height - screenHeight)/2.0f;
 		}
-		else guiOffsetX = 0;
+		else guiOffsetX = guiOffsetY = 0;
 	}
 }

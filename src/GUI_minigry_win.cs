@@ -127,6 +127,7 @@ public class GUI_minigry_win : MonoBehaviour
 	private float scaleRatio = 0.0f;
 	
 	private float guiOffsetX = 0.0f;
+	private float guiOffsetY = 0.0f;
 	
 	void Awake ()
 	{		
@@ -209,7 +210,7 @@ public class GUI_minigry_win : MonoBehaviour
 		
 		// All GUI coordinates are written for a virtual HorizontalResolution x VerticalResolution
 		// canvas. This matrix scales the canvas to the 4:3 area and shifts it by guiOffsetX.
-		GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, 0, 0), Quaternion.identity, new Vector3(screenWidth / HorizontalResolution, screenHeight / VerticalResolution, 1));
+		GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, guiOffsetY, 0), Quaternion.identity, new Vector3(screenWidth / HorizontalResolution, screenHeight / VerticalResolution, 1));
 		GUI.skin = guiSkin;
 		
 		if (show && !LoadingScreenController.loading)
@@ -1323,13 +1324,15 @@ public class GUI_minigry_win : MonoBehaviour
   		// Widescreen pillarboxing: when the aspect ratio is not about 4:3, the virtual width
   		// shrinks to match 4:3 and the GUI is centred. Example: 1920x1080 gives ratio 1.778,
   		// scaleRatio 0.75, width 1440 and offset (1920-1440)/2 = 240. Screens inside 1.33 to 1.34
-  		// keep the full width and whatever offset was already stored.
+  		// keep the full width with no offset; a narrower screen keeps it and shrinks the height.
   		if( currentRatio < 1.33f || currentRatio > 1.34f ) 
 		{
-			screenWidth = screenWidth * scaleRatio;
+			screenWidth = screenWidth * Mathf.Min(scaleRatio, 1.0f);
+			screenHeight = screenHeight / Mathf.Max(scaleRatio, 1.0f);
 			
 			guiOffsetX = (Screen.width - screenWidth) / 2;
+			guiOffsetY = (Screen.height - screenHeight) / 2;
 		}
-		else guiOffsetX = 0;
+		else guiOffsetX = guiOffsetY = 0;
 	}
 }

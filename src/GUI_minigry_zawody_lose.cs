@@ -39,6 +39,7 @@ public class GUI_minigry_zawody_lose : MonoBehaviour {
 	private float currentRatio;
 	private float scaleRatio;
 	private float guiOffsetX;
+	private float guiOffsetY;
 	
 	public void Awake(){
 		show = true;
@@ -48,7 +49,7 @@ public class GUI_minigry_zawody_lose : MonoBehaviour {
 	void OnGUI(){
 		// GUI is laid out on a fixed virtual canvas of HorizontalResolution by VerticalResolution,
 		// scaled to the screen and shifted right by guiOffsetX to keep a 4:3 area centred.
-		GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, 0, 0), Quaternion.identity, new Vector3((screenWidth)/HorizontalResolution, screenHeight/VerticalResolution, 1));
+		GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, guiOffsetY, 0), Quaternion.identity, new Vector3((screenWidth)/HorizontalResolution, screenHeight/VerticalResolution, 1));
 		GUI.skin = guiSkin;
 		
 		if(show){
@@ -163,11 +164,13 @@ public class GUI_minigry_zawody_lose : MonoBehaviour {
         scaleRatio = targetRatio / currentRatio;  
         // Screens already near 4:3 keep the full width with no offset.
         if (currentRatio >= 1.33f && currentRatio <= 1.34f) {
-            guiOffsetX = 0;
+            guiOffsetX = guiOffsetY = 0;
         }
         else {
-            screenWidth *= scaleRatio;
+            screenWidth *= Mathf.Min(scaleRatio, 1.0f);
+            screenHeight /= Mathf.Max(scaleRatio, 1.0f);
             guiOffsetX = (Screen.width - screenWidth) / 2;
+            guiOffsetY = (Screen.height - screenHeight) / 2;
         }
 	}
 	

@@ -61,6 +61,7 @@ public class KreatorPostaci1 : MonoBehaviour
     private float currentRatio;
     private float scaleRatio;
     private float guiOffsetX;
+    private float guiOffsetY;
 
     public virtual void Awake ()
     {
@@ -84,7 +85,7 @@ public class KreatorPostaci1 : MonoBehaviour
 
         // Unlike KreatorPostaci, this uses the 4:3 width and offset from ScaleGUI, so the layout
         // is pillarboxed on wide screens.
-        GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, 0, 0), Quaternion.identity, new Vector3(screenWidth / HorisontalResolution, screenHeight / VerticalResolution, 1));
+        GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, guiOffsetY, 0), Quaternion.identity, new Vector3(screenWidth / HorisontalResolution, screenHeight / VerticalResolution, 1));
 
         // The cursor is a window that follows the mouse and is pushed to the front each frame, so
         // it draws above every other control.
@@ -219,10 +220,12 @@ public class KreatorPostaci1 : MonoBehaviour
 
         if(currentRatio < 1.33f || !(currentRatio <= 1.34f))
         {
-            screenWidth *= scaleRatio;
+            screenWidth *= Mathf.Min(scaleRatio, 1.0f);
+            screenHeight /= Mathf.Max(scaleRatio, 1.0f);
             guiOffsetX = (Screen.width - screenWidth) / 2.0f;
+            guiOffsetY = (Screen.height - screenHeight) / 2.0f;
         }
-        else guiOffsetX = 0;
+        else guiOffsetX = guiOffsetY = 0;
     }
 
     public virtual void Main ()

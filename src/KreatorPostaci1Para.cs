@@ -60,6 +60,7 @@ public class KreatorPostaci1Para : MonoBehaviour
     private float currentRatio;
     private float scaleRatio;
     private float guiOffsetX;
+    private float guiOffsetY;
 
 
 
@@ -86,7 +87,7 @@ public class KreatorPostaci1Para : MonoBehaviour
 
         // The matrix maps the 1024x768-style layout (HorisontalResolution x VerticalResolution)
         // onto the screen, shifted by guiOffsetX so a 4:3 area stays centered on wider screens.
-        GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, 0, 0), Quaternion.identity, new Vector3(screenWidth / HorisontalResolution, screenHeight / VerticalResolution, 1));
+        GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, guiOffsetY, 0), Quaternion.identity, new Vector3(screenWidth / HorisontalResolution, screenHeight / VerticalResolution, 1));
         // The cursor is a window with id 500 placed one pixel below and right of the mouse, so its
         // own rect does not sit under the pointer; it is raised to the front every frame.
         GUI.Window(500, new Rect(Event.current.mousePosition.x + 1, Event.current.mousePosition.y + 1, CursorScale, CursorScale), WindowLoop, string.Empty, GroundStyle);
@@ -209,12 +210,14 @@ public class KreatorPostaci1Para : MonoBehaviour
 
         if ((currentRatio >= 1.33f) && (currentRatio <= 1.34f))
         {
-            guiOffsetX = 0;
+            guiOffsetX = guiOffsetY = 0;
         }
         else
         {
-            screenWidth *= scaleRatio;
+            screenWidth *= Mathf.Min(scaleRatio, 1.0f);
+            screenHeight /= Mathf.Max(scaleRatio, 1.0f);
             guiOffsetX = ((Screen.width - screenWidth) / 2);
+            guiOffsetY = ((Screen.height - screenHeight) / 2);
         }
     }
 }

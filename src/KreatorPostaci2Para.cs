@@ -85,6 +85,7 @@ public class KreatorPostaci2Para : MonoBehaviour
 	float currentRatio;
 	float scaleRatio;
 	float guiOffsetX;
+	float guiOffsetY;
 	
 	
 	 
@@ -113,7 +114,7 @@ public class KreatorPostaci2Para : MonoBehaviour
 		// adjusted screen size and moves them right by guiOffsetX. Example: with 1024x768 design
 		// values at 1920x1080, both axes scale by 1.40625 (1440/1024 and 1080/768), so the layout
 		// is not stretched.
-		GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, 0, 0), Quaternion.identity, new Vector3((screenWidth / HorisontalResolution), (screenHeight / VerticalResolution), 1));
+		GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, guiOffsetY, 0), Quaternion.identity, new Vector3((screenWidth / HorisontalResolution), (screenHeight / VerticalResolution), 1));
 		// The custom cursor is a GUI window that follows the mouse. It sits one pixel right and
 		// down from the pointer, so the window is not under the pointer and clicks still reach the
 		// buttons below it.
@@ -474,11 +475,13 @@ public class KreatorPostaci2Para : MonoBehaviour
 	// The band from 1.33 to 1.34 counts as 4:3, so a size like 1024x768 (1.3333) keeps its full
 	// width and needs no rounding-exact comparison. Inside the band screenWidth stays Screen.width
 	// and guiOffsetX is 0.
-	guiOffsetX = 0;
+	guiOffsetX = guiOffsetY = 0;
 	if(currentRatio < 1.33f || !(currentRatio <= 1.34f))
 	{
-		screenWidth *= scaleRatio;  // apply transform
+		screenWidth *= Mathf.Min(scaleRatio, 1.0f);  // apply transform
+		screenHeight /= Mathf.Max(scaleRatio, 1.0f);
 		guiOffsetX = (Screen.width - screenWidth) / 2; // calculate gui offset to center it
+		guiOffsetY = (Screen.height - screenHeight) / 2;
 	}
 }
 }

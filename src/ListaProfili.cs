@@ -92,6 +92,7 @@ public class ListaProfili:MonoBehaviour
 	private float currentRatio; 
 	private float scaleRatio; 
 	private float guiOffsetX;
+	private float guiOffsetY;
 	
 	public virtual void OnGUI()
 	{
@@ -99,7 +100,7 @@ public class ListaProfili:MonoBehaviour
 		// This maps the design layout of HorisontalResolution x VerticalResolution onto the scaled
 		// width and the real height, shifted by guiOffsetX. All rectangles below are in design
 		// units. ScaleGUI must have run first, or the scale is zero.
-		GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, 0, 0),Quaternion.identity,new Vector3(screenWidth/HorisontalResolution, screenHeight/VerticalResolution, 1));
+		GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, guiOffsetY, 0),Quaternion.identity,new Vector3(screenWidth/HorisontalResolution, screenHeight/VerticalResolution, 1));
 		// The cursor is a GUI window with id 500 that follows the mouse. It sits one unit right of
 		// and below the pointer, and BringWindowToFront keeps it above the rest of the screen on
 		// every pass.
@@ -458,10 +459,12 @@ public class ListaProfili:MonoBehaviour
 		// if the current aspect ratio is not 4/3, scale width to the correct ratio
 		if(currentRatio < 1.33f || !(currentRatio <= 1.34f))
 		{
-			screenWidth *= scaleRatio;
+			screenWidth *= Mathf.Min(scaleRatio, 1.0f);
+			screenHeight /= Mathf.Max(scaleRatio, 1.0f);
 			guiOffsetX = (Screen.width - screenWidth) / 2;
+			guiOffsetY = (Screen.height - screenHeight) / 2;
 		}
-		else guiOffsetX = 0;
+		else guiOffsetX = guiOffsetY = 0;
 		
 	}
 	

@@ -29,6 +29,7 @@ public class LoaderPlansza1 : UnityEngine.MonoBehaviour
     private float currentRatio;
     private float scaleRatio;
     private float guiOffsetX;
+    private float guiOffsetY;
     public LoaderPlansza1()
     {
         nativeVerticalResolution = 768f;
@@ -62,7 +63,7 @@ public class LoaderPlansza1 : UnityEngine.MonoBehaviour
             UnityEngine.GUI.color = color_temp;
             // Scales the 1017x768 design space to the screen and shifts it right by guiOffsetX to
             // centre a 4:3 area on wider screens.
-            UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.TRS(new UnityEngine.Vector3(guiOffsetX, 0, 0), UnityEngine.Quaternion.identity, new UnityEngine.Vector3(screenWidth / nativeHorisontalResolution, screenHeight / nativeVerticalResolution, 1));
+            UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.TRS(new UnityEngine.Vector3(guiOffsetX, guiOffsetY, 0), UnityEngine.Quaternion.identity, new UnityEngine.Vector3(screenWidth / nativeHorisontalResolution, screenHeight / nativeVerticalResolution, 1));
             DrawTlo(TloOffset, Tlo);
         }
     }
@@ -138,10 +139,12 @@ public class LoaderPlansza1 : UnityEngine.MonoBehaviour
         // 1920x1080 gives width 1440 and offset 240.
         if (!(currentRatio >= 1.33f && currentRatio <= 1.34f))
         {
-            screenWidth = screenWidth * scaleRatio;
+            screenWidth = screenWidth * UnityEngine.Mathf.Min(scaleRatio, 1.0f);
+            screenHeight = screenHeight / UnityEngine.Mathf.Max(scaleRatio, 1.0f);
             guiOffsetX = (UnityEngine.Screen.width - screenWidth) / 2;
+            guiOffsetY = (UnityEngine.Screen.height - screenHeight) / 2;
         }
-        else guiOffsetX = 0;
+        else guiOffsetX = guiOffsetY = 0;
     }
     public virtual IEnumerator Main()
     {

@@ -26,6 +26,7 @@ public class LoaderPlansza2 : UnityEngine.MonoBehaviour
     private float currentRatio;
     private float scaleRatio;
     private float guiOffsetX;
+    private float guiOffsetY;
     public LoaderPlansza2()
     {
         nativeVerticalResolution = 768f;
@@ -50,7 +51,7 @@ public class LoaderPlansza2 : UnityEngine.MonoBehaviour
         if (go)
         {
             UnityEngine.GUI.color = color_temp;
-            UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.TRS(new UnityEngine.Vector3(guiOffsetX, 0, 0), UnityEngine.Quaternion.identity, new UnityEngine.Vector3(screenWidth / nativeHorisontalResolution, screenHeight / nativeVerticalResolution, 1));
+            UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.TRS(new UnityEngine.Vector3(guiOffsetX, guiOffsetY, 0), UnityEngine.Quaternion.identity, new UnityEngine.Vector3(screenWidth / nativeHorisontalResolution, screenHeight / nativeVerticalResolution, 1));
             DrawTlo(TloOffset, Tlo);
         }
     }
@@ -117,10 +118,12 @@ public class LoaderPlansza2 : UnityEngine.MonoBehaviour
         // width 960 and offset 160.
         if (!(currentRatio >= 1.33f && currentRatio <= 1.34f))
         {
-            screenWidth = screenWidth * scaleRatio;
+            screenWidth = screenWidth * UnityEngine.Mathf.Min(scaleRatio, 1.0f);
+            screenHeight = screenHeight / UnityEngine.Mathf.Max(scaleRatio, 1.0f);
             guiOffsetX = (UnityEngine.Screen.width - screenWidth) / 2;
+            guiOffsetY = (UnityEngine.Screen.height - screenHeight) / 2;
         }
-        else guiOffsetX = 0;
+        else guiOffsetX = guiOffsetY = 0;
     }
     public virtual IEnumerator Main()
     {

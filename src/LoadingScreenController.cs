@@ -42,6 +42,7 @@ public class LoadingScreenController : MonoBehaviour
     private float scaleRatio;
 
     private float guiOffsetX;
+    private float guiOffsetY;
 
     public virtual void Awake()
     {
@@ -55,7 +56,7 @@ public class LoadingScreenController : MonoBehaviour
     {
         // Drawing uses a fixed 1024x768 canvas scaled to the screen; guiOffsetX centres it when
         // the aspect ratio differs.
-        GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, 0, 0), Quaternion.identity, new Vector3(screenWidth / HorizontalResolution, screenHeight / VerticalResolution, 1));
+        GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, guiOffsetY, 0), Quaternion.identity, new Vector3(screenWidth / HorizontalResolution, screenHeight / VerticalResolution, 1));
         if (loading)
         {
             GUI.DrawTexture(new Rect(0, 0, 1024, 768), display);
@@ -181,10 +182,12 @@ public class LoadingScreenController : MonoBehaviour
         // is 1.778, scaleRatio is 0.75, and the canvas is centred with side margins.
         if (currentRatio < 1.33f || !(currentRatio <= 1.34f))
         {
-            screenWidth *= scaleRatio;
+            screenWidth *= Mathf.Min(scaleRatio, 1.0f);
+            screenHeight /= Mathf.Max(scaleRatio, 1.0f);
             guiOffsetX = (Screen.width - screenWidth) / 2f;
+            guiOffsetY = (Screen.height - screenHeight) / 2f;
         }
-        else guiOffsetX = 0;
+        else guiOffsetX = guiOffsetY = 0;
     }
 
     public virtual void Main()

@@ -180,6 +180,7 @@ public class MENU : MonoBehaviour
     private float scaleRatio;
 
     private float guiOffsetX;
+    private float guiOffsetY;
 
     public virtual void Start()
     {
@@ -367,7 +368,7 @@ public class MENU : MonoBehaviour
         GUI.BringWindowToFront(500);
         // Maps the 1024x768 design space to the screen; guiOffsetX centres the result when the
         // screen is not 4:3.
-        GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, 0, 0), Quaternion.identity, new Vector3(screenWidth / nativeHorisontalResolution, screenHeight / nativeVerticalResolution, 1));
+        GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, guiOffsetY, 0), Quaternion.identity, new Vector3(screenWidth / nativeHorisontalResolution, screenHeight / nativeVerticalResolution, 1));
         if (!loading)
         {
             GUI.Label(new Rect(menu_pasek_offset.x, menu_pasek_offset.y, 1024, 768), menu_pasek);
@@ -541,7 +542,8 @@ public class MENU : MonoBehaviour
 
     /// <summary>
     /// Keeps 4:3 by narrowing the width and centring it. 1920x1080 gives ratio 1.78, scale 0.75,
-    /// width 1440, offset 240. A 5:4 screen gives scale 1.067 and a negative offset.
+    /// width 1440, offset 240. A 5:4 screen keeps its width
+    /// and gets a 4:3 height, centred.
     /// </summary>
     public virtual void ScaleGUI()
     {
@@ -552,10 +554,12 @@ public class MENU : MonoBehaviour
         // Ratios from 1.33 to 1.34 count as 4:3 and leave the full screen width.
         if (currentRatio < 1.33f || !(currentRatio <= 1.34f))
         {
-            screenWidth *= scaleRatio;
+            screenWidth *= Mathf.Min(scaleRatio, 1.0f);
+            screenHeight /= Mathf.Max(scaleRatio, 1.0f);
             guiOffsetX = (Screen.width - screenWidth) / 2;
+            guiOffsetY = (Screen.height - screenHeight) / 2;
         }
-        else guiOffsetX = 0;
+        else guiOffsetX = guiOffsetY = 0;
     }
 
     public virtual void Main()

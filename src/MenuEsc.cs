@@ -63,6 +63,7 @@ public class MenuEsc : MonoBehaviour
 	private float scaleRatio;
 
 	private float guiOffsetX;
+	private float guiOffsetY;
 
 	public virtual void Awake()
 	{
@@ -95,7 +96,7 @@ public class MenuEsc : MonoBehaviour
 	{
 		// GUI is laid out for a fixed 1024x768 canvas; this matrix stretches it to the screen and
 		// shifts it by guiOffsetX so a non-4:3 screen gets centred.
-		GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, 0f, 0f), Quaternion.identity, new Vector3(screenWidth / HorizontalResolution, screenHeight / VerticalResolution, 1f));
+		GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, guiOffsetY, 0f), Quaternion.identity, new Vector3(screenWidth / HorizontalResolution, screenHeight / VerticalResolution, 1f));
 		GUI.skin = guiSkin;
 		if (pause)
 		{
@@ -278,9 +279,11 @@ public class MenuEsc : MonoBehaviour
 		scaleRatio = targetRatio / currentRatio;
 		if (currentRatio < 1.33f || !(currentRatio <= 1.34f))
 		{
-			screenWidth *= scaleRatio;
+			screenWidth *= Mathf.Min(scaleRatio, 1.0f);
+			screenHeight /= Mathf.Max(scaleRatio, 1.0f);
 			guiOffsetX = ((float)Screen.width - screenWidth) / 2f;
+			guiOffsetY = ((float)Screen.height - screenHeight) / 2f;
 		}
-		else guiOffsetX = 0;
+		else guiOffsetX = guiOffsetY = 0;
 	}
 }

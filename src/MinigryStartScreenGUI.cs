@@ -32,6 +32,7 @@ public class MinigryStartScreenGUI : UnityEngine.MonoBehaviour
     private float currentRatio;
     private float scaleRatio;
     private float guiOffsetX;
+    private float guiOffsetY;
     private GameContainer[] profilData;
     private int aktywnyKucyk;
     [NonSerialized]
@@ -71,7 +72,7 @@ public class MinigryStartScreenGUI : UnityEngine.MonoBehaviour
 
     public virtual void OnGUI()
     {
-        UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.TRS(new UnityEngine.Vector3(guiOffsetX, 0, 0), UnityEngine.Quaternion.identity, new UnityEngine.Vector3(screenWidth / HorizontalResolution, screenHeight / VerticalResolution, 1));
+        UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.TRS(new UnityEngine.Vector3(guiOffsetX, guiOffsetY, 0), UnityEngine.Quaternion.identity, new UnityEngine.Vector3(screenWidth / HorizontalResolution, screenHeight / VerticalResolution, 1));
         UnityEngine.GUI.skin = guiSkin;
         // Texture index is the game offset (balansowanie 0 .. wyscigi 4), plus 5 in contest mode,
         // so tloTextures needs 10 entries.
@@ -232,9 +233,11 @@ public class MinigryStartScreenGUI : UnityEngine.MonoBehaviour
         // Same pillarbox rule as mouseMenu. Near 4:3 the offset is 0.
         if (currentRatio < 1.33f || !(currentRatio <= 1.34f))
         {
-            screenWidth *= scaleRatio;
+            screenWidth *= UnityEngine.Mathf.Min(scaleRatio, 1.0f);
+            screenHeight /= UnityEngine.Mathf.Max(scaleRatio, 1.0f);
             guiOffsetX = (UnityEngine.Screen.width - screenWidth) / 2;
+            guiOffsetY = (UnityEngine.Screen.height - screenHeight) / 2;
         }
-        else guiOffsetX = 0;
+        else guiOffsetX = guiOffsetY = 0;
     }
 }

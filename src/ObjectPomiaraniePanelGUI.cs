@@ -50,6 +50,7 @@ public class RaceGUI : MonoBehaviour
     private float scaleRatio;
 
     private float guiOffsetX;
+    private float guiOffsetY;
 
     public RaceText myText;
 
@@ -71,7 +72,7 @@ public class RaceGUI : MonoBehaviour
     public virtual void OnGUI()
     {
         GUI.skin = guiSkin;
-        GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, 0, 0), Quaternion.identity, new Vector3(screenWidth / nativeHorizontalResolution, screenHeight / nativeVerticalResolution, 1));
+        GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, guiOffsetY, 0), Quaternion.identity, new Vector3(screenWidth / nativeHorizontalResolution, screenHeight / nativeVerticalResolution, 1));
         GUIStyle temp = new GUIStyle();
         temp.normal.background = guiImage;
         // The background is always drawn as 1024x768 in GUI units, whatever the native resolution
@@ -99,15 +100,18 @@ public class RaceGUI : MonoBehaviour
         screenHeight = Screen.height;
         currentRatio = screenWidth / screenHeight;
         scaleRatio = targetRatio / currentRatio;
-        // Only the width is corrected, giving a centred 4:3 area with the full screen height.
+        // A wider screen gets a centred 4:3 area with the full screen height, a narrower one with
+        // the full width.
         if (currentRatio >= 1.33f && currentRatio <= 1.34f)
         {
-            guiOffsetX = 0;
+            guiOffsetX = guiOffsetY = 0;
         }
         else
         {
-            screenWidth *= scaleRatio;
+            screenWidth *= Mathf.Min(scaleRatio, 1.0f);
+            screenHeight /= Mathf.Max(scaleRatio, 1.0f);
             guiOffsetX = (Screen.width - screenWidth) / 2f;
+            guiOffsetY = (Screen.height - screenHeight) / 2f;
         }
     }
 

@@ -48,6 +48,7 @@ public class RaceTypeGUI : MonoBehaviour
     private float scaleRatio;
 
     private float guiOffsetX;
+    private float guiOffsetY;
 
     public GameTypeText myText;
 
@@ -75,7 +76,7 @@ public class RaceTypeGUI : MonoBehaviour
             GUI.skin = gSkin;
         else
             Debug.Log("StartMenuGUI: GUI Skin object missing!");
-        GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, 0, 0), Quaternion.identity, new Vector3(screenWidth / nativeHorizontalResolution, screenHeight / nativeVerticalResolution, 1));
+        GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, guiOffsetY, 0), Quaternion.identity, new Vector3(screenWidth / nativeHorizontalResolution, screenHeight / nativeVerticalResolution, 1));
         GUIStyle temp = new GUIStyle();
         temp.normal.background = backgroundImage;
         GUI.Label(new Rect(0, 0, 1024, 768), string.Empty, temp);
@@ -125,12 +126,14 @@ public class RaceTypeGUI : MonoBehaviour
         scaleRatio = targetRatio / currentRatio;
         if (currentRatio >= 1.33f && currentRatio <= 1.34f)
         {
-            guiOffsetX = 0;
+            guiOffsetX = guiOffsetY = 0;
         }
         else
         {
-            screenWidth *= scaleRatio;
+            screenWidth *= Mathf.Min(scaleRatio, 1.0f);
+            screenHeight /= Mathf.Max(scaleRatio, 1.0f);
             guiOffsetX = (Screen.width - screenWidth) / 2f;
+            guiOffsetY = (Screen.height - screenHeight) / 2f;
         }
     }
 

@@ -29,7 +29,7 @@ public class ScenariuszeOpisy : MonoBehaviour
         GUI.skin = guiSkin;
         // Virtual layout is HorisontalResolution x VerticalResolution, scaled to the 4:3 area and
         // shifted right by guiOffsetX, so rects below use layout coordinates.
-        GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, 0f, 0f), Quaternion.identity, new Vector3(screenWidth/ HorisontalResolution, screenHeight/ VerticalResolution, 1f));
+        GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, guiOffsetY, 0f), Quaternion.identity, new Vector3(screenWidth/ HorisontalResolution, screenHeight/ VerticalResolution, 1f));
         // Window 500 follows the mouse with a 1 px offset and is brought to the front, so the
         // cursor draws above the other GUI.
         GUI.Window(500,new Rect(Event.current.mousePosition.x + 1f, Event.current.mousePosition.y + 1f, (float)CursorScale, (float)CursorScale), WindowLoop, string.Empty, GroundStyle);
@@ -63,6 +63,7 @@ public class ScenariuszeOpisy : MonoBehaviour
     public Vector2 GrajOffset;
 
     private float guiOffsetX;
+    private float guiOffsetY;
     
     private float currentRatio;
 
@@ -142,12 +143,14 @@ public class ScenariuszeOpisy : MonoBehaviour
         // ScaleGUI returns after clearing guiOffsetX.
         if (!(currentRatio < 1.33f || !(currentRatio <= 1.34f)))
         {
-            guiOffsetX = 0;
+            guiOffsetX = guiOffsetY = 0;
             return;
         }
         // On 1920x1080 the ratio is about 1.778, so the width becomes 1440 and the offset is 240.
-        screenWidth *= scaleRatio;
+        screenWidth *= Mathf.Min(scaleRatio, 1.0f);
+        screenHeight /= Mathf.Max(scaleRatio, 1.0f);
         guiOffsetX = ((float)Screen.width-screenWidth)/2f;
+        guiOffsetY = ((float)Screen.height-screenHeight)/2f;
     }
 
     public void WindowLoop(int ID)

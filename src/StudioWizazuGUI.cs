@@ -22,6 +22,7 @@ public class StudioWizazuGUI : MonoBehaviour {
     private float currentRatio;
     private float scaleRatio;
     private float guiOffsetX;
+    private float guiOffsetY;
 
     public int lewa_kolumna;
     public int lewa_kolumna2;
@@ -215,7 +216,7 @@ public class StudioWizazuGUI : MonoBehaviour {
     GUI.skin = guiSkin;
     // All layout is authored in a 1024x768 space. This matrix scales it to the screen and shifts
     // it by guiOffsetX, the horizontal centring offset set by ScaleGUI.
-    GUI.matrix = Matrix4x4.TRS( new Vector3(guiOffsetX,0,0), Quaternion.identity, new Vector3( screenWidth/HorisontalResolution, screenHeight/VerticalResolution, 1)); 
+    GUI.matrix = Matrix4x4.TRS( new Vector3(guiOffsetX,guiOffsetY,0), Quaternion.identity, new Vector3( screenWidth/HorisontalResolution, screenHeight/VerticalResolution, 1)); 
         // In scenario 1 the welcome board replaces the whole studio until planszaStudioWizazu
         // becomes 1. The value only persists if SaveWyglad runs afterwards.
         if(scenariusz==1 && planszaStudioWizazu==0){    
@@ -770,13 +771,15 @@ public class StudioWizazuGUI : MonoBehaviour {
         scaleRatio = targetRatio / currentRatio;
         
         // Only screens outside roughly 4:3 are adjusted. For 1920x1080 the ratio is 1.777 and
-        // scaleRatio is 0.75, so the used width is 1440 and guiOffsetX is (1920-1440)/2 = 240. The
-        // GUI stays 4:3 and is centred.
+        // scaleRatio is 0.75, so the used width is 1440 and guiOffsetX is (1920-1440)/2 = 240. A narrower
+        // screen keeps its width and shrinks the height. The GUI stays 4:3 and is centred.
         if(currentRatio<1.33f || currentRatio>1.34f) {
-            screenWidth *= scaleRatio;
+            screenWidth *= Mathf.Min(scaleRatio, 1.0f);
+            screenHeight /= Mathf.Max(scaleRatio, 1.0f);
             guiOffsetX = (Screen.width - screenWidth) / 2;
+            guiOffsetY = (Screen.height - screenHeight) / 2;
         }
-        else guiOffsetX = 0;
+        else guiOffsetX = guiOffsetY = 0;
     }
 
 }

@@ -58,6 +58,7 @@ public class Ustawienia : MonoBehaviour
 	private float scaleRatio;
 
 	private float guiOffsetX;
+	private float guiOffsetY;
 
 	public virtual void Awake()
 	{
@@ -74,7 +75,7 @@ public class Ustawienia : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = guiSkin;
-		GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, 0f, 0f), Quaternion.identity, new Vector3(screenWidth / HorisontalResolution, screenHeight / VerticalResolution, 1f));
+		GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, guiOffsetY, 0f), Quaternion.identity, new Vector3(screenWidth / HorisontalResolution, screenHeight / VerticalResolution, 1f));
 		// The cursor is drawn as window 500 at the mouse position and brought to the front so it
 		// sits above the background and sliders. The one-pixel offset keeps the window from
 		// covering the exact pointer position.
@@ -148,9 +149,11 @@ public class Ustawienia : MonoBehaviour
 		scaleRatio = targetRatio / currentRatio;
 		if (currentRatio < 1.33f || !(currentRatio <= 1.34f))
 		{
-			screenWidth *= scaleRatio;
+			screenWidth *= Mathf.Min(scaleRatio, 1.0f);
+			screenHeight /= Mathf.Max(scaleRatio, 1.0f);
 			guiOffsetX = ((float)Screen.width - screenWidth) / 2f;
+			guiOffsetY = ((float)Screen.height - screenHeight) / 2f;
 		}
-		else guiOffsetX = 0;
+		else guiOffsetX = guiOffsetY = 0;
 	}
 }

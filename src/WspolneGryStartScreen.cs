@@ -43,6 +43,7 @@ public class WspolneGryStartScreen : MonoBehaviour
     private float scaleRatio;
 
     private float guiOffsetX;
+    private float guiOffsetY;
 
     /// <summary>
     /// Scaling is done in Awake so the first OnGUI already has a valid matrix.
@@ -61,7 +62,7 @@ public class WspolneGryStartScreen : MonoBehaviour
     {
         // GUI is laid out in HorizontalResolution x VerticalResolution units and stretched to the
         // screen, shifted right by guiOffsetX to keep it centred.
-        GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, 0, 0), Quaternion.identity, new Vector3(screenWidth / HorizontalResolution, screenHeight / VerticalResolution, 1));
+        GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, guiOffsetY, 0), Quaternion.identity, new Vector3(screenWidth / HorizontalResolution, screenHeight / VerticalResolution, 1));
         GUI.skin = guiSkin;
         if (balansowanie)
             GUI.Label(new Rect(tloOffset.x, tloOffset.y, tloSize.x, tloSize.y), tloTextures[0]);
@@ -109,12 +110,14 @@ public class WspolneGryStartScreen : MonoBehaviour
         // wider screen does not stay in place.
         if (currentRatio >= 1.33f && currentRatio <= 1.34f)
         {
-            guiOffsetX = 0;
+            guiOffsetX = guiOffsetY = 0;
         }
         else
         {
-            screenWidth *= scaleRatio;
+            screenWidth *= Mathf.Min(scaleRatio, 1.0f);
+            screenHeight /= Mathf.Max(scaleRatio, 1.0f);
             guiOffsetX = (Screen.width - screenWidth) / 2f;
+            guiOffsetY = (Screen.height - screenHeight) / 2f;
         }
     }
 

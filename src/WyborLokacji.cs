@@ -63,6 +63,7 @@ using UnityScript.Lang;
         float currentRatio;
         float scaleRatio;
         float guiOffsetX;
+        float guiOffsetY;
         public WyborLokacji()
         {
             CursorScale = 50;
@@ -93,7 +94,7 @@ using UnityScript.Lang;
             // All GUI coordinates are in the HorisontalResolution x VerticalResolution design
             // space. This matrix scales them to the screen and shifts them by the centring offset
             // from ScaleGUI.
-            GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, 0, 0), Quaternion.identity, new Vector3((screenWidth / HorisontalResolution), (screenHeight / VerticalResolution), 1));
+            GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, guiOffsetY, 0), Quaternion.identity, new Vector3((screenWidth / HorisontalResolution), (screenHeight / VerticalResolution), 1));
             if (!loading)
             {
                 // The cursor is drawn as GUI window 500, just off the mouse position. Forcing it
@@ -819,8 +820,8 @@ using UnityScript.Lang;
         }
 
         /// <summary>
-        /// Keeps the 4:3 layout from stretching. On a wider or narrower screen the GUI width is cut
-        /// to 4:3 and centred horizontally.
+        /// Keeps the 4:3 layout from stretching. On a wider screen the GUI width is cut to 4:3 and
+        /// centred horizontally, on a narrower one the height, centred vertically.
         /// </summary>
         public virtual void ScaleGUI()
         {
@@ -834,11 +835,13 @@ using UnityScript.Lang;
             {
                 // Worked example at 1920x1080: the ratio is 1.777, scaleRatio is 1.333/1.777 =
                 // 0.75, the width becomes 1440 and the offset is (1920-1440)/2 = 240. A screen
-                // narrower than 4:3 gets a scaleRatio above 1 and a negative offset.
-                screenWidth *= scaleRatio;
+                // narrower than 4:3 keeps its width and its height is cut to 4:3 instead.
+                screenWidth *= Mathf.Min(scaleRatio, 1.0f);
+                screenHeight /= Mathf.Max(scaleRatio, 1.0f);
                 guiOffsetX = (Screen.width - screenWidth) / 2f;
+                guiOffsetY = (Screen.height - screenHeight) / 2f;
             }
-            else guiOffsetX = 0;
+            else guiOffsetX = guiOffsetY = 0;
 
         }
     }

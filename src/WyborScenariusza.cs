@@ -169,6 +169,6 @@ public class WyborScenariusza : MonoBehaviour {
 			guiOffsetX = (Screen.width - screenWidth) / 2;
 			guiOffsetY = (Screen.height - screenHeight) / 2;
 		}
-		else guiOffsetX = 0;
+		else guiOffsetX = guiOffsetY = 0;
 	}
 }

@@ -18,6 +18,7 @@ public class ZamknieteController : MonoBehaviour
     private float currentRatio;
     private float scaleRatio;
     private float guiOffsetX;
+    private float guiOffsetY;
 
     public virtual void Awake ()
     {
@@ -28,7 +29,7 @@ public class ZamknieteController : MonoBehaviour
     {
         // Draws in a fixed design space stretched to the screen, shifted right by guiOffsetX to
         // centre a 4:3 area.
-        GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, 0, 0), Quaternion.identity, new Vector3(screenWidth / HorizontalResolution, screenHeight / VerticalResolution, 1));
+        GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, guiOffsetY, 0), Quaternion.identity, new Vector3(screenWidth / HorizontalResolution, screenHeight / VerticalResolution, 1));
         GUI.skin = guiSkin;
         GUI.Label(new Rect(0, 0, 1024, 768), tlo);
         GUI.Label(new Rect(godzinyOtwarciaOffset.x, godzinyOtwarciaOffset.y, godzinyOtwarciaSize.x, godzinyOtwarciaSize.y), godzinyOtwarciaText, "godzinyOtwarcia");
@@ -58,10 +59,12 @@ public class ZamknieteController : MonoBehaviour
         // 1920x1080 gives ratio 1.778 and scale 0.75, so width is 1440 and offset is 240.
         if (currentRatio < 1.33f || !(currentRatio <= 1.34f))
         {
-            screenWidth = screenWidth * scaleRatio;
+            screenWidth = screenWidth * Mathf.Min(scaleRatio, 1.0f);
+            screenHeight = screenHeight / Mathf.Max(scaleRatio, 1.0f);
             guiOffsetX = (Screen.width - screenWidth) / 2f;
+            guiOffsetY = (Screen.height - screenHeight) / 2f;
         }
-        else guiOffsetX = 0;
+        else guiOffsetX = guiOffsetY = 0;
     }
 
     public virtual void Main ()

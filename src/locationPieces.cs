@@ -43,6 +43,7 @@ public class locationPieces : MonoBehaviour
     private float currentRatio;
     private float scaleRatio;
     private float guiOffsetX;
+    private float guiOffsetY;
 
     public bool lockWaitSeconds = false;
     public bool lockWaitSeconds2 = false;
@@ -117,7 +118,7 @@ public class locationPieces : MonoBehaviour
     {
         bool lez = true;
         //skalowanie tekstu
-        GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, 0, 0), Quaternion.identity, new Vector3(screenWidth / nativeHorizontalResolution, screenHeight / nativeVerticalResolution, 1));
+        GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, guiOffsetY, 0), Quaternion.identity, new Vector3(screenWidth / nativeHorizontalResolution, screenHeight / nativeVerticalResolution, 1));
         GUI.skin = guiSkin;
 
         // The level advances in OnGUI once the picture fade sets nextLevel, and is capped at level
@@ -205,10 +206,12 @@ public class locationPieces : MonoBehaviour
         // 900 the width becomes 1200 and the offset is 200.
         if (currentRatio < 1.33f || currentRatio > 1.34f)
         {
-            screenWidth *= scaleRatio;
+            screenWidth *= Mathf.Min(scaleRatio, 1.0f);
+            screenHeight /= Mathf.Max(scaleRatio, 1.0f);
             guiOffsetX = (Screen.width - screenWidth) / 2.0f;
+            guiOffsetY = (Screen.height - screenHeight) / 2.0f;
         }
-        else guiOffsetX = 0;
+        else guiOffsetX = guiOffsetY = 0;
 
     }
 }

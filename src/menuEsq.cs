@@ -56,7 +56,7 @@ public class menuEsq : MonoBehaviour
         GUI.skin = skinGUI;
         // Draws in a 1024x768 virtual space that is scaled to the screen and shifted by the
         // centring offset.
-        GUI.matrix = Matrix4x4.TRS(Vector3.zero + new Vector3(guiOffsetX, 0, 0), Quaternion.identity, new Vector3(screenWidth / nativeHorizontalResolution,screenHeight / nativeVerticalResolution, 1));
+        GUI.matrix = Matrix4x4.TRS(Vector3.zero + new Vector3(guiOffsetX, guiOffsetY, 0), Quaternion.identity, new Vector3(screenWidth / nativeHorizontalResolution,screenHeight / nativeVerticalResolution, 1));
         if (displayMenu) {
             mouseMenu.enableMouse = true;
             pauseMemoGame =  true;
@@ -120,6 +120,7 @@ public class menuEsq : MonoBehaviour
     private float currentRatio;
     private float scaleRatio;
     private float guiOffsetX;
+    private float guiOffsetY;
     
     public virtual void ScaleGUI() {
         // Get orginal width and height
@@ -131,10 +132,12 @@ public class menuEsq : MonoBehaviour
         // Skip scaling on 4:3 monitors for more crispy GUI rendering
         if (currentRatio < 1.33f || currentRatio > 1.34f) {
             // Calculate offset for use with translation matrix based on scaleRatio
-            screenWidth *= scaleRatio;
+            screenWidth *= Mathf.Min(scaleRatio, 1.0f);
+            screenHeight /= Mathf.Max(scaleRatio, 1.0f);
             // Calculate X axis GUI offset
             guiOffsetX = (Screen.width - screenWidth) / 2;
+            guiOffsetY = (Screen.height - screenHeight) / 2;
         }
-        else guiOffsetX = 0;
+        else guiOffsetX = guiOffsetY = 0;
     }
 }

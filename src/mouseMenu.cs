@@ -31,6 +31,7 @@ public class mouseMenu : UnityEngine.MonoBehaviour
     private float currentRatio;
     private float scaleRatio;
     private float guiOffsetX;
+    private float guiOffsetY;
 
     public virtual void Awake()
     {
@@ -65,7 +66,7 @@ public class mouseMenu : UnityEngine.MonoBehaviour
         bool i = true;
         // Maps the 1024x768 design space onto the screen, shifted right by guiOffsetX so the 4:3
         // area stays centred.
-        UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.TRS(new UnityEngine.Vector3(guiOffsetX, 0, 0), UnityEngine.Quaternion.identity, new UnityEngine.Vector3(screenWidth / HorizontalResolution, screenHeight / VerticalResolution, 1));
+        UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.TRS(new UnityEngine.Vector3(guiOffsetX, guiOffsetY, 0), UnityEngine.Quaternion.identity, new UnityEngine.Vector3(screenWidth / HorizontalResolution, screenHeight / VerticalResolution, 1));
         // A very low depth draws this GUI above other OnGUI scripts, so the cursor is not hidden
         // behind menus.
         UnityEngine.GUI.depth = -9999;
@@ -88,9 +89,11 @@ public class mouseMenu : UnityEngine.MonoBehaviour
         // 240.
         if (currentRatio < 1.33f || !(currentRatio <= 1.34f))
         {
-            screenWidth *= scaleRatio;
+            screenWidth *= UnityEngine.Mathf.Min(scaleRatio, 1.0f);
+            screenHeight /= UnityEngine.Mathf.Max(scaleRatio, 1.0f);
             guiOffsetX = (UnityEngine.Screen.width - screenWidth) / 2;
+            guiOffsetY = (UnityEngine.Screen.height - screenHeight) / 2;
         }
-        else guiOffsetX = 0;
+        else guiOffsetX = guiOffsetY = 0;
     }
 }
