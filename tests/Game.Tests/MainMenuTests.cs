@@ -21,6 +21,25 @@ namespace Game.Tests
             Assert.True(File.Exists(Path.Combine(DataFiles, "profilDefault.xml")));
         }
 
+        [Theory]
+        [InlineData(1920, 1080, "240,0")]     // wider than 4:3: bars left and right
+        [InlineData(1280, 1024, "0,32")]      // narrower: bars above and below, no edge cut off
+        public void TheMenuIsDrawnAt4To3AndCentred(int width, int height, string origin)
+        {
+            Directory.CreateDirectory(DataFiles);
+            Host.ScreenWidth = width;
+            Host.ScreenHeight = height;
+            try
+            {
+                Assert.Contains("| NowaGra |  |  | " + origin + " ", Run("frames 1\nscreen", "Main Menu"));
+            }
+            finally
+            {
+                Host.ScreenWidth = 1024;
+                Host.ScreenHeight = 768;
+            }
+        }
+
         [Fact]
         public void WithProfilesItGreetsThePlayedPonyAndContinuesWhereItWas()
         {
