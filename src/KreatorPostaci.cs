@@ -119,6 +119,8 @@ public class KreatorPostaci : MonoBehaviour
             Ubranko = PlayerPrefs.GetInt("Ubranko");
             Tatuaz = PlayerPrefs.GetInt("Tatuaz");
             Okulary = PlayerPrefs.GetInt("Okulary");
+            PlecTemp = Plec;
+            ImieLosuj = !String.IsNullOrEmpty(Imie);
         }
         ScaleGUI();
     }
@@ -234,6 +236,7 @@ public class KreatorPostaci : MonoBehaviour
             screenWidth *= scaleRatio;
             guiOffsetX = (Screen.width - screenWidth) / 2.0f;	
         }
+        else guiOffsetX = 0;
     }
 
     public virtual void Main ()

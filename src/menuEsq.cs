@@ -47,6 +47,7 @@ public class menuEsq : MonoBehaviour
         if (Event.current.type == (EventType.KeyUp) && Event.current.keyCode == ( KeyCode.Escape) && !paused) {
             displayMenu = !displayMenu;
             if (!displayMenu) {
+                mouseMenu.enableMouse = false;
                 pauseMemoGame =  false;
                 paused =  false;
                 Time.timeScale = 1;
@@ -55,15 +56,15 @@ public class menuEsq : MonoBehaviour
         GUI.skin = skinGUI;
         // Draws in a 1024x768 virtual space that is scaled to the screen and shifted by the
         // centring offset.
-        GUI.matrix = Matrix4x4.TRS(Vector3.zero + new Vector3(guiOffsetX, 0, 0), Quaternion.identity, new Vector3(screenWidth / nativeHorizontalResolution,screenHeight / nativeVerticalResolution, 1));
+        GUI.matrix = Matrix4x4.TRS(Vector3.zero + new Vector3(guiOffsetX, guiOffsetY, 0), Quaternion.identity, new Vector3(screenWidth / nativeHorizontalResolution,screenHeight / nativeVerticalResolution, 1));
         if (displayMenu) {
             mouseMenu.enableMouse = true;
             pauseMemoGame =  true;
             // Time is held at 0 on every GUI pass while the menu is open, so it is restored before
             // closing or leaving.
             Time.timeScale = 0;
-            GUI.DrawTexture(new Rect(Screen.width / 2 - backgroundMenu.width / 2, Screen.height / 2 - backgroundMenu.height / 2, backgroundMenu.width * proportion, backgroundMenu.height * proportion), backgroundMenu);
-            if (GUI.Button(new Rect(Screen.width / 2 - 130, 600, 330, 200), new GUIContent(String.Empty, "Powrot"), "previous")) {
+            GUI.DrawTexture(new Rect(nativeHorizontalResolution / 2 - backgroundMenu.width * proportion / 2, nativeVerticalResolution / 2 - backgroundMenu.height * proportion / 2, backgroundMenu.width * proportion, backgroundMenu.height * proportion), backgroundMenu);
+            if (GUI.Button(new Rect(nativeHorizontalResolution / 2 - 130, 600, 330, 200), new GUIContent(String.Empty, "Powrot"), "previous")) {
                 Time.timeScale = 1;
                 mouseMenu.enableMouse = false;
                 paused =  false;
@@ -72,7 +73,7 @@ public class menuEsq : MonoBehaviour
             }
             // Time is restored before loading scene 0, because timeScale carries over between
             // scenes.
-            if (GUI.Button(new Rect((Screen.width / 2) + 330, 600, 330, 200), new GUIContent(String.Empty, "Koniec"), "koniec")) {
+            if (GUI.Button(new Rect((nativeHorizontalResolution / 2) + 330, 600, 330, 200), new GUIContent(String.Empty, "Koniec"), "koniec")) {
                 displayMenu = false;
                 Time.timeScale = 1;
                 paused =  false;
@@ -119,6 +120,7 @@ public class menuEsq : MonoBehaviour
     private float currentRatio;
     private float scaleRatio;
     private float guiOffsetX;
+    private float guiOffsetY;
     
     public virtual void ScaleGUI() {
         // Get orginal width and height
@@ -130,9 +132,12 @@ public class menuEsq : MonoBehaviour
         // Skip scaling on 4:3 monitors for more crispy GUI rendering
         if (currentRatio < 1.33f || currentRatio > 1.34f) {
             // Calculate offset for use with translation matrix based on scaleRatio
-            screenWidth *= scaleRatio;
+            screenWidth *= Mathf.Min(scaleRatio, 1.0f);
+            screenHeight /= Mathf.Max(scaleRatio, 1.0f);
             // Calculate X axis GUI offset
             guiOffsetX = (Screen.width - screenWidth) / 2;
+            guiOffsetY = (Screen.height - screenHeight) / 2;
         }
+        else guiOffsetX = guiOffsetY = 0;
     }
 }
