@@ -97,8 +97,6 @@ public class AIKucykImie : MonoBehaviour
 
 	public virtual void LateUpdate ()
 	{
-		bool status = true;
-		
 		// Each axis is written in its own step, reading back the angles after the previous write.
 		int x2 = x;
 		Vector3 katX = transform.eulerAngles;
@@ -123,7 +121,7 @@ public class AIKucykImie : MonoBehaviour
 		}
 		else if(!imie && !imieKursor)
 		{
-			if(renderer.enabled == status) renderer.enabled = false;
+			if(renderer.enabled) renderer.enabled = false;
 		}
 	}
 

@@ -110,13 +110,12 @@ public class Drag : MonoBehaviour
 
     public void OnMouseUp()
     {
-        bool on = true;
         // This sound plays only when a release happens while unlock is set and the piece is not
         // over its slot.
-        if (unlock == on && onPlace != on) audio.Play();
+        if (unlock && !onPlace) audio.Play();
         // pos_x_temp still equals pos_x only when the piece never found its slot, so this marks a
         // miss.
-        if (pos_x == pos_x_temp && unlock == on) soundNoNo.Play();
+        if (pos_x == pos_x_temp && unlock) soundNoNo.Play();
         levelController.block_drag = false;
         unlock = false;
 
@@ -153,7 +152,6 @@ Destroy(gameObject.collider);
     public GameObject controllerLink, minigraMenuEscLink;
     public void Update()
     {
-        bool acz = true;
         // Only levels below 5 read the pause flag from the "MenuEsc" component, and they need the
         // "minigraMenuEsc" object found in Start.
         if (levelController.level < 5) pause = RuntimeServices.UnboxBoolean(UnityRuntimeServices.Invoke(minigraMenuEscLink.GetComponent("MenuEsc"), "GetPause", new object[0], typeof(MonoBehaviour)));
@@ -174,7 +172,7 @@ Destroy(gameObject.collider);
         if (growth == false) time_temp_growth = Time.time;
         if (reduce == false) time_temp_reduce = Time.time;
 
-        if (growth == acz && reduce == false)
+        if (growth && reduce == false)
         {
             // The lerp starts from the current scale, so it eases toward maximum_size more and
             // more slowly instead of moving linearly over 5 seconds.
@@ -204,7 +202,7 @@ Destroy(gameObject.collider);
             }
         }
 
-        if (growth == false && reduce == acz)
+        if (growth == false && reduce)
         {
             // Shrinking uses no divisor, so it is about five times faster than growing.
             float pos9 = Mathf.Lerp(transform.localScale.x, minimum_size, Time.time - time_temp_reduce);
@@ -223,7 +221,7 @@ Destroy(gameObject.collider);
 
         // The child plane is tinted gray while the preview picture shows and white otherwise,
         // every frame.
-        if (levelController.displayPic == acz)
+        if (levelController.displayPic)
         {
             Color pos12 = Color.gray;
             object temp1 = UnityRuntimeServices.GetProperty(childObject,"renderer");

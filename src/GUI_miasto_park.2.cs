@@ -13,7 +13,6 @@ public partial class GUI_miasto_park : MonoBehaviour
     /// Input.GetMouseButtonUp(0), so it acts only on the frame the left button is released.
     /// </summary>
     public virtual void OnGUI() {
-        bool tak = true;
         // Everything below is laid out on a fixed 1024x768 canvas. This matrix scales that canvas
         // to the real screen and shifts it right by guiOffsetX. For example, screenWidth 2048 over
         // HorizontalResolution 1024 gives a 2x horizontal scale, and all rectangles below scale
@@ -152,17 +151,17 @@ public partial class GUI_miasto_park : MonoBehaviour
                     if (GUI.Button(new Rect((float) this.statystyki_button_back_offset.x, (float) (this.statystyki_button_back_offset.y + 5), (float) this.statystyki_button_back_size.x, (float) this.statystyki_button_back_size.y), string.Empty, "przyciskZamknij") && Input.GetMouseButtonUp(0))
                         this.planszaCentrumRozrywki = 1;
                 }
-                else if (scenariusz == 1 && this.lokacja == lokacje.centrumRozrywki && minigry3 == tak && this.planszaParkWodny == 0) {
+                else if (scenariusz == 1 && this.lokacja == lokacje.centrumRozrywki && minigry3 && this.planszaParkWodny == 0) {
                     GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.planszePowitalne[5]);
                     if (GUI.Button(new Rect((float) this.statystyki_button_back_offset.x, (float) (this.statystyki_button_back_offset.y + 5), (float) this.statystyki_button_back_size.x, (float) this.statystyki_button_back_size.y), string.Empty, "przyciskZamknij") && Input.GetMouseButtonUp(0))
                         this.planszaParkWodny = 1;
                 }
-                else if (scenariusz == 1 && this.lokacja == lokacje.centrumRozrywki && minigry1 == tak && this.planszaCyrk2 == 0) {
+                else if (scenariusz == 1 && this.lokacja == lokacje.centrumRozrywki && minigry1 && this.planszaCyrk2 == 0) {
                     GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.planszePowitalne[6]);
                     if (GUI.Button(new Rect((float) this.statystyki_button_back_offset.x, (float) (this.statystyki_button_back_offset.y + 5), (float) this.statystyki_button_back_size.x, (float) this.statystyki_button_back_size.y), string.Empty, "przyciskZamknij") && Input.GetMouseButtonUp(0))
                         this.planszaCyrk2 = 1;
                 }
-                else if (scenariusz == 1 && this.lokacja == lokacje.centrumRozrywki && minigry2 == tak && this.planszaSkatepark == 0) {
+                else if (scenariusz == 1 && this.lokacja == lokacje.centrumRozrywki && minigry2 && this.planszaSkatepark == 0) {
                     GUI.Label(new Rect(0.0f, 0.0f, 1024f, 768f), (Texture) this.planszePowitalne[7]);
                     if (GUI.Button(new Rect((float) this.statystyki_button_back_offset.x, (float) (this.statystyki_button_back_offset.y + 5), (float) this.statystyki_button_back_size.x, (float) this.statystyki_button_back_size.y), string.Empty, "przyciskZamknij") && Input.GetMouseButtonUp(0))
                         this.planszaSkatepark = 1;

@@ -39,8 +39,6 @@ public partial class GUI_miasto_park : MonoBehaviour {
     
 	public virtual void Update()
 	{
-		bool WARUNEK = true;
-		
 		ScaleGUI();
 		
 		// The click that cancels a pending conversation only counts when no speech or relation
@@ -342,7 +340,7 @@ public partial class GUI_miasto_park : MonoBehaviour {
 				
 				// Both ponies must meet the goal of the same aspiracje; the partner's stats are
 				// read from the saved profile rather than from live fields.
-				if (spelnione1 == WARUNEK && spelnione2 == WARUNEK)
+				if (spelnione1 && spelnione2)
 				{
 					// Setting dzieci to 1 makes the outer dzieci == 0 check fail from the next
 					// frame on, so a foal is granted at most once.
@@ -439,7 +437,7 @@ public partial class GUI_miasto_park : MonoBehaviour {
 				if (aspiracje == "Freedom" && profilData[MENU.grany_profil-1].Kucyki[0].Uroda >= 700 && profilData[MENU.grany_profil-1].Kucyki[0].Towarzyskosc >= 700 && profilData[MENU.grany_profil-1].Kucyki[0].DziennyPrzychod >= 150) spelnione2 = true;
 				
 				
-				if (spelnione1 == WARUNEK && spelnione2 == WARUNEK)
+				if (spelnione1 && spelnione2)
 				{
 					dzieci = 1;
 					

@@ -185,11 +185,10 @@ public partial class GUI_miasto_park : MonoBehaviour
 	/// aspiration adds its own thresholds.
 	/// </summary>
 	public void SprawdzMalzenstwo() {
-		bool tg = true;
 		AIFriendController gtarg = null;
 		gtarg = targetLink.gameObject.GetComponent<AIFriendController>();
 		
-		if(gtarg.isFriend == tg && stanCywilny == "Single" ) {
+		if(gtarg.isFriend && stanCywilny == "Single" ) {
 			AIKucykImie tmpAI = null;
 			tmpAI = targetLink.gameObject.GetComponentInChildren<AIKucykImie>();
 			string aspiracjeTmp = tmpAI.aspiracje;

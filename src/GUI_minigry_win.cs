@@ -204,10 +204,6 @@ public class GUI_minigry_win : MonoBehaviour
 	
 	void OnGUI()
 	{
-		// Comparing with checkFalse, which is true, is the same as testing
-		// LocationController.konkurs directly.
-		bool checkFalse = true;
-		
 		// All GUI coordinates are written for a virtual HorizontalResolution x VerticalResolution
 		// canvas. This matrix scales the canvas to the 4:3 area and shifts it by guiOffsetX.
 		GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, guiOffsetY, 0), Quaternion.identity, new Vector3(screenWidth / HorizontalResolution, screenHeight / VerticalResolution, 1));
@@ -271,14 +267,14 @@ public class GUI_minigry_win : MonoBehaviour
 			}
 			
 			//GUI POLEGAJACE
-			if (minigra != minigry.multi && LocationController.konkurs == checkFalse)
+			if (minigra != minigry.multi && LocationController.konkurs)
 				GUI.Label(new Rect(textLeftOffset[0].x, textLeftOffset[0].y, textLeftSize[0].x, textLeftSize[0].y), textLeft[0], "labelRight");
 				
-			if (LocationController.konkurs == checkFalse)
+			if (LocationController.konkurs)
 				GUI.Label(new Rect(textRightOffset[0].x, textRightOffset[0].y, textRightSize[0].x, textRightSize[0].y), textRight[0], "labelRight");
 			
 			//gui dla memory konkurs
-			if (minigra == minigry.memory && LocationController.konkurs == checkFalse)
+			if (minigra == minigry.memory && LocationController.konkurs)
 			{
 				//memory nagrody
 				GUI.Label(new Rect(textLeftOffset[1].x, textLeftOffset[1].y, textLeftSize[1].x, textLeftSize[1].y), textLeft[1], "nagrodyText");
@@ -370,7 +366,7 @@ public class GUI_minigry_win : MonoBehaviour
 				GUI.Label(new Rect(statystykiOffset[0].x, statystykiOffset[0].y, statystykiSize.x, statystykiSize.y), "+" + minigryWiedza + " KNOWLEDGE", "statystyki");
 			}
 			//gui dla puzzle konkurs
-			else if (minigra == minigry.puzzle && LocationController.konkurs == checkFalse)
+			else if (minigra == minigry.puzzle && LocationController.konkurs)
 			{
 				GUI.Label(new Rect(textLeftOffset[1].x, textLeftOffset[1].y, textLeftSize[1].x, textLeftSize[1].y), textLeft[4], "nagrodyText");
 				GUI.Label(new Rect(textLeftOffset[2].x, textLeftOffset[2].y, textLeftSize[1].x, textLeftSize[1].y), textLeft[5], "nagrodyText");
@@ -460,7 +456,7 @@ public class GUI_minigry_win : MonoBehaviour
 				GUI.Label(new Rect(statystykiOffset[0].x, statystykiOffset[0].y, statystykiSize.x, statystykiSize.y), "+" + minigryWiedza + " KNOWLEDGE", "statystyki");
 			}
 			//gui dla strzelnica konkurs
-			else if (minigra == minigry.strzelnica && LocationController.konkurs == checkFalse)
+			else if (minigra == minigry.strzelnica && LocationController.konkurs)
 			{
 				GUI.Label(new Rect(textLeftOffset[1].x, textLeftOffset[1].y, textLeftSize[1].x, textLeftSize[1].y), textLeft[7], "nagrodyText");
 				GUI.Label(new Rect(textLeftOffset[2].x, textLeftOffset[2].y, textLeftSize[1].x, textLeftSize[1].y), textLeft[8], "nagrodyText");
@@ -558,7 +554,7 @@ public class GUI_minigry_win : MonoBehaviour
 				GUI.Label(new Rect(statystykiOffset[1].x, statystykiOffset[1].y, statystykiSize.x, statystykiSize.y), "+" + wyscigKondycja + " CONDITION", "statystyki");
 			}
 			//gui dla wyścigi konkurs
-			else if (minigra == minigry.wyscigi && LocationController.konkurs == checkFalse)
+			else if (minigra == minigry.wyscigi && LocationController.konkurs)
 			{
 				//gui dla wyscigi
 				GUI.Label(new Rect(textLeftOffset[1].x, textLeftOffset[1].y, textLeftSize[1].x, textLeftSize[1].y), textLeft[10], "nagrodyText");
@@ -737,7 +733,7 @@ public class GUI_minigry_win : MonoBehaviour
 				}
 			}
 			//gui dla poziom balansowania na pilce konkurs
-			else if (minigra == minigry.balansowanieNaPilce && LocationController.konkurs == checkFalse)
+			else if (minigra == minigry.balansowanieNaPilce && LocationController.konkurs)
 			{
 				GUI.Label(new Rect(textLeftOffset[1].x, textLeftOffset[1].y, textLeftSize[1].x, textLeftSize[1].y), textLeft[16], "nagrodyText");
 				GUI.Label(new Rect(textLeftOffset[2].x, textLeftOffset[2].y, textLeftSize[1].x, textLeftSize[1].y), textLeft[17], "nagrodyText");

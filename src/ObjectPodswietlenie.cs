@@ -7,8 +7,7 @@ public class ObjectPodswietlenie : MonoBehaviour
 
 	public virtual void OnMouseOver()
 	{
-		bool active = true;
-		if (Budowanie.burzenie == active)
+		if (Budowanie.burzenie)
 		{
 			editorCollider.renderer.enabled = true;
 			editorCollider.renderer.material = material;
@@ -17,8 +16,7 @@ public class ObjectPodswietlenie : MonoBehaviour
 	
 	public virtual void OnMouseExit()
 	{
-		bool active = true;
-		if (Budowanie.burzenie == active)
+		if (Budowanie.burzenie)
 			editorCollider.renderer.enabled = false;
 	}
 	

@@ -17,8 +17,6 @@ public class SwiatloController : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool tempBool = true;
-		
 		
 		godzina = timeLink.godzina;
 		minuta = timeLink.minuta;
@@ -33,7 +31,7 @@ public class SwiatloController : MonoBehaviour
 				swiatlo.shadows =LightShadows.Soft;
 			}
 			// The rain object is switched only when its state differs.
-			if(rainLink.active == tempBool)
+			if(rainLink.active)
 				rainLink.active = false;
 			
 			if(godzina < 5 || godzina >= 21)
@@ -71,7 +69,7 @@ public class SwiatloController : MonoBehaviour
 		
 		// Night colour is set once on entering night or on the first frame; temp records that.
 		if((godzina < 5 || godzina >= 21)
-				&& (temp == tempBool || firstTime == tempBool))
+				&& (temp || firstTime))
 				{
 				
 				swiatlo.color = kolorki[3];
@@ -81,7 +79,7 @@ public class SwiatloController : MonoBehaviour
 				}
 		
 		if((godzina >= 5 && godzina < 21)
-				&& (!temp || firstTime == tempBool))
+				&& (!temp || firstTime))
 				{
 				temp = true;
 				firstTime = false;

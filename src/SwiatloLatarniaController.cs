@@ -12,15 +12,13 @@ public class SwiatloLatarniaController : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool tempBool = true;
-		
 		
 		godzina = CzasController.godzinaGlobal;
 		
 		// Lamps are on from 19:00 until before 7:00; temp makes each switch happen once per
 		// change.
 		if((godzina < 7 || godzina >= 19)
-				&& (!temp || firstTime == tempBool))
+				&& (!temp || firstTime))
 				{
 				swiatlo.enabled = true;
 				temp = true;
@@ -28,7 +26,7 @@ public class SwiatloLatarniaController : MonoBehaviour
 				}
 				
 		if((godzina >= 7 && godzina < 19)
-				&& (temp == tempBool || firstTime == tempBool))
+				&& (temp || firstTime))
 				{
 				swiatlo.enabled = false;
 				temp = false;

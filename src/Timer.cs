@@ -11,12 +11,10 @@ public class Timer : MonoBehaviour
 
 	public void Awake()
 	{
-		bool tak = true;
-
 		// A round lasts 60 seconds when konkurs is set and 30 seconds otherwise.
 		if (LocationController.konkurs == false)
 			maxTime = 30;			
-		else if (LocationController.konkurs == tak)
+		else if (LocationController.konkurs)
 			maxTime = 60;
 	}
 	public void OnEnable () 

@@ -40,12 +40,11 @@ public class levelController : MonoBehaviour
 
     public void Awake()
     {
-        bool konk = true;
     score = 0;
     czas = 0;
     // Normal play gets 100 seconds and contest mode gets 180 for the whole game, not per round.
     if (LocationController.konkurs == false) timeTotal = 100;
-    else if (LocationController.konkurs == konk) timeTotal = 180; //180 sekund czas na rozwiazanie konkurs
+    else if (LocationController.konkurs) timeTotal = 180; //180 sekund czas na rozwiazanie konkurs
     }
 
     // Use this for initialization
@@ -81,7 +80,6 @@ public class levelController : MonoBehaviour
     // Update is called once per frame
     public void Update()
     {
-        bool ach = true;
         // Elapsed time is the starting total minus the time left; for example 180 - 130 = 50.
         czas = timeTotal2-timeLeft;
         czasGone = timeTotal2 - timeLeft;
@@ -125,7 +123,7 @@ public class levelController : MonoBehaviour
             if (lerp == 1) locationPieces.nextLevel = true;
         }
         else time_temp_growth = Time.timeSinceLevelLoad;
-        if (displayPic == ach)
+        if (displayPic)
         {
             int pieceIndex = LosujPuzzle.wynik[level];
             float pos4 = 0.04f;

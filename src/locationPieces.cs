@@ -116,14 +116,13 @@ public class locationPieces : MonoBehaviour
 
     public void OnGUI()
     {
-        bool lez = true;
         //skalowanie tekstu
         GUI.matrix = Matrix4x4.TRS(new Vector3(guiOffsetX, guiOffsetY, 0), Quaternion.identity, new Vector3(screenWidth / nativeHorizontalResolution, screenHeight / nativeVerticalResolution, 1));
         GUI.skin = guiSkin;
 
         // The level advances in OnGUI once the picture fade sets nextLevel, and is capped at level
         // 8, the last index of wynik.
-        if (levelController.piecesToComplete == 0 && nextLevel == lez && levelController.level < 8)
+        if (levelController.piecesToComplete == 0 && nextLevel && levelController.level < 8)
         {
             levelController.level = levelController.level + 1;
             allGameObjectPieces.BroadcastMessage("ZmienObrazek"); //metoda w obiekcie puzzle
@@ -137,7 +136,6 @@ public class locationPieces : MonoBehaviour
     //koniec gry
     public void Update()
     {
-        bool see = true;
         ScaleGUI();
 
         //PUNKTY CZAS
@@ -150,7 +148,7 @@ public class locationPieces : MonoBehaviour
                 lockWaitSeconds2 = true;
             }
         }
-        else if (LocationController.konkurs == see)
+        else if (LocationController.konkurs)
         {
             if (levelController.level == 8 && levelController.piecesToComplete == 0 && lockWaitSeconds2 == false)
             {

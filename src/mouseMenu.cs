@@ -63,7 +63,6 @@ public class mouseMenu : UnityEngine.MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool i = true;
         // Maps the 1024x768 design space onto the screen, shifted right by guiOffsetX so the 4:3
         // area stays centred.
         UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.TRS(new UnityEngine.Vector3(guiOffsetX, guiOffsetY, 0), UnityEngine.Quaternion.identity, new UnityEngine.Vector3(screenWidth / HorizontalResolution, screenHeight / VerticalResolution, 1));
@@ -74,7 +73,7 @@ public class mouseMenu : UnityEngine.MonoBehaviour
         // and both static flags hold.
         if (enableMouse)
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(UnityEngine.Event.current.mousePosition.x + x, UnityEngine.Event.current.mousePosition.y + y, w, h), mouseNormal);
-        else if (shootTargets.canStart == i && strzelnica == i)
+        else if (shootTargets.canStart && strzelnica)
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(UnityEngine.Event.current.mousePosition.x + celownikX, UnityEngine.Event.current.mousePosition.y + celownikY, w, h), celownik);
     }
 

@@ -51,14 +51,12 @@ public class puzzleGameOver : MonoBehaviour
 
      public void OnGUI ()
 	{
-		bool tak = true; 
-		
 		GUI.skin = skinGUI;	
 		// Scales the GUI so layouts written for a screen 1200 units high keep their proportions at
 		// any height; the button rectangle is in those units.
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0,0,0),Quaternion.identity,new Vector3(Screen.height / nativeVerticalResolution, Screen.height / nativeVerticalResolution, 1));
 
-		if(displayGameOver == tak)
+		if(displayGameOver)
  		{
  			menuEsq.paused = true; 
  			
@@ -74,7 +72,7 @@ public class puzzleGameOver : MonoBehaviour
 				// Goes back to "FreePlay" only when the game is not finished and free mode is on;
 				// every other case loads scene 0.
 				if(ParentsControlTime.finishTheGame == false)
- 					if( ParentsControlTime.freeModeOn == tak)
+ 					if( ParentsControlTime.freeModeOn)
 						Application.LoadLevel("FreePlay");
 					else
 						Application.LoadLevel(0);

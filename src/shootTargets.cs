@@ -51,11 +51,9 @@ public class shootTargets : MonoBehaviour
 	/// </summary>
 	public void Update () 
 	{
-		bool tak = true; 
-		
 		// The mouse cursor is enabled only while the escape menu object is active and paused.
 		pause = menuEscLink.GetComponent<MenuEsc>().GetPause();
-		if(menuEscLink.active == tak)
+		if(menuEscLink.active)
 			if(pause == true)
 				mouseMenu.enableMouse = true;
 			else
