@@ -2098,9 +2098,9 @@ public class BudynkiGUIControllerPozaMiastem : MonoBehaviour
 	/// </summary>
 	public virtual void ScaleGUI()
 	{
-		this.screenWidth = (float)(int) Screen.width;
-		this.screenHeight = (float)(int) Screen.height;
-		this.currentRatio = (float) screenWidth / (float) screenHeight;
+		this.screenWidth = Screen.width;
+		this.screenHeight = Screen.height;
+		this.currentRatio = screenWidth / screenHeight;
 		this.scaleRatio = this.targetRatio / this.currentRatio;
 		// The test is true for any ratio outside the band, above or below it. Inside the band the
 		// full screen width is used and guiOffsetX is 0.
@@ -2108,8 +2108,8 @@ public class BudynkiGUIControllerPozaMiastem : MonoBehaviour
 		{
 			screenWidth = screenWidth*Mathf.Min(scaleRatio, 1.0f);
 			screenHeight = screenHeight/Mathf.Max(scaleRatio, 1.0f);
-			this.guiOffsetX = ((float)(int) Screen.width - this.screenWidth) / (float)2;
-			this.guiOffsetY = ((float)(int) Screen.height - this.screenHeight) / (float)2;
+			this.guiOffsetX = (Screen.width - this.screenWidth) / 2;
+			this.guiOffsetY = (Screen.height - this.screenHeight) / 2;
 		}
 		else this.guiOffsetX = this.guiOffsetY = 0;
 	}

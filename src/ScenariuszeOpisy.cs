@@ -135,8 +135,8 @@ public class ScenariuszeOpisy : MonoBehaviour
 
     public void ScaleGUI()
     {
-        screenWidth = (float)Screen.width;
-        screenHeight = (float)Screen.height;
+        screenWidth = Screen.width;
+        screenHeight = Screen.height;
         currentRatio = screenWidth/screenHeight;
         scaleRatio = targetRatio/currentRatio;
         // Aspect ratios from 1.33 to 1.34 count as 4:3 and keep full width with no offset;
@@ -149,8 +149,8 @@ public class ScenariuszeOpisy : MonoBehaviour
         // On 1920x1080 the ratio is about 1.778, so the width becomes 1440 and the offset is 240.
         screenWidth *= Mathf.Min(scaleRatio, 1.0f);
         screenHeight /= Mathf.Max(scaleRatio, 1.0f);
-        guiOffsetX = ((float)Screen.width-screenWidth)/2f;
-        guiOffsetY = ((float)Screen.height-screenHeight)/2f;
+        guiOffsetX = (Screen.width-screenWidth)/2f;
+        guiOffsetY = (Screen.height-screenHeight)/2f;
     }
 
     public void WindowLoop(int ID)

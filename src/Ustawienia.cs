@@ -151,8 +151,8 @@ public class Ustawienia : MonoBehaviour
 		{
 			screenWidth *= Mathf.Min(scaleRatio, 1.0f);
 			screenHeight /= Mathf.Max(scaleRatio, 1.0f);
-			guiOffsetX = ((float)Screen.width - screenWidth) / 2f;
-			guiOffsetY = ((float)Screen.height - screenHeight) / 2f;
+			guiOffsetX = (Screen.width - screenWidth) / 2f;
+			guiOffsetY = (Screen.height - screenHeight) / 2f;
 		}
 		else guiOffsetX = guiOffsetY = 0;
 	}
