@@ -823,18 +823,23 @@ public class CzasController : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// Pushes the clock forward from the next Update on. A jump across midnight still reaches the
-	/// new-day check, because czas then lands below 60 with dodano at 0.
+	/// Pushes the clock forward from the next Update on. A jump across midnight counts the new day
+	/// here, as the clock may land past the first hour where Update's check no longer fires; dodano
+	/// then keeps Update from counting it again.
 	/// </summary>
 	public virtual void AddMinuty(int m){
 		dodanyCzas=dodanyCzas+m;
+		if(czas+m>=1440 && dodano==0){
+			dodano=1;
+			AddDzien();
+		}
 	}
 	
 	/// <summary>
 	/// Same as AddMinuty, with hours converted to minutes. Example: 3 becomes 180.
 	/// </summary>
 	public virtual void AddGodziny(int g){
-		dodanyCzas=dodanyCzas+(g*60);
+		AddMinuty(g*60);
 	}
 	
 	

@@ -5,7 +5,7 @@ using System.Collections;
 public class Timer : MonoBehaviour 
 {
 	public GUIText display;
-	private float maxTime;
+	[System.NonSerialized] public float maxTime;
 	public Transition transition;
 	private float time;
 

@@ -65,7 +65,7 @@ public class Transition : MonoBehaviour
 		
 		yield return new WaitForSeconds (2);
 		
-		winGUI.SendMessage("SetPunktyCzas", new Vector2(shootTargets.score, 30));
+		winGUI.SendMessage("SetPunktyCzas", new Vector2(shootTargets.score, timer.maxTime));
 	}
 
 	public void Update() 

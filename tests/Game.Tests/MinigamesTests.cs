@@ -245,6 +245,10 @@ namespace Game.Tests
             Assert.Contains("| statystyki | +2 CONDITION |", output);
             Assert.Contains("scene 15 CentrumRozrywki", output);
             Assert.Equal(45, Saved().Towarzyskosc);
+
+            WriteGameProfile();
+            LocationController.konkurs = true;
+            Assert.Contains("| labelLeft | 60 s |", Run("wait 3\nwait 64\nscreen", "Strzelnica"));
         }
 
         [Fact]

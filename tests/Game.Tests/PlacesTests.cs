@@ -118,6 +118,20 @@ namespace Game.Tests
             Assert.Equal(1000 - 25 - 20 - GameObject.Find("Teatr").GetComponent<BudynkiGUIController>().teatrRepertuarFilmyCeny[0], GUI_miasto_park.kasa_total);
         }
 
+        // The new day is counted when the clock is seen in the first hour; hours added in the evening can land past it.
+        [Fact]
+        public void HoursAddedInTheEveningPastOneOClockCountTheNewDay()
+        {
+            WritePlaceProfile(22);
+            Run("frames 2", "Miasto");
+
+            GameObject.Find("Czas").SendMessage("AddGodziny", 4);
+            Host.RunFrames(2);
+
+            Assert.Equal(2, CzasController.godzinaGlobal);
+            Assert.Equal(1, CzasController.licznikDniGlobal);
+        }
+
         [Fact]
         public void AUniversityCourseCostsMoneyAndItsLastSessionGivesTheProfession()
         {
